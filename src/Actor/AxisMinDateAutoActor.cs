@@ -1,0 +1,59 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Language.TaskPane;
+using Hnc.Language.TaskPane.Ctrl;
+using Hnc.Hwp.EditorControl;
+using System.Windows;
+using HwpAppModule;
+using HwpDialogModule;
+using HwpEngineWrapper;
+using HwpEngineHelper;
+using OfficeHelper;
+using HncParameterSetModule;
+using HwpEngineCore;
+using TEST;
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Toggles automatic minimum for a date axis, using the date-axis set in place of the
+    /// value-axis set.
+    /// </summary>
+    class AxisMinDateAutoActor : HwpFrameActor
+    {
+        ////////////////////////////////////////////////////////////////////////////////////////   
+        // Method override
+        ////////////////////////////////////////////////////////////////////////////////////////
+
+        protected override bool OnRun(RunEventArgs args)
+        {
+            if (null == args)
+                return false;
+            
+            HwpFrame hwpFrame = HwpFrameManager.Instance.Current;
+            if (null == hwpFrame)
+                return false;
+
+            ICheckable checkbox = args.Sender as ICheckable;
+            if (null == checkbox)
+                return false;
+
+            HncParameterSet ps = new HncParameterSet((int)HwpParameterSetID.psidExCmdObjectPos);
+            HncParameterSet sps = new HncParameterSet(40968);
+            HncParameterSet rangeps = new HncParameterSet(40961);
+
+            // A checked box sends 0 and an unchecked box sends 1; a null IsChecked throws.
+            rangeps.SetUInt(40961, 9, (bool)checkbox.IsChecked ? 0 : 1);
+
+            sps.SetItemSet(40961, rangeps);
+            ps.SetItemSet(40968, sps);
+            bool result = hwpFrame.ExecuteSetAction(ActionId, ps);
+
+            rangeps.Dispose(); rangeps = null;
+            sps.Dispose(); sps = null;
+            ps.Dispose(); ps = null;
+
+            return result;
+        }
+    }
+}

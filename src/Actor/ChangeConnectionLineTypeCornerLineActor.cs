@@ -1,0 +1,24 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HwpEngineWrapper;
+using HncParameterSetModule;
+using HwpAppModule;
+using Hnc.Controls.Views;
+using Hnc.Controls.Properties;
+using Hwp.Dlg;
+//connector
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Connector type button that always applies broken, cornered lines.
+    /// </summary>
+    class ChangeConnectionLineTypeCornerLineActor:ChangeConnectionLineListActor
+    {
+       
+        protected override int GetChangedCtrlID(Widget sender)
+        {
+            return Constants.HWP_DGN_BSEL_conntype_broken_line;
+        }
+    }
+}

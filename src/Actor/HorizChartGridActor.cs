@@ -1,0 +1,17 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using TEST;
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Adds nothing to HwpActor; behaviour is inherited.
+    /// </summary>
+    class HorizChartGridActor : HwpActor
+    {
+        public HorizChartGridActor()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using Hnc.Foundation;
+using Hwp.Controls;
+using Hwp.Core;
+using Hwp.Models;
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Turns the series name in data labels on or off, as 1 or 0.
+    /// </summary>
+    internal class LabelSeriesNameActor : HwpFrameActor
+    {
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
+        {
+            if (args == null)
+            {
+                return false;
+            }
+            HwpFrame current = HwpFrameManager.Instance.Current;
+            if (current == null)
+            {
+                return false;
+            }
+
+            Hnc.Controls.Widgets.ICheckable checkable = args.Sender as Hnc.Controls.Widgets.ICheckable;
+            if (checkable == null)
+            {
+                return false;
+            }
+
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(0x803f);
+            HncParameterSetModule.HncParameterSet set2 = new HncParameterSetModule.HncParameterSet(0xa00d);
+            // Casting IsChecked to bool throws if the value is null, such as an indeterminate
+            // checkbox state.
+            set2.SetUInt(0xa001, 9, ((bool)checkable.IsChecked) ? 1 : 0);
+            set.SetItemSet(0xa00d, set2);
+            
+            bool bResult = current.ExecuteSetAction(this.ActionId, set);
+
+            set2.Dispose();
+            set2 = null;
+            set.Dispose();
+            set = null;
+
+            return bResult;
+        }
+    }
+}

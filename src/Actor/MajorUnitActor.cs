@@ -1,0 +1,61 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Language.TaskPane;
+using Hnc.Language.TaskPane.Ctrl;
+using Hnc.Hwp.EditorControl;
+using System.Windows;
+using HwpAppModule;
+using HwpDialogModule;
+using HwpEngineWrapper;
+using HwpEngineHelper;
+using OfficeHelper;
+using HncParameterSetModule;
+using HwpEngineCore;
+using TEST;
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Sends a typed major unit for a value axis.
+    /// </summary>
+    class MajorUnitActor : HwpFrameActor
+    {
+        ////////////////////////////////////////////////////////////////////////////////////////   
+        // Method override
+        ////////////////////////////////////////////////////////////////////////////////////////
+
+        protected override bool OnRun(RunEventArgs args)
+        {
+            if (null == args)
+                return false;
+            
+            HwpFrame hwpFrame = HwpFrameManager.Instance.Current;
+            if (null == hwpFrame)
+                return false;
+
+            ITextEditable obj = args.Sender as ITextEditable;
+            if (null == obj)
+                return false;
+
+            // Empty or unparsable text reports success without sending anything.
+            if (string.IsNullOrEmpty(obj.Text))
+                return true;
+
+            HncParameterSet ps = new HncParameterSet((int)HwpParameterSetID.psidExCmdObjectPos);
+            HncParameterSet sps = new HncParameterSet(40966);
+            double majorValue = double.NaN;
+            if (!double.TryParse(obj.Text, out majorValue))
+                return true;
+            // The unit is sent exactly as parsed; this handler applies no range check.
+            sps.SetDouble(40965, 11, majorValue);
+
+            ps.SetItemSet(40966, sps);
+            bool result = hwpFrame.ExecuteSetAction(ActionId, ps);
+
+            sps.Dispose(); sps = null;
+            ps.Dispose(); ps = null;
+
+            return result;
+        }
+    }
+}

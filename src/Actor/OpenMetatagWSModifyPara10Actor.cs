@@ -1,0 +1,44 @@
+using Talretec.Controls.Views;
+using Hwp.Dlg;
+using HwpAppModule;
+using HwpApplicationManager;
+using HwpCore.AppDataModule;
+using HwpHostFramework;
+using Hwp.Controls;
+using Hwp.Controls.EditorWorkspace.MetaTagManWS;
+using Hwp.Controls.EditorWorkspace.NavigationWS;
+using Hwp.Controls.EditorWorkspace.MasterPageWS;
+using Hwp.Controls.EditorWorkspace.EditorWorkspaceDicWS;
+using Hwp.Controls.EditorWorkspace.EditorWorkspaceXMLTreeWS;
+using Hwp.Controls.EditorWorkspace.PropertyRegenerateWS;
+using Hwp.Controls.EditorWorkspace._3rdPartyWS;
+using Hwp.Controls.EditorWorkspace.MassiveImageDbManagerWS;
+using Hwp.Controls.EditorWorkspace.CrossReferenceWS;
+using Talretec.Foundation.Interface;
+using TalretecOfficeModule.LibWrapper;
+using HwpEngineWrapper;
+
+namespace Hwp.Actor
+{
+	/// <summary>
+	/// Shows the tag metadata panel and focuses the paragraph slot selected by the action id.
+	/// </summary>
+	internal class OpenMetatagWSModifyPara10Actor : HwpActionImplFrameActor
+	{
+		public override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+		{
+			// The panel must be registered under this key, because the cast result is used
+			// unchecked.
+			WorkspaceItem workspaceItem = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
+			workspaceItem.VisibilityStatus = Talretec.Foundation.Interface.AttrType.Visibility.Visible;
+			MetaTagWS metaTagWS = workspaceItem as MetaTagWS;
+			if (metaTagWS != null)
+			{
+				// ActionId minus 35328 gives the slot, so 35338 gives 10. Ids below the base would
+				// go negative.
+				metaTagWS.FocusModifyTagPara(this.ActionId - 35328, true);
+			}
+			return true;
+		}
+	}
+}

@@ -1,0 +1,43 @@
+using Talretec.Controls.Views;
+using Hwp.Dlg;
+using HwpAppModule;
+using HwpApplicationManager;
+using HwpCore.AppDataModule;
+using HwpHostFramework;
+using Hwp.Controls;
+using Hwp.Controls.EditorWorkspace.MetaTagManWS;
+using Hwp.Controls.EditorWorkspace.NavigationWS;
+using Hwp.Controls.EditorWorkspace.MasterPageWS;
+using Hwp.Controls.EditorWorkspace.EditorWorkspaceDicWS;
+using Hwp.Controls.EditorWorkspace.EditorWorkspaceXMLTreeWS;
+using Hwp.Controls.EditorWorkspace.PropertyRegenerateWS;
+using Hwp.Controls.EditorWorkspace._3rdPartyWS;
+using Hwp.Controls.EditorWorkspace.MassiveImageDbManagerWS;
+using Hwp.Controls.EditorWorkspace.CrossReferenceWS;
+using Talretec.Foundation.Interface;
+using TalretecOfficeModule.LibWrapper;
+using HwpEngineWrapper;
+
+namespace Hwp.Actor
+{
+	/// <summary>
+	/// Opens the tag metadata panel with focus on the paragraph slot computed from ActionId.
+	/// </summary>
+	internal class OpenMetatagWSModifyPara11Actor : HwpActionImplFrameActor
+	{
+		public override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+		{
+			// The panel becomes visible even if it is not a MetaTagWS. Only the focusing step is
+			// skipped in that case.
+			WorkspaceItem workspaceItem = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
+			workspaceItem.VisibilityStatus = Talretec.Foundation.Interface.AttrType.Visibility.Visible;
+			MetaTagWS metaTagWS = workspaceItem as MetaTagWS;
+			if (metaTagWS != null)
+			{
+				// The slot is ActionId minus 35328. For example, 35339 selects slot 11.
+				metaTagWS.FocusModifyTagPara(this.ActionId - 35328, true);
+			}
+			return true;
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using Talretec.Controls.Views;
+using Hwp.Dlg;
+using HwpAppModule;
+using HwpApplicationManager;
+using HwpCore.AppDataModule;
+using HwpHostFramework;
+using Hwp.Controls;
+using Hwp.Controls.EditorWorkspace.MetaTagManWS;
+using Hwp.Controls.EditorWorkspace.NavigationWS;
+using Hwp.Controls.EditorWorkspace.MasterPageWS;
+using Hwp.Controls.EditorWorkspace.EditorWorkspaceDicWS;
+using Hwp.Controls.EditorWorkspace.EditorWorkspaceXMLTreeWS;
+using Hwp.Controls.EditorWorkspace.PropertyRegenerateWS;
+using Hwp.Controls.EditorWorkspace._3rdPartyWS;
+using Hwp.Controls.EditorWorkspace.MassiveImageDbManagerWS;
+using Hwp.Controls.EditorWorkspace.CrossReferenceWS;
+using Talretec.Foundation.Interface;
+using TalretecOfficeModule.LibWrapper;
+using HwpEngineWrapper;
+
+namespace Hwp.Actor
+{
+	/// <summary>
+	/// Opens the navigation panel and focuses its keyword box. This only happens in Normal or Paper
+	/// frame mode.
+	/// </summary>
+	internal class OpenNavigationWSActor : HwpActionImplFrameActor
+	{
+		public override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+		{
+			HwpFrame current = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current;
+			// In other frame modes the panel is not touched at all. The frame runs a different
+			// action instead.
+			if (current.FrameMode == HwpDef.FrameModeFlag.Normal || current.FrameMode == HwpDef.FrameModeFlag.Paper)
+			{
+				WorkspaceItem workspaceItem = current.FrameWindow.WorkspaceManager.Find("IDC_WS_Navigation", false) as WorkspaceItem;
+				// The lookup result is used unchecked, so the navigation panel must exist in these
+				// modes.
+				workspaceItem.VisibilityStatus = Talretec.Foundation.Interface.AttrType.Visibility.Visible;
+				NavigationWS navigationWS = workspaceItem as NavigationWS;
+				if (navigationWS != null)
+				{
+					navigationWS.FocusComboKeyword(true);
+				}
+			}
+			else
+			{
+				// Fallback for any frame mode other than Normal or Paper. The action id is passed
+				// to the frame as it stands.
+				current.DoAction(33792);
+			}
+			return true;
+		}
+	}
+}

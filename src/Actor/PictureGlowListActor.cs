@@ -1,0 +1,18 @@
+using Hwp.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HwpEngineWrapper;
+using HwpAppModule;
+using HncParameterSetModule;
+using Hnc.Controls.Views;
+using Hnc.Office.UI;
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Gallery for picture glow; all handling is inherited.
+    /// </summary>
+    internal class PictureGlowListActor : HwpSelectEditableGallaryActor
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HwpEngineWrapper;
+using Hwp.Dlg;
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Preview at 200 percent zoom; behaviour is inherited.
+    /// </summary>
+    class PreviewZoom200Actor : HwpPreviewActor
+    {
+    }
+}

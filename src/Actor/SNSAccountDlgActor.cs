@@ -1,0 +1,10 @@
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Declares no members; all behaviour is inherited from HwpActor.
+    /// </summary>
+    internal class SNSAccountDlgActor : HwpActor
+    {
+     
+    }
+}

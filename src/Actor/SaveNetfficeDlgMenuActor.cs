@@ -1,0 +1,9 @@
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Adds nothing to SaveNetfficeDlgActor; it only gives the menu command its own actor type.
+    /// </summary>
+    internal class SaveNetfficeDlgMenuActor : SaveNetfficeDlgActor
+    {
+    }
+}

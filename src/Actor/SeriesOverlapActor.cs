@@ -1,0 +1,54 @@
+using System;
+using Hnc.Foundation;
+using Hwp.Controls;
+using Hwp.Core;
+using Hwp.Models;
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Writes the series overlap from a number control, which shows a percentage.
+    /// </summary>
+    internal class SeriesOverlapActor : HwpFrameActor
+    {
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
+        {
+            if (args == null)
+            {
+                return false;
+            }
+            HwpFrame current = HwpFrameManager.Instance.Current;
+            if (current == null)
+            {
+                return false;
+            }
+
+            // Commands of the "previous" type are ignored and report false.
+            if (Hnc.Controls.CommandTypeUtil.IsPrevious(args.CommandType))
+            {
+                return false;
+            }
+            Hnc.Controls.Widgets.INumberEditable numEdit = args.Sender as Hnc.Controls.Widgets.INumberEditable;
+            if (numEdit == null)
+            {
+                return false;
+            }
+
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(0x803f);
+            HncParameterSetModule.HncParameterSet set2 = new HncParameterSetModule.HncParameterSet(0xa009);
+            // The percentage is sent as a fraction, so -50 becomes -0.5f. This uses the same item
+            // id as gap depth, within the same set type.
+            set2.SetFloat(0xa001, 10, Convert.ToSingle(numEdit.Value / 100.0));
+            set.SetItemSet(0xa009, set2);
+
+            bool bResult = current.ExecuteSetAction(this.ActionId, set);
+
+            set2.Dispose();
+            set2 = null;
+            set.Dispose();
+            set = null;
+
+            return bResult;
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using Hnc.Controls;
+using Hnc.Controls.FrameAppAPI;
+using Hnc.Controls.Layout;
+using Hnc.Controls.Widgets;
+using HwpAppModule;
+using HncParameterSetModule;
+using Hnc.Controls.FrameAppAPI.DocAPI;
+
+namespace Hwp.Actor
+{
+    internal class SetTileStyleActor : HwpFrameActor
+    {
+        protected int actionID = -1;
+
+		/// <summary>
+		/// 생성자
+		/// </summary>
+		public SetTileStyleActor() : base()
+        {
+            // Base action id for the tile style; subclasses replace it in their constructor.
+            actionID = 0xB188;
+        }
+
+        protected override bool OnRun(RunEventArgs args)
+        {
+            if (args == null)
+                return false;
+
+            HwpFrame hwpFrame = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current;
+
+            if (hwpFrame == null)
+                return false;
+
+            Check check = (args.Sender as Check);
+
+            if (check == null)
+                return false;
+
+            using (HncParameterSet set = new HncParameterSet(0xA002))
+            using (HncParameterSet itemSet = new HncParameterSet(0x8013))
+            {
+                // A checked box writes 0 and an unchecked one 1, so the stored value is the
+                // inverse of the check state.
+                itemSet.SetUInt(0xA006, 6, check.IsChecked.Value ? 0 : 1);
+                set.SetItemSet(0xA006, itemSet);
+                set.SetUInt(0xA002, 6, 3);
+
+                return hwpFrame.ExecuteSetAction(actionID, set);
+            }
+        }
+    }
+
+    internal class SetMarkerTileStyleActor : SetTileStyleActor
+    {
+		/// <summary>
+		/// 생성자
+		/// </summary>
+		public SetMarkerTileStyleActor() : base()
+        {
+            // Assigns the ActionId member rather than the actionID field, so OnRun still executes
+            // with 0xB188 unless ActionId refers to that field.
+            ActionId = 0xB311;
+        }
+    }
+}

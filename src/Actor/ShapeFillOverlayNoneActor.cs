@@ -1,0 +1,17 @@
+using Hwp.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HwpEngineWrapper;
+using HwpAppModule;
+using HncParameterSetModule;
+using Hnc.Office.UI;
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Removes the fill overlay; behaviour is inherited.
+    /// </summary>
+    class ShapeFillOverlayNoneActor : HwpActor
+    {
+    }
+}

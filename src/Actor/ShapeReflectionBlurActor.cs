@@ -1,0 +1,27 @@
+using System;
+
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+
+using HncParameterSetModule;
+using HwpAppModule;
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Sets the reflection blur, passing the spin value through unchanged.
+    /// </summary>
+    class ShapeReflectionBlurActor : HwpNumberEditableActor
+    {
+        #region "protected method"
+
+        protected override HncParameterSet OnGetParameterSet(double value)
+        {
+            HncParameterSet pInParam = new HncParameterSet(32793);
+            pInParam.SetFloat(40962, 10, Convert.ToSingle(value));
+
+            return pInParam;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,19 @@
+using Hwp.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HwpEngineWrapper;
+using HwpAppModule;
+using HncParameterSetModule;
+using Hnc.Controls.Views;
+using Hnc.Foundation.UI;
+using Hnc.Office.UI;
+
+namespace Hwp.Actor
+{
+    /// <summary>
+    /// Removes the shadow; behaviour is inherited.
+    /// </summary>
+    class ShapeShadowNone_Actor : HwpActor
+    {
+    }
+}

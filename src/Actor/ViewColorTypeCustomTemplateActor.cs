@@ -1,0 +1,45 @@
+using TalretecParameterSetModule;
+using HwpAppModule;
+using HwpEngineWrapper;
+
+namespace Hwp.Actor
+{
+	/// <summary>
+	/// Applies a custom colour template by running an engine action with a parameter set built from
+	/// this actor's id.
+	/// </summary>
+	internal class ViewColorTypeCustomTemplateActor : HwpFrameActor
+	{
+		protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+		{
+			_ = args.Command;
+			HwpAction hwpAction = new HwpAction(HwpActionManager.GetInstance());
+			HwpActionContext hwpActionContext = new HwpActionContext(54068);
+			HwpActionManager.GetInstance().CreateAction(hwpAction, hwpActionContext);
+			bool result = false;
+			if (hwpAction != null)
+			{
+				TalretecParameterSet talretecParameterSet = new TalretecParameterSet(593);
+				if (talretecParameterSet != null)
+				{
+					// Stores the negated ActionId in the parameter set. The same actor class can
+					// therefore serve several template ids.
+					talretecParameterSet.SetUInt(16389, 7, -ActionId);
+				}
+				// Both the parameter set and the action are disposed after Execute on this path.
+				// The context is disposed separately below.
+				result = hwpAction.Execute(hwpActionContext, talretecParameterSet);
+				if (talretecParameterSet != null)
+				{
+					talretecParameterSet.Dispose();
+				}
+				hwpAction.Dispose();
+			}
+			if (hwpActionContext != null)
+			{
+				hwpActionContext.Dispose();
+			}
+			return result;
+		}
+	}
+}

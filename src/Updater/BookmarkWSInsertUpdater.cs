@@ -1,0 +1,40 @@
+using HwpEngineWrapper;
+using HwpDialogs;
+
+namespace Hwp.Updater
+{
+
+	using Talretec.Controls;
+	using Talretec.Controls.Widgets;
+
+	internal class BookmarkWSInsertUpdater : Talretec.Controls.IUpdater
+	{
+		public void Update( Widget widget, int flag )
+		{
+			WorkspaceItem bookmarkWS = Actor.BookmarkWSUtil.GetBookmarkWorspace();
+
+			// Without the bookmark workspace the button is always enabled.
+			if (bookmarkWS != null)
+			{
+                uint flags = HwpFrameManager.Instance.Current.GetActiveDocument().GetDocFlags();
+				if (HwpFrameUtil.HWPDOC_IS_READONLY(flags))
+                {
+                    widget.IsEnabled = false;
+                    return;
+                }
+                Edit editbookmarkName = bookmarkWS.Find("IDC_BookmarkName", true) as Edit;
+                if (editbookmarkName != null) // Name 이 있을때만 enable
+                {
+                    // An empty name disables the button. When the name box cannot be found, the
+                    // button stays enabled.
+                    if (editbookmarkName.Text.Length <= 0)
+                    {
+                        widget.IsEnabled = false;
+                        return;
+                    }
+                }
+			}
+            widget.IsEnabled = true;
+		}
+	}
+}

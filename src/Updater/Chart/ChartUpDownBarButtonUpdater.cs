@@ -1,0 +1,7 @@
+namespace Hwp.Updater.Chart
+{
+	// ------------------------------------------------------------------------
+	internal class ChartUpDownBarButtonUpdater : ChartTrendlineButtonUpdater
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	// ------------------------------------------------------------------------
+	internal class EditCurrentPageUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> EditPicHanPhotoUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class EditPicHanPhotoUpdater : HwpUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

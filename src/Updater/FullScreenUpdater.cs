@@ -1,0 +1,32 @@
+using Hwp.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Resources;
+using Hnc.Controls.Widgets;
+using System.Windows;
+
+namespace Hwp.Updater
+{
+    /// <summary>
+    /// 전체 화면 버튼 Updater
+    /// </summary>
+    internal class FullScreenUpdater : HwpUpdater
+    {
+        /// <summary>
+        /// 실 업데이트
+        /// </summary>
+        /// <param name="widget">UI위젯</param>
+        /// <param name="flag">플래그</param>
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+            // The frame's stored state is cast to the WPF WindowState, and full screen is shown as
+            // ticked only when the window is maximized.
+            WindowState state = (WindowState)HwpFrameManager.Instance.Current.FrameWindowState;
+            bool val = state == WindowState.Maximized ? true : false;
+            if (widget is ICheckable)
+            {
+                ICheckable itemCheckable = widget as ICheckable;
+                itemCheckable.IsChecked = val;
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using Hwp.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Resources;
+using System.Windows;
+using Hnc.Controls.Widgets;
+using Hwp.Engine;
+
+namespace Hwp.Updater
+{
+    /// <summary>
+    /// 보기 > 표시 > 눈금자(가로) Updater
+    /// </summary>
+    internal class HorizRulerUpdater : HwpUpdater
+    {
+        /// <summary>
+        /// 실 업데이트
+        /// </summary>
+        /// <param name="widget">UI위젯</param>
+        /// <param name="flag">플래그</param>
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+            HwpFrame hwpFrame = HwpFrameManager.Instance.Current;
+            if (widget is ICheckable)
+            {
+                ICheckable itemCheckable = widget as ICheckable;
+                // The tick follows the frame's horizontal ruler state; widgets that cannot be
+                // checked are left untouched.
+                itemCheckable.IsChecked = hwpFrame.IsVisibleRuler(HwpDef.Orientation.Horizontal);
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using Talretec.Controls;
+using Talretec.Controls.Widgets;
+using Talretec.Office.Util;
+
+namespace Hwp.Updater
+{
+    class LauncherContentsDownloadUpdater : HwpUpdater
+    {
+        protected override void OnVisible(Widget widget)
+        {
+            base.OnVisible(widget);
+
+            // Either option collapses the widget.
+            if (widget.Engine.Framework.IsOption("DisableOnlineService") ||
+                widget.Engine.Framework.IsOption("TFOffice"))
+            {
+                widget.Visibility = AttrType.Visibility.Collapsed;
+            }
+            else
+            {
+                widget.Visibility = AttrType.Visibility.Visible;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Talretec.Office.Util;
+using Talretec.Controls.Widgets;
+
+namespace Hwp.Updater
+{
+    class LauncherNetfficeOpenUpdater : HwpUpdater
+    {
+        protected override void OnVisible(Widget widget)
+        {
+            base.OnVisible(widget);
+
+            // Shown only when the online workspace is visible for this framework.
+            if (NetfficeUtil.IsVisibleDramezaSpace(widget.Engine.Framework) == false)
+            {
+                widget.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+            }
+            else
+            {
+                widget.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> MirrorPageUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class MirrorPageUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> MultiplePagesUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class MultiplePagesUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> NextPageUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class NextPageUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

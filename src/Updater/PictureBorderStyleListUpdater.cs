@@ -1,0 +1,14 @@
+using Hwp.Command;
+using HwpAppModule;
+
+namespace Hwp.Updater
+{
+	/// <summary> PictureBorderStyleListUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PictureBorderStyleListUpdater : HwpSelectEditableUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using Hwp.Command;
+using HwpAppModule;
+
+namespace Hwp.Updater
+{
+
+	/// <summary> PictureMarginListUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PictureMarginListUpdater : HwpSelectEditableUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using Hwp.Command;
+using HwpAppModule;
+
+namespace Hwp.Updater
+{
+
+	/// <summary> PictureRecolorListUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PictureRecolorListUpdater : HwpSelectEditableUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

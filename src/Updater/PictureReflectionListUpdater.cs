@@ -1,0 +1,14 @@
+using Hwp.Command;
+using HwpAppModule;
+
+namespace Hwp.Updater
+{
+	/// <summary> PictureReflectionListUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PictureReflectionListUpdater : HwpSelectEditableUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

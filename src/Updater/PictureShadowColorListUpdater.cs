@@ -1,0 +1,14 @@
+using Hwp.Command;
+using HwpAppModule;
+
+namespace Hwp.Updater
+{
+	/// <summary> PictureShadowColorListUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PictureShadowColorListUpdater : HwpFrameUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

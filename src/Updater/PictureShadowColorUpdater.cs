@@ -1,0 +1,14 @@
+using Hwp.Command;
+using HwpAppModule;
+
+namespace Hwp.Updater
+{
+	/// <summary> PictureShadowColorUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PictureShadowColorUpdater : HwpFrameUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+using HwpAppModule;
+
+namespace Hwp.Updater
+{
+	/// <summary> PictureShadowInnerListUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PictureShadowInnerListUpdater : HwpSelectEditableUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+using HwpAppModule;
+
+namespace Hwp.Updater
+{
+	/// <summary> PictureShadowListUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PictureShadowListUpdater : HwpSelectEditableUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

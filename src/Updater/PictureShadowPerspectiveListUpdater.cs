@@ -1,0 +1,14 @@
+using Hwp.Command;
+using HwpAppModule;
+
+namespace Hwp.Updater
+{
+	/// <summary> PictureShadowPerspectiveListUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PictureShadowPerspectiveListUpdater : HwpSelectEditableUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

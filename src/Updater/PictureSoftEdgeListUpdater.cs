@@ -1,0 +1,14 @@
+using Hwp.Command;
+using HwpAppModule;
+
+namespace Hwp.Updater
+{
+	/// <summary> PictureSoftEdgeListUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PictureSoftEdgeListUpdater : HwpSelectEditableUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

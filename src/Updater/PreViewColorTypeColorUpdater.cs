@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreViewColorTypeColorUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreViewColorTypeColorUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreViewColorTypeGrayscaleUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreViewColorTypeGrayscaleUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

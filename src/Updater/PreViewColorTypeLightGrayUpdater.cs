@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreViewColorTypeLightGrayUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreViewColorTypeLightGrayUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,18 @@
+using Hwp.Command;
+using HwpAppModule;
+
+
+
+namespace Hwp.Updater
+{
+
+
+	/// <summary> PresentFreeDrawLineColorListUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PresentFreeDrawLineColorListUpdater : HwpFrameUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,30 @@
+using Hnc.Controls;
+using Hwp.Dlg;
+using Hnc.Controls.Widgets;
+
+namespace Hwp.Updater
+{
+    /// <summary>
+    /// 프리젠테이션 버튼 업데이터
+    /// </summary>
+    internal class PresentationButtonUpdater : HwpUpdater
+    {
+        /// <summary>
+        /// 액션 아이디를 초기화
+        /// </summary>
+        protected override void OnInitActionId() { ActionId = 36827; }
+
+        /// <summary>
+        /// 해당 UI가 활성화 되어야 하는지 판단
+        /// </summary>
+        protected override bool OnIsEnabled()
+        {
+            if (!base.OnIsEnabled())
+            {
+                return false;
+            }
+            // Presentation is disabled inside an OLE in-place session.
+            return (!(HwpApp.FrameManager.CurrentFrame.IsOleInPlace));
+        }
+    }
+}

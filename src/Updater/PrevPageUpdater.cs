@@ -1,0 +1,15 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+
+	/// <summary> PrevPageUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PrevPageUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewDownUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewDownUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

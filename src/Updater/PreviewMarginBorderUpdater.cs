@@ -1,0 +1,15 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+
+	/// <summary> PreviewMarginBorderUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewMarginBorderUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

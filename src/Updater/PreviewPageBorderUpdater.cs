@@ -1,0 +1,15 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+
+	/// <summary> PreviewPageBorderUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewPageBorderUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewPageDirectionHorizUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewPageDirectionHorizUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewPageDirectionVertUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewPageDirectionVertUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewUpUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewUpUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewZoom100Updater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewZoom100Updater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

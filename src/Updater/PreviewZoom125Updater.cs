@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewZoom125Updater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewZoom125Updater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

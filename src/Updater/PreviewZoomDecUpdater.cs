@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewZoomDecUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewZoomDecUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewZoomFitUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewZoomFitUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewZoomIncUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewZoomIncUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewZoomPage1Updater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewZoomPage1Updater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

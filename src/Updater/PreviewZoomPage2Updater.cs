@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewZoomPage2Updater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewZoomPage2Updater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewZoomPage3Updater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewZoomPage3Updater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

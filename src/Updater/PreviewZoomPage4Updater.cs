@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PreviewZoomPage4Updater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PreviewZoomPage4Updater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PrintDrawObjectOptionUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PrintDrawObjectOptionUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PrintImageObjOptionUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PrintImageObjOptionUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

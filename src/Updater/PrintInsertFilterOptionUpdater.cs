@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PrintInsertFilterOptionUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PrintInsertFilterOptionUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

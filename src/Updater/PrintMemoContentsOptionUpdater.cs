@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PrintMemoContentsOptionUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PrintMemoContentsOptionUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

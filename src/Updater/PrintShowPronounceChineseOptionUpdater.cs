@@ -1,0 +1,14 @@
+using Hwp.Command;
+
+
+namespace Hwp.Updater
+{
+	/// <summary> PrintShowPronounceChineseOptionUpdater class
+	/// </summary>
+
+	// ------------------------------------------------------------------------
+	internal class PrintShowPronounceChineseOptionUpdater : HwpPreviewUpdater
+		// ------------------------------------------------------------------------
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using Hwp.Dlg;
+using Hnc.Controls.Resources;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
+using Hwp.Util;
+
+namespace Hwp.Updater
+{
+    /// <summary>
+    /// E-문서 보내기 Updater
+    /// </summary>
+    internal class SendEPostDlgUpdater : EPostButtonUpdater
+    {
+    }
+}

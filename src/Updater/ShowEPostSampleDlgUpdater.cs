@@ -1,0 +1,15 @@
+using Hwp.Dlg;
+using Hnc.Controls.Resources;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
+using Hwp.Util;
+
+namespace Hwp.Updater
+{
+    /// <summary>
+    /// e-문서 예제보기 Updater
+    /// </summary>
+    internal class ShowEPostSampleDlgUpdater : EPostButtonUpdater
+    {
+    }
+}

@@ -1,0 +1,53 @@
+using HwpEngineWrapper;
+using HwpDialogs;
+using Hwp.Dlg;
+
+namespace Hwp.Updater
+{
+	using Talretec.Controls;
+	using Talretec.Controls.Frame;
+	using Talretec.Controls.Views;
+	using Talretec.Controls.Widgets;
+
+	internal class StyleWSDeleteUpdater : HwpUpdater
+	{
+		/// <summary>
+		/// Update.
+		/// </summary>
+		/// <param name="widget">
+		/// The widget consuming the event.
+		/// </param>
+		/// <param name="flag">
+		/// 0 : default
+		/// 1 : clear all caching data
+		/// </param>
+		protected override void OnUpdate( Talretec.Controls.Widgets.Widget widget, int flag )
+		{
+
+            HwpFrame frame = HwpFrameManager.Instance.Current;
+            
+            if(frame == null){
+                return;
+            }
+
+            HwpMarker hwpMarker = frame.ActiveView.GetNative().GetMarker();
+            if(hwpMarker == null){
+                return;
+            }
+
+            int styleIDMarker = hwpMarker.GetStyle();
+            // A style id below 1 disables deletion, so only styles with an id of 1 or more can be
+            // deleted.
+            if(styleIDMarker < 1 ){
+                widget.IsEnabled = false;
+                return;
+
+            }
+                    
+            widget.IsEnabled = true;
+
+		}
+
+	}
+
+}

@@ -1,0 +1,14 @@
+using Hwp.Dlg;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
+using Hwp.Util;
+
+namespace Hwp.Updater
+{
+    /// <summary>
+    /// 번역 버튼 Updater
+    /// </summary>
+    internal class TranslateButtonUpdater : DisableOnlineSeviceUpdater
+    {
+    }
+}

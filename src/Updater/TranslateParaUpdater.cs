@@ -1,0 +1,15 @@
+using Hwp.Dlg;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
+using Hwp.Util;
+
+namespace Hwp.Updater
+{
+    /// <summary>
+    /// 선택영역번역 Updater
+    /// </summary>
+    internal class TranslateParaUpdater : DisableOnlineSeviceUpdater
+    {
+
+    }
+}

@@ -1,0 +1,53 @@
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+
+namespace Hwp.Updater
+{
+    /// <summary>
+    /// Bit flags telling updaters what changed; they can be combined with OR.
+    /// </summary>
+    class UpdateFlag
+    {
+        /// <summary>
+        /// All is -1, so every bit is set and IsContain is true for any flag.
+        /// </summary>
+        public const int All                            = -1;
+        public const int ActiveDocumentChanged          = 1;
+        public const int DocTitleChanged                = 2;
+        public const int ZoomChanged                    = 4;
+        public const int DefaultUnitChanged             = 8;
+        public const int MacroStatusChanged             = 16;
+        public const int DocDataChanged                 = 32;
+        public const int ViewModeChanged                = 64;
+        public const int ThemeChanged                   = 128;
+        public const int FrameStatusChanged             = 256;
+        public const int CompatModeChanged              = 512;
+        public const int SmallestChanged                = 1024;
+        public const int TranslationStatusChanged       = 2048;
+        public const int NetfficeStatusChanged = 4096;
+        public const int ActiveFrameChanged             = 8192;
+        /// <summary>
+        /// 38 is 32 | 4 | 2: document data, zoom and title changes.
+        /// </summary>
+        public const int DefaultChanged                 = 38;
+
+        public static bool IsContain(int flags, int checkFlag)
+        {
+            return !((flags & checkFlag) == 0);
+        }
+
+        public static bool IsEqual(int flags, int checkFlag)
+        {
+            return flags == checkFlag;
+        }
+
+        /// <summary>
+        /// True only for a selective update that carries the flag, never for a full refresh with
+        /// All.
+        /// </summary>
+        public static bool IsContainExceptAll(int flags, int checkFlag)
+        {
+            return (IsEqual(flags, All) == false && IsContain(flags, checkFlag));
+        }
+    }
+}

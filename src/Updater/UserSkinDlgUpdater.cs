@@ -1,0 +1,28 @@
+using Hwp.Dlg;
+using Hwp.Engine;
+using Hwp.Util;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Resources;
+
+namespace Hwp.Updater
+{
+    /// <summary>
+    /// 사용자 색상 바꾸기 Updater
+    /// </summary>
+    internal class UserSkinDlgUpdater : HwpUpdater
+    {
+        /// <summary>
+        /// 해당 UI가 활성화 되어야 하는지 판단
+        /// </summary>
+        protected override bool OnIsEnabled()
+        {
+            if (!base.OnIsEnabled())
+            {
+                return false;
+            }
+            // Skin changes are disabled inside an OLE in-place session.
+            return (!(HwpApp.FrameManager.CurrentFrame.IsOleInPlace));
+        }
+    }
+}
