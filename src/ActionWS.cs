@@ -75,7 +75,7 @@ namespace Hwp
 		{
 			// Every control follows one read-only state: a read-only document disables the whole
 			// panel.
-			HwpDocument hwpDoc = Frame.GetActiveDocument();
+			HwpAppModule.HwpAppDocProxy hwpDoc = Frame.GetActiveDocument();
 			bool isReadOnly = HwpFrameUtil.IsReadOnly(hwpDoc);
 
 			if (list != null)
@@ -107,7 +107,7 @@ namespace Hwp
 				// Tag holds the action id that InsertItem stored for this row.
 				int id = (int)list.SelectedItem.Tag;
 
-				HwpViewCli hwpView = Frame.LayoutManager.ActiveView.GetNative();
+				HwpAppModule.IHwpAppViewCli hwpView = Frame.LayoutManager.ActiveView.GetNative();
 
 				HwpMarker marker = hwpView.GetMarker();
 

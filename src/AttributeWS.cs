@@ -6,6 +6,7 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using HwpEngineWrapper;
+using AttrType = Hnc.Controls.AttrType;
 
 
 namespace Hwp

@@ -8,7 +8,7 @@ namespace Hwp
     /// Bookmark side panel. It passes itself to the bookmark manager as the listener, and it
     /// enables the name box and Insert button only while the active document is editable.
     /// </summary>
-    public class BookmarkWS : Talretec.Controls.Views.WorkspaceItem, IHwpBookmarkListenerCli
+    public class BookmarkWS : Hnc.Controls.Views.WorkspaceItem, IHwpBookmarkListenerCli
     {
         private bool editMode = false;
         private bool disposed = false;
@@ -26,7 +26,7 @@ namespace Hwp
 
             LostFocus += bookmark_LostFocus;
 
-            var edit = this.Find("IDC_BookmarkName", true) as Talretec.Controls.Widgets.Edit;
+            var edit = this.Find("IDC_BookmarkName", true) as Hnc.Controls.Widgets.Edit;
             if (edit != null)
             {
                 edit.TextChanged += edit_TextChanged;
@@ -44,8 +44,8 @@ namespace Hwp
 
         private void EnableCtrls()
         {
-            Talretec.Controls.Widgets.Button insertWg = this.Find("IDC_BookmarkWSInsert", true) as Talretec.Controls.Widgets.Button;
-            Talretec.Controls.Widgets.Edit edit = this.Find("IDC_BookmarkName", true) as Talretec.Controls.Widgets.Edit;
+            Hnc.Controls.Widgets.Button insertWg = this.Find("IDC_BookmarkWSInsert", true) as Hnc.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Edit edit = this.Find("IDC_BookmarkName", true) as Hnc.Controls.Widgets.Edit;
             // The read-only state is read again on every call, so the controls follow the document
             // without a separate notification.
             editMode = !HwpFrameUtil.IsReadOnly(Frame.GetActiveDocument());
@@ -72,7 +72,7 @@ namespace Hwp
 
         private void bookmark_LostFocus(object sender, EventArgs e)
         {
-            var edit = this.Find("IDC_BookmarkName", true) as Talretec.Controls.Widgets.Edit;
+            var edit = this.Find("IDC_BookmarkName", true) as Hnc.Controls.Widgets.Edit;
 
             if (edit != null)
             {
@@ -84,12 +84,12 @@ namespace Hwp
 
         private void edit_GotFocus(object sender, RoutedEventArgs e)
         {
-            Talretec.Controls.Widgets.Edit edit = sender as Talretec.Controls.Widgets.Edit;
+            Hnc.Controls.Widgets.Edit edit = sender as Hnc.Controls.Widgets.Edit;
 
             if (edit != null)
             {
                 // When focus arrived by keyboard, the typed text is kept and just selected.
-                if (Talretec.Util.KeyUtil.IsMostRecentKeyboardDevice)
+                if (Hnc.Util.KeyUtil.IsMostRecentKeyboardDevice)
                 {
                     edit.SelectAll();
                 }
@@ -133,7 +133,7 @@ namespace Hwp
                 manager.SetValidData(false);
             }
 
-            Talretec.Controls.Widgets.ListView listView = this.Find("IDC_BookmarkList", true) as Talretec.Controls.Widgets.ListView;
+            Hnc.Controls.Widgets.ListView listView = this.Find("IDC_BookmarkList", true) as Hnc.Controls.Widgets.ListView;
 
             if (listView != null)
             {

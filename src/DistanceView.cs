@@ -29,10 +29,6 @@ namespace Hwp
             this.IsMasterPage = isMasterPage;
             this.IsNeedUpdate = false;
             this.Frame = frame;
-			
-            // hwndHost is still null while the constructor runs (GetNativeImpl creates it later),
-            // so this line dereferences null.
-            this.hwndHost.Frame = Frame;
         }
 
         private HwpFrame Frame
@@ -123,6 +119,7 @@ namespace Hwp
 			if (null == hwndHost)
 			{
 				hwndHost = new HwpDistanceViewHost(this);
+				hwndHost.Frame = Frame;
 			}
 
 			return hwndHost;

@@ -1,5 +1,5 @@
 using System;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using Hwp.Dlg;
 using Hwp.Updater;
 
@@ -9,9 +9,9 @@ namespace Hwp
     /// Distance panel. It hosts a DistanceView in cell (0,0) with its own scroll bars beside and
     /// below it, and it answers the view's scroll-info queries as its view site.
     /// </summary>
-    public class DistanceWS : Talretec.Controls.Views.WorkspaceItem, HwpEngineWrapper.IHwpViewSiteCli
+    public class DistanceWS : Hnc.Controls.Views.WorkspaceItem, HwpEngineWrapper.IHwpViewSiteCli
     {
-        private Talretec.Controls.Panels.Grid grid;
+        private Hnc.Controls.Panels.Grid grid;
         private DistanceView distanceView;
         private ScrollBar vertScrollbar;
         private ScrollBar horzScrollbar;
@@ -50,7 +50,7 @@ namespace Hwp
         {
             this.Frame = HwpFrameManager.Instance.Get(this.WorkspaceManager.frameWindow);
 
-            this.grid = Find("IDC_MainGrid", true) as Talretec.Controls.Panels.Grid;
+            this.grid = Find("IDC_MainGrid", true) as Hnc.Controls.Panels.Grid;
             this.distanceView = new DistanceView(this.Frame, this, false);
             this.vertScrollbar = Find("IDC_VertScrollbar", true) as ScrollBar;
             this.horzScrollbar = Find("IDC_HorzScrollbar", true) as ScrollBar;
@@ -114,7 +114,7 @@ namespace Hwp
         {
             // A hidden panel skips all updates, because the event views share one editor proxy and
             // do no visual work while hidden.
-            if (this.Visibility != Talretec.Controls.AttrType.Visibility.Visible)
+            if (this.Visibility != Hnc.Controls.AttrType.Visibility.Visible)
             {
                 //EventView가 visual action 로직을 수행하지 않음으로(모든 이벤트뷰가 공유하는 EditorProxy 쓰고 있음) 화면이 감춰진 상태에서는 업데이트 안하도록 함
                 return;

@@ -5,25 +5,19 @@ using System.Text;
 
 using Hnc.Static;
 using Hnc.Controls;
-using Hnc.Controls.Converts;
 using Hnc.Controls.Manager;
-using Hnc.Controls.Skinning;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Native;
-using Hnc.Foundation.Util;
 using Hnc.Frame;
 using Hnc.Frame.Loader;
-using Hnc.Frame.Utility;
-using Hnc.Frame.UpdateCommands;
 using Hnc.Office.Dlg;
-using Hnc.Office.Skeleton;
 using Hnc.Office.Util;
 
 using Hwp.Dlg;
-using Hwp.Utility;
 
 using HwpAppModule;
 using HncOfficeModule;
+using HwpEngineWrapper;
 
 namespace Hwp
 {
@@ -575,6 +569,15 @@ namespace Hwp
 					return;
 				}
 			}
+		}
+
+		/// <summary>
+		/// Called when the last, empty frame is about to close. From then on the whole application
+		/// is shutting down, as after Exit, which close handlers read from AppClose.
+		/// </summary>
+		public void HwpAppBeginClosing()
+		{
+			AppClose = true;
 		}
 		#endregion
 

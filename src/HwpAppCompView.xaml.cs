@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-using Hnc.Utils;
 using HwpAppModule;
 using HwpEngineWrapper;
 using Hwp.Dlg;

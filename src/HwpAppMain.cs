@@ -15,22 +15,11 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Native;
 using Hnc.Controls.Util;
-using Hnc.Controls.Styles;
-using Hnc.Controls.HEP;
 using Hnc.Controls.Manager;
-using Hnc.Controls.DataGridItem;
-using Hnc.Controls.Actions;
 
 using Hnc.Frame;
-using Hnc.Frame.Command;
-using Hnc.Frame.CommandQueue;
-using Hnc.Dec;
-using Hnc.Dec.Native;
 
 using Hnc.Office.Controls;
-using Hnc.Office.Controls.Webs;
-using Hnc.Office.MailMerge;
-using Hnc.Office.MailMerge.DBData;
 using Hnc.Office.Dlg;
 
 using HwpEngineWrapper;
@@ -422,7 +411,7 @@ namespace Hwp
 			}
 
 			ProfileUtil.Begin("Main - ActivateMultiCoreJit");
-			Hnc.Static.StartupOptimization.ActivateMultiCoreJit(AppName);
+			Hwp.StartupOptimization.ActivateMultiCoreJit(AppName);
 			ProfileUtil.End("Main - ActivateMultiCoreJit");
 			
 			TimeStamp.Start();
@@ -699,7 +688,7 @@ namespace Hwp
 			}
 
 			MessageBoxResult result =
-				MessageBox.Show(unhandledExceptionMessage + "\n\n" + e.Exception.Message,
+				System.Windows.MessageBox.Show(unhandledExceptionMessage + "\n\n" + e.Exception.Message,
 				                HwpApp.PathManager.AppName, MessageBoxButton.YesNo, MessageBoxImage.Error);
 
 			// Answering Yes leaves the exception unhandled, which ends the process. Any other
@@ -732,6 +721,48 @@ namespace Hwp
 
 			HwpApp.Instance.FrameEngine.FrameManager.FirstFrameLoaded += FrameManager_FirstFrameLoaded;
 			HwpApp.Instance.FrameEngine.FrameManager.AllFrameClosed += FrameManager_AllFrameClosed;
+
+			return true;
+		}
+
+		/// <summary>
+		/// Starts the frame engine and then the application engine, once per process; later calls
+		/// return true at once. An embedded (OLE) start initialises the engine as embedded.
+		/// </summary>
+		private bool InitApp(Hnc.Static.CommandParser commandParser)
+		{
+			if (isInitApp)
+			{
+				return true;
+			}
+
+			if (InitFrameEngine(commandParser) == false)
+			{
+				return false;
+			}
+			HwpAppMain.UpdateSplashProgress(30);
+
+			AgreeUsabilityDataUsage(HwpApp.ControlEngine);
+
+			HwpApp.Instance.CreateInstance();
+			if (HwpApp.Instance.InitAppEngine(commandParser.ShellCommand == Hnc.Static.CommandParser.ShellCommandType.appEmbedded) == false)
+			{
+				return false;
+			}
+			HwpAppMain.UpdateSplashProgress(60);
+
+			if (HwpApp.Instance.PostInitAppEngine() == false)
+			{
+				return false;
+			}
+			HwpAppMain.UpdateSplashProgress(80);
+
+			// The old asset file info is brought up to date off the UI thread.
+			BackgroundWorker asThread = new BackgroundWorker();
+			asThread.DoWork += asThread_DoWork;
+			asThread.RunWorkerAsync();
+
+			isInitApp = true;
 
 			return true;
 		}

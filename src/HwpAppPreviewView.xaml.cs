@@ -8,10 +8,6 @@ namespace Hwp {
     using Hnc.Controls.Native;
     using Hnc.Controls.Views;
     using Hnc.Controls;
-    using Hnc.Tool.Debug;
-    using Hnc.Controls.Themes.PropertyKeys;
-    using Hnc.Controls.Automation.Peers;
-    using Hnc.Controls.Option;
     using HncParameterSetModule;
     using HwpEngineWrapper;
 

@@ -2,23 +2,9 @@
 using System.Windows;
 using System.Windows.Controls;
 #endif // USING_SILVERLIGHT_OFFICECORE
-using Hnc.Base;
-using Hnc.Base.Interface;
-using Hnc.Base.Desktop;
-using Hnc.Base.Action;
-using Hnc.Base.DRM;
 using Hnc.Frame;
-using Hnc.Frame.Desktop;
-using Hnc.Frame.Type;
-using Hnc.Frame.UI;
-using Hnc.Frame.UI.Desktop;
-using Hnc.Frame.Event;
 using Hnc.Frame.Dlg;
-using Hnc.Base.Collection;
-using Hnc.Office.Core;
-using Hnc.Office.Core.Desktop;
 using Hnc.Office.Dlg;
-using Hnc.Office.UI;
 
 namespace Hwp
 {

@@ -5,12 +5,9 @@ using System.Collections.Generic;
 
 using Hnc.Frame;
 using Hnc.Controls;
-using Hnc.Controls.Property;
 using Hnc.Controls.Views;
 using Hnc.Controls.Manager;
-using Hnc.Controls.Workspaces;
 using Hnc.Office.Controls.Manager;
-using Hnc.Controls.Expression;
 using HwpEngineWrapper;
 using ActionIds = HwpEngineWrapper.IAction.ActionIds;
 #endregion

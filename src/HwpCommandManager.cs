@@ -1,4 +1,4 @@
-using Talretec.Frame;
+using Hnc.Frame;
 
 namespace Hwp
 {

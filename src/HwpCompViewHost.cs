@@ -37,8 +37,8 @@ namespace Hwp
 		}
 
 		private IntPtr viewHandle = IntPtr.Zero;
-		private Talretec.Controls.Native.RECT rect = new Talretec.Controls.Native.RECT();
-		private Talretec.Controls.Native.POINT pt = new Talretec.Controls.Native.POINT();
+		private Hnc.Controls.Native.RECT rect = new Hnc.Controls.Native.RECT();
+		private Hnc.Controls.Native.POINT pt = new Hnc.Controls.Native.POINT();
 
 		/// <summary>
 		/// Tab navigation moves through and beyond the hosted native view; arrow keys do not
@@ -107,7 +107,7 @@ namespace Hwp
 			if (viewHandle != IntPtr.Zero && IsNeedUpdate)
 			{
 
-				Talretec.Controls.Native.NativeMethods.InvalidateRect(viewHandle, IntPtr.Zero, false);
+				Hnc.Controls.Native.NativeMethods.InvalidateRect(viewHandle, IntPtr.Zero, false);
 				IsNeedUpdate = false;
 			}
 		}
@@ -141,12 +141,12 @@ namespace Hwp
 			}
 			else if (msg == 0x020A)     // WM_MOUSEWHEEL
 			{
-				Talretec.Controls.Native.NativeMethods.GetClientRect(hwnd, ref rect);
+				Hnc.Controls.Native.NativeMethods.GetClientRect(hwnd, ref rect);
 				// The wheel message gives screen coordinates, so they are converted to client
 				// coordinates before the hit test.
 				pt.x = HwpFrameUtil.GET_X_LPARAM(lParam.ToInt32());
 				pt.y = HwpFrameUtil.GET_Y_LPARAM(lParam.ToInt32());
-				Talretec.Controls.Native.NativeMethods.ScreenToClient(hwnd, ref pt);
+				Hnc.Controls.Native.NativeMethods.ScreenToClient(hwnd, ref pt);
 
 				int wNum = HwpFrameUtil.LOWORD(wParam.ToInt32());
 
@@ -162,7 +162,7 @@ namespace Hwp
 						AppCompViewCli.OnMouseWheel(wParam, lParam);
 
 					if ((wNum & (int)HwpFrameDefine.MK_SHIFT) != 0)    // Shift 키를 누른상태에서 Scrolling할 때	
-						HwpFrameManager.Instance.Current.Update(HwpFrameDefine.FRAME_UPDATE_TEMP_INFO, Talretec.Controls.Views.FrameWindow.UpdatePriority.High);
+						HwpFrameManager.Instance.Current.Update(HwpFrameDefine.FRAME_UPDATE_TEMP_INFO, Hnc.Controls.Views.FrameWindow.UpdatePriority.High);
 
 					handled = true;
 					return IntPtr.Zero;

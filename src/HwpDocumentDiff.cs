@@ -1,5 +1,4 @@
 using Hwp.Dlg;
-using Hwp.UI;
 using HwpAppModule;
 using HwpEngineWrapper;
 using System;
@@ -30,7 +29,7 @@ namespace Hwp
 		}
 	}
 
-	public class HwpDocumentDiff : Talretec.Controls.Views.DocumentDiff, IHwpFrameLayoutManager
+	public class HwpDocumentDiff : Hnc.Controls.Views.DocumentDiff, IHwpFrameLayoutManager
 	{
 		private int docCount = 1;
 		private ScrollInfo curOriginVertScrollInfo = null;
@@ -374,7 +373,7 @@ namespace Hwp
 			scInfo.nPos = info.nPos;
 		}
 
-		private Talretec.Controls.Widgets.ScrollBarInfo GetScrollBarInfo(int type, int bar)
+		private Hnc.Controls.Widgets.ScrollBarInfo GetScrollBarInfo(int type, int bar)
 		{
 			if (HwpFrameDefine.BAR_VERT == bar)
 			{
@@ -403,7 +402,7 @@ namespace Hwp
 			}
 		}
 
-		private void SetScrollBarInfo(Talretec.Controls.Widgets.ScrollBarInfo sb, int type, int bar)
+		private void SetScrollBarInfo(Hnc.Controls.Widgets.ScrollBarInfo sb, int type, int bar)
 		{
 			if (HwpFrameDefine.BAR_VERT == bar)
 			{

@@ -10,19 +10,14 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Threading;
 using System.Windows.Interop;
-using Talretec.Core.Foundation;
-using Talretec.Collections.ObjectModel;
-using Talretec.Controls;
-using Talretec.Controls.Loaders;
-using Talretec.Controls.Views;
-using Talretec.Controls.Interop;
-using Talretec.Controls.Save;
-using Talretec.Controls.LayoutStackMachine;
+using Hnc.Controls;
+using Hnc.Controls.Views;
 
 using HwpEngineWrapper;
 using HwpDef = Hwp.Dlg.HwpDef;
 using HwpAppModule;
 using System.Windows.Forms.Integration;
+using AttrType = Hnc.Controls.AttrType;
 
 /// <summary>
 /// Document-tab strip of the main frame window. It creates and removes document tabs, routes the
@@ -33,7 +28,7 @@ public class HwpDocumentTab : DocumentTab, IHwpFrameLayoutManager
 {
     private bool disposed = false;
     public HwpFrame frame = null;
-    private Talretec.Controls.Views.ContextMenu contextMenu = null;
+    private Hnc.Controls.Views.ContextMenu contextMenu = null;
     private HwpDocumentTabItem lastActiveTabItem = null;
 
     public HwpDocumentTab(HwpFrame frame)
@@ -432,8 +427,8 @@ public class HwpDocumentTab : DocumentTab, IHwpFrameLayoutManager
         // FileNumExceedLimit in LastError and adds no tab.
         if (frame.DocManager.Count >= 30)
         {
-            Talretec.Controls.MessageBox.Show(HwpApp.ControlEngine, HwpApp.StringManager.GetString("IDS_TALRETEC_BASE_ERROR_TOOMANY_TABWND", false),
-                            "", Talretec.Controls.MessageBox.ButtonStyle.OK, Talretec.Controls.MessageBox.IconStyle.Error);
+            Hnc.Controls.MessageBox.Show(HwpApp.ControlEngine, HwpApp.StringManager.GetString("IDS_TALRETEC_BASE_ERROR_TOOMANY_TABWND", false),
+                            "", Hnc.Controls.MessageBox.ButtonStyle.OK, Hnc.Controls.MessageBox.IconStyle.Error);
             HwpApp.Instance.SetLastError((int)HwpDef.FrameErrorType.FileNumExceedLimit);
             return false;
         }

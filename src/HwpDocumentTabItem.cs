@@ -8,9 +8,8 @@ using HwpEngineWrapper;
 
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Controls.Input;
-using HnC.Office.Popup;
 using HwpAppModule;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp
 {

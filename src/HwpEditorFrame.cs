@@ -3,7 +3,6 @@ using Hnc.Office.Util;
 using Hwp.Dlg;
 using Hwp.Updater;
 using HwpAppModule;
-using HwpDialogModule;
 using HwpEngineWrapper;
 using System;
 using System.Collections.Generic;
@@ -17,14 +16,14 @@ using Hnc.Controls.Views;
 using HncParameterSetModule;
 using Hnc.Controls;
 using Hnc.Controls.Manager;
-using TouchKeyboard;
 using System.Diagnostics;
-using HncBaseModule.ExplorerStyleFileDlg;
+using static HncBaseModule.ExplorerStyleFileDlg;
 using System.Text;
 using HncOfficeModule;
 using Hnc.Foundation.Interface;
 using Action = System.Action;
 using System.Windows.Threading;
+using AttrType = Hnc.Controls.AttrType;
 
 
 namespace Hwp
@@ -205,7 +204,7 @@ namespace Hwp
         }
 
         public HwpFrameAutumationSiteProxy FrameAutomationSiteProxy { get; set; }
-        public HwpTypingSpeedManager TypingSpeedManager { get; set; }
+        public override HwpTypingSpeedManager TypingSpeedManager { get; set; }
         #endregion
 
         #region public methods
@@ -256,7 +255,7 @@ namespace Hwp
                 // finalizer path.
                 base.Dispose(disposing);
 
-                HwpEditorFrameManager.Instance.RemoveFrame(this);
+                HwpFrameManager.Instance.RemoveFrame(this);
             }
 
             disposed = true;
@@ -355,9 +354,9 @@ namespace Hwp
             {
                 // The modified scan only runs when this is the only frame left. More than one open
                 // document counts as modified even if none has unsaved changes.
-                if (HwpEditorFrameManager.Instance.Count == 1)
+                if (HwpFrameManager.Instance.Count == 1)
                 {
-                    HwpEditorFrame hwpFrame = HwpEditorFrameManager.Instance.Current as HwpEditorFrame;
+                    HwpEditorFrame hwpFrame = HwpFrameManager.Instance.Current as HwpEditorFrame;
                     int count = hwpFrame.DocManager.Count;
                     if (count > 1)
                         isModified = true;
@@ -445,7 +444,7 @@ namespace Hwp
             // This is checked after the tabs above have closed. It is true only when the last
             // frame is down to one unmodified, empty document.
             bool bEmptyAllDoc = false;
-            if (HwpEditorFrameManager.Instance.Count == 1 && LayoutManager.DocCount == 1 &&
+            if (HwpFrameManager.Instance.Count == 1 && LayoutManager.DocCount == 1 &&
                 GetActiveDocument().IsModified() == 0 && GetActiveDocument().IsEmpty())
                 bEmptyAllDoc = true;
 
@@ -640,7 +639,7 @@ namespace Hwp
             
             // The frame being registered is activated so plugins bind to it. The frame that was
             // current beforehand is activated again afterwards.
-            HwpEditorFrame currentFrame = HwpEditorFrameManager.Instance.Current as HwpEditorFrame;
+            HwpEditorFrame currentFrame = HwpFrameManager.Instance.Current as HwpEditorFrame;
             if (currentFrame != this)
             {
                 this.FrameWindow.Activate();
@@ -698,7 +697,7 @@ namespace Hwp
         public override void SaveState()
         {
             // The check uses the current frame's mode, not this frame's.
-            HwpEditorFrame frame = HwpEditorFrameManager.Instance.Current as HwpEditorFrame;
+            HwpEditorFrame frame = HwpFrameManager.Instance.Current as HwpEditorFrame;
             if (frame.FrameMode == HwpDef.FrameModeFlag.FrameModeFlag_DocTree ||
                 frame.FrameMode == HwpDef.FrameModeFlag.FrameModeFlag_Diff ||
                 frame.FrameMode == HwpDef.FrameModeFlag.FrameModeFlag_Viewer)
@@ -854,15 +853,18 @@ namespace Hwp
 
         #region preview frame
 
-        public bool StartPreviewFrameMode(HncParameterSet set, bool isMailMerge, HwpDocProxy docProxy)
+        public override bool StartPreviewFrameMode(HncParameterSet set, bool isMailMerge, HwpDocProxy docProxy)
         {
             // The preview view is created once at the current view size and reused by every later
-            // preview.
+            // preview; creating it also initialises it, so Init runs only for a reused view.
             if (previewView == null)
             {
-                previewView = new HwpAppPreviewView((int)frameWindow.View.ActualWidth, (int)frameWindow.View.ActualHeight, this);
+                previewView = new HwpAppPreviewView((int)frameWindow.View.ActualWidth, (int)frameWindow.View.ActualHeight, (HwpAppView)LayoutManager.ActiveView, set, isMailMerge, docProxy);
             }
-            previewView.Init(set, isMailMerge, docProxy, (HwpAppView)LayoutManager.ActiveView);
+            else
+            {
+                previewView.Init((HwpAppView)LayoutManager.ActiveView, set, isMailMerge, docProxy);
+            }
 
             bool setNavi = previewView.StartPreview();
 
@@ -998,7 +1000,7 @@ namespace Hwp
             return FrameProxy.DoAction(commandName, commandArgs);
         }
 
-        public bool DoPreviewAction(int actionId)
+        public override bool DoPreviewAction(int actionId)
         {
             return FrameProxy.DoPreviewAction(actionId);
         }
@@ -1025,7 +1027,7 @@ namespace Hwp
             }
         }
 
-        public void SetDiffTempFilePath(string path)
+        public override void SetDiffTempFilePath(string path)
         {
             compManager.SetTempFilePath(path);
         }
@@ -2946,13 +2948,13 @@ namespace Hwp
             }
             // A doc-tree frame is created for document comparisons and a diff frame otherwise. It
             // becomes current before diff mode starts.
-            HwpEditorFrame frame = HwpEditorFrameManager.Instance.CreateFrame(mode, true, true);
+            HwpEditorFrame frame = HwpFrameManager.Instance.CreateFrame(mode, true, true) as HwpEditorFrame;
             if (frame == null)
             {
                 return null;
             }
             
-            HwpEditorFrameManager.Instance.Current = frame;
+            HwpFrameManager.Instance.Current = frame;
             frame.StartDiffFrameMode(splitview);
 
             return frame.FrameProxy;
@@ -3046,7 +3048,7 @@ namespace Hwp
         /// <summary>
         /// 자동 저장 문서 불러오기
         /// </summary>
-        public void LoadAutoSaveFiles()
+        public override void LoadAutoSaveFiles()
         {
             FrameProxy.LoadAutoSaveFiles();
         }
@@ -3065,7 +3067,7 @@ namespace Hwp
             return IntPtr.Zero;
         }
 
-        public IntPtr GetOwnerDrawItem(string eqScript, int imageWidth, int imageHeight)
+        public override IntPtr GetOwnerDrawItem(string eqScript, int imageWidth, int imageHeight)
         {
             if (FrameProxy == null)
             {
@@ -3080,7 +3082,7 @@ namespace Hwp
         }
 
 
-        public IntPtr GetFilePreviewImage(string filepath, int width, int height, ref int imageWidth, ref int imageHeight)
+        public override IntPtr GetFilePreviewImage(string filepath, int width, int height, ref int imageWidth, ref int imageHeight)
         {
             if (FrameProxy == null)
             {

@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Talretec.Office.Controls;
-using Talretec.Office;
+using Hnc.Office.Controls;
+using Hnc.Office;
 using System.Windows;
-using Talretec.Util;
-using Talretec.Controls.Views;
-using Talretec.Controls;
+using Hnc.Util;
+using Hnc.Controls.Views;
+using Hnc.Controls;
 using Hwp.Dlg;
 
 namespace Hwp
 {
-    internal sealed partial class FontListSetupDlg : Talretec.Office.Dlg.ParameterSetDlg
+    internal sealed partial class FontListSetupDlg : Hnc.Office.Dlg.ParameterSetDlg
     {
         #region Fields
 
@@ -90,7 +90,7 @@ namespace Hwp
         /// <param name="list"></param>
         /// <param name="targetDataSource"></param>
         /// <param name="index"></param>
-        private void AddFontList(Talretec.Controls.Widgets.List list, List<DataSource> targetDataSource, int index)
+        private void AddFontList(Hnc.Controls.Widgets.List list, List<DataSource> targetDataSource, int index)
         {
             // The selection is cleared before the source is swapped, so no old index points into
             // the new list.
@@ -133,10 +133,10 @@ namespace Hwp
 
         private void UpdateUiByCategorySelectChanged()
         {
-            Talretec.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Talretec.Controls.Widgets.List;
-            Talretec.Controls.Widgets.Button editCategoryBtn = Find("IDC_EditCategory") as Talretec.Controls.Widgets.Button;
-            Talretec.Controls.Widgets.Button deleteCategoryBtn = Find("IDC_DeleteCategory") as Talretec.Controls.Widgets.Button;
-            Talretec.Controls.Widgets.Button deleteFontBtn = Find("IDC_DeleteFont") as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Hnc.Controls.Widgets.List;
+            Hnc.Controls.Widgets.Button editCategoryBtn = Find("IDC_EditCategory") as Hnc.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button deleteCategoryBtn = Find("IDC_DeleteCategory") as Hnc.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button deleteFontBtn = Find("IDC_DeleteFont") as Hnc.Controls.Widgets.Button;
 
             // Rename and Delete are enabled only for user categories.
             if (curCategoryList.SelectedItem != null && isUserCategory(curCategoryList.SelectedItem.Caption) == true)
@@ -150,7 +150,7 @@ namespace Hwp
                 deleteCategoryBtn.IsEnabled = false;
             }
 
-            Talretec.Controls.Widgets.List curFontList = Find("IDC_CurFontList") as Talretec.Controls.Widgets.List;
+            Hnc.Controls.Widgets.List curFontList = Find("IDC_CurFontList") as Hnc.Controls.Widgets.List;
             if (curCategoryList.SelectedItem != null)
             {
                 int atIdx = orgCategoryIndex[curCategoryList.SelectedItem.Caption];
@@ -163,11 +163,11 @@ namespace Hwp
         #region EventHandler
         private void orgCategoryCombo_Commanding(object sender, EventArgs e)
         {
-            Talretec.Controls.Widgets.Combo comboBox = sender as Talretec.Controls.Widgets.Combo;
+            Hnc.Controls.Widgets.Combo comboBox = sender as Hnc.Controls.Widgets.Combo;
             int comboIdx = comboBox.SelectedIndex;
-            Talretec.Controls.Widgets.Button copyBtn = Find("IDC_Copy") as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button copyBtn = Find("IDC_Copy") as Hnc.Controls.Widgets.Button;
 
-            Talretec.Controls.Widgets.List orgFontList = Find("IDC_OrgFontList") as Talretec.Controls.Widgets.List;
+            Hnc.Controls.Widgets.List orgFontList = Find("IDC_OrgFontList") as Hnc.Controls.Widgets.List;
 
             LoadOrgList(orgFontList, comboIdx);
             // A newly loaded original list has no selection, so Copy starts disabled.
@@ -176,8 +176,8 @@ namespace Hwp
 
         private void orgFontList_Commanding(object sender, EventArgs e)
         {
-            Talretec.Controls.Widgets.List orgFontList = sender as Talretec.Controls.Widgets.List;
-            Talretec.Controls.Widgets.Button copyBtn = Find("IDC_Copy") as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.List orgFontList = sender as Hnc.Controls.Widgets.List;
+            Hnc.Controls.Widgets.Button copyBtn = Find("IDC_Copy") as Hnc.Controls.Widgets.Button;
             if (orgFontList.SelectedIndex > -1)
             {
                 copyBtn.IsEnabled = true;
@@ -195,8 +195,8 @@ namespace Hwp
 
         private void curFontList_Commanding(object sender, EventArgs e)
         {
-            Talretec.Controls.Widgets.List curFontList = sender as Talretec.Controls.Widgets.List;
-            Talretec.Controls.Widgets.Button deleteFontBtn = Find("IDC_DeleteFont") as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.List curFontList = sender as Hnc.Controls.Widgets.List;
+            Hnc.Controls.Widgets.Button deleteFontBtn = Find("IDC_DeleteFont") as Hnc.Controls.Widgets.Button;
             if (curFontList.SelectedIndex > -1)
             {
                 deleteFontBtn.IsEnabled = true;
@@ -227,7 +227,7 @@ namespace Hwp
                 datasource.RefCount++;
                 categoryNames.Add(dlg.NewCategory);
 
-                Talretec.Controls.Widgets.List lst = Find("IDC_CurCategoryList") as Talretec.Controls.Widgets.List;
+                Hnc.Controls.Widgets.List lst = Find("IDC_CurCategoryList") as Hnc.Controls.Widgets.List;
                 if (lst != null)
                 {
                     // The new name is appended to categoryNames, so the last list item is the new
@@ -249,7 +249,7 @@ namespace Hwp
             var ret = dlg.ShowDialog();
             if (ret.HasValue && ret.Value)
             {
-                Talretec.Controls.Widgets.List lst = Find("IDC_CurCategoryList") as Talretec.Controls.Widgets.List;
+                Hnc.Controls.Widgets.List lst = Find("IDC_CurCategoryList") as Hnc.Controls.Widgets.List;
                 if (lst == null)
                 {
                     return;
@@ -280,11 +280,11 @@ namespace Hwp
         private void deleteCategoryBtn_Commanding(object sender, EventArgs e)
         {
             string message = HwpApp.StringManager.GetString("IDS_DeleteFontListQuestion", true);
-            string title = (sender as Talretec.Controls.Widgets.Button).Caption;
+            string title = (sender as Hnc.Controls.Widgets.Button).Caption;
             int result = Engine.Framework.WarningMessage(message, title, (uint)MessageBoxButton.YesNo, null, 0);
             if (result == (int)MessageBoxResult.Yes)
             {
-                Talretec.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Talretec.Controls.Widgets.List;
+                Hnc.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Hnc.Controls.Widgets.List;
                 if (curCategoryList == null)
                 {
                     return;
@@ -309,11 +309,11 @@ namespace Hwp
 
         private void deleteFontBtn_Commanding(object sender, EventArgs e)
         {
-            Talretec.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Talretec.Controls.Widgets.List;
+            Hnc.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Hnc.Controls.Widgets.List;
 
             int idx = orgCategoryIndex[curCategoryList.SelectedItem.Caption];
 
-            Talretec.Controls.Widgets.List curFontList = Find("IDC_CurFontList") as Talretec.Controls.Widgets.List;
+            Hnc.Controls.Widgets.List curFontList = Find("IDC_CurFontList") as Hnc.Controls.Widgets.List;
             IList<Data> ListSelectItems = curFontList.SelectedItems;
             DataSource datasource = categories[idx];
             for (int i = 0; i < ListSelectItems.Count; i++)
@@ -333,10 +333,10 @@ namespace Hwp
 
         private void copyBtn_Commanding(object sender, EventArgs e)
         {
-            Talretec.Controls.Widgets.List orgFontList = Find("IDC_OrgFontList") as Talretec.Controls.Widgets.List;
+            Hnc.Controls.Widgets.List orgFontList = Find("IDC_OrgFontList") as Hnc.Controls.Widgets.List;
             IList<Data> ListSelectItems = orgFontList.SelectedItems;
 
-            Talretec.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Talretec.Controls.Widgets.List;
+            Hnc.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Hnc.Controls.Widgets.List;
             int idx = orgCategoryIndex[curCategoryList.SelectedItem.Caption];
             // isSame is reset after each skipped font, so it marks only the current font. Fonts
             // whose caption already exists in the target are not copied again.
@@ -344,7 +344,7 @@ namespace Hwp
             for (int i = 0; i < ListSelectItems.Count; i++)
             {
 
-                Talretec.Office.Controls.Manager.FontData fd = ListSelectItems[i] as Talretec.Office.Controls.Manager.FontData;
+                Hnc.Office.Controls.Manager.FontData fd = ListSelectItems[i] as Hnc.Office.Controls.Manager.FontData;
                 for (int j = 0; j < categories[idx].Count; j++)
                 {
                     if (ListSelectItems[i].Caption.Equals(categories[idx].GetAt(j).Caption))
@@ -362,25 +362,25 @@ namespace Hwp
                 Image image = fd.Image;
                 // A new FontData is built from the source's fields, so the user category does not
                 // share the source object.
-                categories[idx].Add(new Talretec.Office.Controls.Manager.FontData(fd.Caption, image, fd.FontType, fd.IsSafe, fd.ThemeDesc));
+                categories[idx].Add(new Hnc.Office.Controls.Manager.FontData(fd.Caption, image, fd.FontType, fd.IsSafe, fd.ThemeDesc));
             }
         }
 
         private void copyAllBtn_Commanding(object sender, EventArgs e)
         {
-            Talretec.Controls.Widgets.List orgFontList = Find("IDC_OrgFontList") as Talretec.Controls.Widgets.List;
+            Hnc.Controls.Widgets.List orgFontList = Find("IDC_OrgFontList") as Hnc.Controls.Widgets.List;
 
             DataSource ds = orgFontList.ItemsSource;
 
 
-            Talretec.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Talretec.Controls.Widgets.List;
+            Hnc.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Hnc.Controls.Widgets.List;
             int idx = orgCategoryIndex[curCategoryList.SelectedItem.Caption];
             bool isSame = false;
             // The count is read once. Adding to the user category does not change the original
             // source being read.
             for (int i = 0, count = (int)ds.Count; i < count; i++)
             {
-                Talretec.Office.Controls.Manager.FontData fd = ds.GetAt(i) as Talretec.Office.Controls.Manager.FontData;
+                Hnc.Office.Controls.Manager.FontData fd = ds.GetAt(i) as Hnc.Office.Controls.Manager.FontData;
                 for (int j = 0; j < categories[idx].Count; j++)
                 {
                     if (ds.GetAt(i).Caption.Equals(categories[idx].GetAt(j).Caption))
@@ -396,7 +396,7 @@ namespace Hwp
                 }
 
                 Image image = fd.Image;
-                categories[idx].Add(new Talretec.Office.Controls.Manager.FontData(fd.Caption, image, fd.FontType, fd.IsSafe, fd.ThemeDesc));
+                categories[idx].Add(new Hnc.Office.Controls.Manager.FontData(fd.Caption, image, fd.FontType, fd.IsSafe, fd.ThemeDesc));
             }
         }
 
@@ -463,7 +463,7 @@ namespace Hwp
                     dlg.DefaultCategoryList.Add(curName);
                 }
             }
-            Talretec.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Talretec.Controls.Widgets.List;
+            Hnc.Controls.Widgets.List curCategoryList = Find("IDC_CurCategoryList") as Hnc.Controls.Widgets.List;
             if (dlg.CurCategoryList != null)
             {
                 dlg.CurCategoryList.Clear();
@@ -505,10 +505,10 @@ namespace Hwp
 
     }
 
-    internal sealed class FontListAddEditDlg : Talretec.Controls.Views.Dialog
+    internal sealed class FontListAddEditDlg : Hnc.Controls.Views.Dialog
     {
-        private Talretec.Controls.Widgets.Edit fontListNameWidget;
-        private Talretec.Controls.Widgets.DialogButton addEditWidget;
+        private Hnc.Controls.Widgets.Edit fontListNameWidget;
+        private Hnc.Controls.Widgets.DialogButton addEditWidget;
 
         public bool IsAddMode { get; set; }
 
@@ -586,7 +586,7 @@ namespace Hwp
                 Caption = MsgBoxCaption;
             }
 
-            fontListNameWidget = Find("IDC_FontListNameEdit") as Talretec.Controls.Widgets.Edit;
+            fontListNameWidget = Find("IDC_FontListNameEdit") as Hnc.Controls.Widgets.Edit;
             if (fontListNameWidget != null)
             {
                 fontListNameWidget.Text = NewCategory;
@@ -594,7 +594,7 @@ namespace Hwp
                 fontListNameWidget.TextChanged += FontListAddEditDlg_FontListNameWidget_TextChanged;
             }
 
-            addEditWidget = Find("IDC_Ok") as Talretec.Controls.Widgets.DialogButton;
+            addEditWidget = Find("IDC_Ok") as Hnc.Controls.Widgets.DialogButton;
             if (addEditWidget != null)
             {
                 if (IsAddMode == false)

@@ -1,12 +1,10 @@
 using System.ComponentModel;
 
-using Hnc.Controls.Loader;
 using Hnc.Frame;
 using Hnc.Frame.Loader;
 using Hnc.Office.Controls.Manager;
 using Hwp.XControl;
 using HwpEngineWrapper;
-using HwpDialogModule;
 using Hwp.Dlg;
 
 namespace Hwp

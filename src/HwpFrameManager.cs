@@ -92,7 +92,7 @@ namespace Hwp
 				HwpApp.Instance.SetLastError((int)cErrorInWindowCreationMax);  //새창을 만들수 없음.
 				return null;
 			}
-			HwpFrame frame = new HwpFrame();
+			HwpFrame frame = new HwpEditorFrame();
 			if (frame != null)
 			{
 				// The frame is added before Create, so lookups made during creation can already

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Controls.Primitives;
 using HwpAppModule;
 using HwpEngineWrapper;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using System.Text;
 
 namespace Hwp
@@ -97,7 +97,7 @@ namespace Hwp
             if (pAction == null)
                 return false;
 
-            TalretecParameterSetModule.TalretecParameterSet parameterSet = new TalretecParameterSetModule.TalretecParameterSet(12317);  //FilterActionParameter
+            HncParameterSetModule.HncParameterSet parameterSet = new HncParameterSetModule.HncParameterSet(12317);  //FilterActionParameter
             if (import)
                 parameterSet.SetUInt(Hwp.O2Common.ParameterId.FilterType.Force, (uint)Hwp.O2Common.ParameterId.FilterType.Force_SubValue.HCF_HWP_BODY);
             else
@@ -131,7 +131,7 @@ namespace Hwp
             {
                 if (parameterSet.ItemExist(Hwp.O2Common.ParameterId.FilterType.FormatList))
                 {
-                    TalretecParameterSetModule.TalretecParameterArray pArray = parameterSet.GetItemArray(Hwp.O2Common.ParameterId.FilterType.FormatList);
+                    HncParameterSetModule.HncParameterArray pArray = parameterSet.GetItemArray(Hwp.O2Common.ParameterId.FilterType.FormatList);
                     int nCount = pArray.GetCount();
                     for (int nIndex = 0; nIndex < nCount; ++nIndex)
                         formatList.Insert(nIndex, pArray.GetString(nIndex));
@@ -195,7 +195,7 @@ namespace Hwp
             return ((Int16)HIWORD((int)lParam));
         }
 
-        public static bool PtInRect(Talretec.Controls.Native.RECT rect, Talretec.Controls.Native.POINT pt)
+        public static bool PtInRect(Hnc.Controls.Native.RECT rect, Hnc.Controls.Native.POINT pt)
         {
             // Left and top edges are inclusive, right and bottom exclusive.
             return rect.left <= pt.x && rect.top <= pt.y && rect.right > pt.x && rect.bottom > pt.y;

@@ -42,6 +42,29 @@ namespace Hwp
         }
 
         /// <summary>
+        /// The font name combo opens its list like the other frame combos.
+        /// </summary>
+        public static void fontNameCombo_DropDownOpened(object sender, System.EventArgs e)
+        {
+            DropDownOpened(sender, e);
+        }
+
+        /// <summary>
+        /// The clipboard list needs nothing when it is built; ClipboardListUpdater creates the
+        /// clipboard viewer when a list is first shown.
+        /// </summary>
+        public static void clipboard_Initialized(object sender, System.EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Nothing is held for the clipboard list, so nothing is released when it goes away.
+        /// </summary>
+        public static void clipboard_Uninitialized(object sender, System.EventArgs e)
+        {
+        }
+
+        /// <summary>
         /// Same guards as DropDownOpened, forwarding a selection change with the command's action
         /// id.
         /// </summary>

@@ -6,7 +6,6 @@ using Hwp.Actor;
 using HwpEngineWrapper;
 using Hwp.Dlg;
 using Hwp.Updater;
-using HwpDialogModule;
 using HwpAppModule;
 using System.Collections.Generic;
 

@@ -8,8 +8,6 @@ namespace Hwp {
     using System.Windows.Interop;
     using Hnc.Controls;
     using Hnc.Controls.Native;
-    using Hnc.Controls.Themes.PredefineImages;
-    using Hnc.Controls.Themes.PropertyKeys;
     using Hnc.Controls.Views;
     using HncParameterSetModule;
     using HwpAppModule;

@@ -7,7 +7,6 @@ namespace Hwp
     using System.Windows;
     using System.Windows.Interop;
     using System.Windows.Media;
-    using Hnc.Foundation.Debug;
     using Hnc.Controls.Views;
     using HwpAppModule;
 

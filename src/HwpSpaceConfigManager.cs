@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Talretec.Controls;
-using Talretec.Office.Controls.Manager;
-using Talretec.Office.TFOffice.Frame.Branding.Controls;
-using Talretec.Util;
+using Hnc.Controls;
+using Hnc.Office.Controls.Manager;
+using Hnc.Util;
 using Microsoft.Win32;
 using HwpEngineWrapper;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hwp
 {
@@ -15,7 +14,7 @@ namespace Hwp
     /// Moves the editor's version-named config JSON and the user data file between the app data
     /// folder, the workspace config folder and a local backup folder.
     /// </summary>
-    class HwpSpaceConfigManager : TalretecSpaceConfigManager
+    class HwpSpaceConfigManager : HncSpaceConfigManager
     {
         string userDataFilePath { get; set; }
 
@@ -199,7 +198,7 @@ namespace Hwp
             cli.SetProperty(125, bIdleAutoSaveOnline);
 
             int interval = GetIdleAutoSaveOnlineInterval();
-            cli.SetProperty(126, interval * Talretec.Util.Seconds.PerMinute);
+            cli.SetProperty(126, interval * Hnc.Util.Seconds.PerMinute);
         }
      
         private bool OnApplyAppConfig()
@@ -266,13 +265,13 @@ namespace Hwp
             string udfFilePath = $"{path}\\UserDataFile.udf";
             if (File.Exists(udfFilePath))
             {
-                TalretecAction talretecAction = HwpActionManager.GetInstance().CreateAction(32963);
+                HncAction talretecAction = HwpActionManager.GetInstance().CreateAction(32963);
                 if (talretecAction == null)
                 {
                     return false;
                 }
 
-                TalretecParameterSet talretecParameterSet = new TalretecParameterSet(12348);
+                HncParameterSet talretecParameterSet = new HncParameterSet(12348);
                 talretecParameterSet.SetString(28681, udfFilePath);
 
                 // The two flags are set as opposite values, and merge chooses which one is set to
@@ -303,13 +302,13 @@ namespace Hwp
 
         private bool OnSaveUserDefinedData(string path)
         {
-            TalretecAction talretecAction = HwpActionManager.GetInstance().CreateAction(32962);
+            HncAction talretecAction = HwpActionManager.GetInstance().CreateAction(32962);
             if (talretecAction == null)
             {
                 return false;
             }
 
-            TalretecParameterSet talretecParameterSet = new TalretecParameterSet(12347);
+            HncParameterSet talretecParameterSet = new HncParameterSet(12347);
 
             string strVersionName = PathManager.VersionName;
             // A null version name returns false before anything is saved.

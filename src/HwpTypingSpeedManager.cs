@@ -2,9 +2,8 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Globalization;
-using Talretec.Controls;
-using Talretec.Controls.Frame;
-using static Talretec.Controls.Native.NativeMethods;
+using Hnc.Controls;
+using static Hnc.Controls.Native.NativeMethods;
 
 namespace Hwp
 {

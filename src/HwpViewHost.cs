@@ -7,7 +7,6 @@ namespace Hwp {
     using System.Windows.Media;
     using System.Runtime.InteropServices;
     using HwpEngineWrapper;
-    using Hnc.Tool.Debug;
     using Hnc.Controls.Native;
     using HwpAppModule;
 

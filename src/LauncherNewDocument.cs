@@ -1,24 +1,23 @@
-using HWP.Toolkit;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
-using Talretec.Office.Util;
-using TalretecOfficeModule;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
+using Hnc.Office.Util;
+using HncOfficeModule;
 using System;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using System.Windows.Documents;
 using System.Windows.Input;
-using Talretec.Util;
+using Hnc.Util;
 using System.Windows.Interop;
-using Hwp.Updater.HwpOwnerDrawUpdater;
 using System.Windows.Threading;
-using Talretec.Controls.Manager;
-using Talretec.Controls.AttrType;
+using Hnc.Controls.Manager;
+using Hnc.Controls.AttrType;
+using List = Hnc.Controls.Widgets.List;
 
 namespace Hwp
 {
@@ -36,7 +35,7 @@ namespace Hwp
         private int imageWidth = 186;
         private int imageHeight = 186;
 
-        public LauncherNewDocument(Talretec.Controls.Engine engine)
+        public LauncherNewDocument(Hnc.Controls.Engine engine)
             : base(engine, "hwp_lc_newdocument.xml")
         {
         }
@@ -202,7 +201,7 @@ namespace Hwp
             for (int i = 0; i < (count + 1); ++i)
             {
                 Data data = new Data(null, null, null);
-                data.Image = Talretec.Controls.Image.CreateNullImage(HwpApp.ControlEngine, imageWidth, imageHeight);
+                data.Image = Hnc.Controls.Image.CreateNullImage(HwpApp.ControlEngine, imageWidth, imageHeight);
                 // The tag carries the item index and its data so that Image_RequestSource can find
                 // which file to preview when the image asks for its source.
                 data.Image.Tag = new HwpOwnerDrawingInfo(i, data, docList.GetHashCode());
@@ -269,7 +268,7 @@ namespace Hwp
             if (docList == null)
                 return;
 
-            Talretec.Controls.Image image = sender as Talretec.Controls.Image;
+            Hnc.Controls.Image image = sender as Hnc.Controls.Image;
             if (image == null || image.Tag == null)
                 return;
 
@@ -309,7 +308,7 @@ namespace Hwp
                         // stands in and no preview is requested.
                         if (filePath == null)
                         {
-                            info.Data.Image = Talretec.Controls.Image.CreateNullImage(HwpApp.ControlEngine, imageWidth, imageHeight);
+                            info.Data.Image = Hnc.Controls.Image.CreateNullImage(HwpApp.ControlEngine, imageWidth, imageHeight);
                             return;
                         }
 
@@ -324,7 +323,7 @@ namespace Hwp
                         // When the native call returns no bitmap, the placeholder image stays and
                         // remains invalid, so a later source request can try again.
                         if (bmp != IntPtr.Zero)
-                            info.Data.Image = Talretec.Controls.Image.CreateFromHBitmap(HwpApp.ControlEngine, bmp, getWidth, getHeight);
+                            info.Data.Image = Hnc.Controls.Image.CreateFromHBitmap(HwpApp.ControlEngine, bmp, getWidth, getHeight);
                     }
                 }
                 ), DispatcherPriority.ApplicationIdle, null);
@@ -332,11 +331,11 @@ namespace Hwp
             // cancelled request never stays attached to the image.
             info.Data.Image.DispatcherOperation.Aborted += (object obj, EventArgs args) =>
             {
-                Talretec.Controls.Image.ResetDispatcherOperation(info.Data.Image);
+                Hnc.Controls.Image.ResetDispatcherOperation(info.Data.Image);
             };
             info.Data.Image.DispatcherOperation.Completed += (object obj, EventArgs args) =>
             {
-                Talretec.Controls.Image.ResetDispatcherOperation(info.Data.Image);
+                Hnc.Controls.Image.ResetDispatcherOperation(info.Data.Image);
             };
         }
 
@@ -468,7 +467,7 @@ namespace Hwp
                 // config archive exists for this version name.
                 if (retVal && proxy.IsConfigExist("TalretecSpaceConfig", "Windows/" + HwpApp.ControlEngine.PathManager.VersionName + "/Configs.zip"))
                 {
-                    TalretecSpaceConfigUtil.DownloadConfigs(HwpApp.ControlEngine);
+                    HncSpaceConfigUtil.DownloadConfigs(HwpApp.ControlEngine);
                 }
                 // After a successful sign-in the hint is hidden. If the dialog was cancelled, it
                 // stays visible.
@@ -484,12 +483,12 @@ namespace Hwp
             Linear dramezaSpaceLinear = Find("IDC_DramezaSpaceLinear", true) as Linear;
             if (dramezaSpaceLinear != null)
             {
-                dramezaSpaceLinear.Visibility = isVisible ? Talretec.Controls.AttrType.Visibility.Visible : Talretec.Controls.AttrType.Visibility.Collapsed;
+                dramezaSpaceLinear.Visibility = isVisible ? Hnc.Controls.AttrType.Visibility.Visible : Hnc.Controls.AttrType.Visibility.Collapsed;
             }
             Separator hancomeSpaceSeparator = Find("IDC_DramezaSpaceSeparator", true) as Separator;
             if (hancomeSpaceSeparator != null)
             {
-                hancomeSpaceSeparator.Visibility = isVisible ? Talretec.Controls.AttrType.Visibility.Visible : Talretec.Controls.AttrType.Visibility.Collapsed;
+                hancomeSpaceSeparator.Visibility = isVisible ? Hnc.Controls.AttrType.Visibility.Visible : Hnc.Controls.AttrType.Visibility.Collapsed;
             }
         }
 

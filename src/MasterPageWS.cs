@@ -1,10 +1,9 @@
 using System;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
 using Hwp.Updater;
-using Hwp.Parse;
 
 namespace Hwp
 {
@@ -39,7 +38,7 @@ namespace Hwp
 			distanceView = new DistanceView(Frame, this, true);
 			// The replacement view goes into the same cell, (0,0), that OnInitialized used, so the
 			// scrollbars keep their places.
-			grid.Add(distanceView, 0,0,1,1, (int)(Talretec.Controls.GridFlags.FIX_SIZE));
+			grid.Add(distanceView, 0,0,1,1, (int)(Hnc.Controls.GridFlags.FIX_SIZE));
 			distanceView.UpdateLayout();
 		}
 
@@ -75,9 +74,9 @@ namespace Hwp
 			grid.Detach(vertScrollbar);
 			grid.Detach(horzScrollbar);
 
-			grid.Add(distanceView, 0, 0, 1, 1, (int)(Talretec.Controls.GridFlags.FIX_SIZE));
-			grid.Add(vertScrollbar, 0, 1, 1, 1, (int)(Talretec.Controls.GridFlags.FIX_SIZE));
-			grid.Add(horzScrollbar, 1, 0, 1, 1, (int)(Talretec.Controls.GridFlags.FIX_SIZE));
+			grid.Add(distanceView, 0, 0, 1, 1, (int)(Hnc.Controls.GridFlags.FIX_SIZE));
+			grid.Add(vertScrollbar, 0, 1, 1, 1, (int)(Hnc.Controls.GridFlags.FIX_SIZE));
+			grid.Add(horzScrollbar, 1, 0, 1, 1, (int)(Hnc.Controls.GridFlags.FIX_SIZE));
 		}
 
 		void OnVScroll(object sender, System.Windows.Controls.Primitives.ScrollEventArgs e)
@@ -102,7 +101,7 @@ namespace Hwp
 		{
             // Hidden workspaces ignore updates, so a page frame change made while this view is
             // hidden does not rebuild it.
-            if(Visibility != Talretec.Controls.AttrType.Visibility.Visible)
+            if(Visibility != Hnc.Controls.AttrType.Visibility.Visible)
                 return;
 
 			// 표시되는 페이지의 범위가 바뀌면 초기화한다

@@ -1,21 +1,16 @@
 using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Utilities;
 using System.Windows;
 using System.Windows.Input;
 using HncParameterSetModule;
-using Hnc.Foundation.UI.Windows.Input;
 using HwpEngineWrapper;
 using Hnc.Controls.Views;
 using System;
 using System.Data;
 using Hnc.Foundation.Interface;
 using System.Collections.Generic;
-using DialogModuleForCpp;
 using System.Windows.Media.Animation;
-using Hnc.Foundation.UI.Windows.Threading;
-using Hnc.GlobalResource;
 
 namespace Hwp
 {

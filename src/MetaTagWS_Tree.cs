@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Input;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Utilities;
 using System.Collections.Generic;
 using HncParameterSetModule;
 using HwpEngineWrapper;
@@ -10,8 +9,8 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Native;
 using System.Data;
 using System;
-using Hnc.Foundation.UI.Windows.Input;
 using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp
 {
@@ -25,7 +24,7 @@ namespace Hwp
         /// </summary>
         private void InitMetaTagWSUI()
         {
-            Frame = HwpBaseFrameManager<HwpEditorFrame>.Instance.Get(WorkspaceManager.frameWindow);
+            Frame = HwpFrameManager.Instance.Get(WorkspaceManager.frameWindow);
             metatagView = this.Find("IDC_MetaTagList") as ListView;
             metatagView.SupportSort = true;
             hwpMetatagViewCli = new HwpMetatagCli();
@@ -583,7 +582,7 @@ namespace Hwp
             }
             else if (e.Key == Key.Escape)
             {
-                HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.SetFocusMainView();
+                HwpFrameManager.Instance.Current.SetFocusMainView();
             }
         }
 

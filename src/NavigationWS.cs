@@ -24,6 +24,7 @@ using ContextMenu = Hnc.Controls.Views.ContextMenu;
 using Image = Hnc.Controls.Image;
 using Rectangle = System.Windows.Shapes.Rectangle;
 using KeyEventArgs = System.Windows.Input.KeyEventArgs;
+using List = Hnc.Controls.Widgets.List;
 
 namespace Hwp {
 
@@ -164,7 +165,7 @@ namespace Hwp {
         }
 
         private void OnInitialized(object sender, EventArgs e) {
-            Frame = HwpBaseFrameManager<HwpEditorFrame>.Instance.Get(WorkspaceManager.frameWindow);
+            Frame = HwpFrameManager.Instance.Get(WorkspaceManager.frameWindow) as HwpEditorFrame;
 
             ComboKeyword = Find("IDC_COMBO_Find") as Combo;
             ComboKeyword.PreviewKeyDown += OnComboCommanding;
@@ -428,7 +429,7 @@ namespace Hwp {
 
             /* 찾기 대화 상자의 리셋 버튼 클릭 시, 메인 문서 영역에게 포커스를 주어 
              *  더 이상 갱신 이벤트가 타지 않도록 한다. */
-            HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.SetFocusMainView();
+            HwpFrameManager.Instance.Current.SetFocusMainView();
         }
 
         private void OnEscapeKey(object sender, EventArgs e) {
@@ -736,11 +737,11 @@ namespace Hwp {
         /// array.
         /// </summary>
         private HncParameterArray CreateDocIdArrayOnFrame() {
-            if (HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.LayoutManager == null) {
+            if (HwpFrameManager.Instance.Current.LayoutManager == null) {
                 return null;
             }
 
-            HwpDocumentTab tab = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.LayoutManager.DocTab;
+            HwpDocumentTab tab = HwpFrameManager.Instance.Current.LayoutManager.DocTab;
 
             HncParameterArray docset_array = new HncParameterSetModule.HncParameterArray(tab.DocCount);
             for (int i = 0; i < tab.TabCount; ++i) {
@@ -884,7 +885,7 @@ namespace Hwp {
             BeforeSearch(type, keyword, arg);
 
             HncParameterSet args = new HncParameterSet((int)HncOffice.NavigationPacketSize.FindAll);
-            HwpDocumentTab tab = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.LayoutManager.DocTab;
+            HwpDocumentTab tab = HwpFrameManager.Instance.Current.LayoutManager.DocTab;
             bool splitted = tab != null && tab.ActiveTabItem.SplitState == HwpDef.SplitViewState.Vert;
 
             args.SetInt((int)HncOffice.NavigationCommandParamType.SourceType, 5, (int)type);
@@ -945,7 +946,7 @@ namespace Hwp {
         /// tell whether the document changed.
         /// </summary>
         private void UpdateResultUI() {
-            Hnc.Foundation.Interface.AttrType.Visibility visibility = Hnc.Foundation.Interface.AttrType.Visibility.Collapsed;
+            Hnc.Controls.AttrType.Visibility visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
             string message = "";
             int count = 0;
 
@@ -959,7 +960,7 @@ namespace Hwp {
                     bool trim_space = keyword != " ";
                     FillResultList(trim_space);
                     ListResult.SelectedIndex = (int)ResultSet.GetUInt((int)HncOffice.NavigationCommandParamType.FocusIndex);
-                    visibility = Hnc.Foundation.Interface.AttrType.Visibility.Visible;
+                    visibility = Hnc.Controls.AttrType.Visibility.Visible;
 
                     count = result_count;
 
@@ -1046,7 +1047,7 @@ namespace Hwp {
         /// tell the move came from the pane.
         /// </summary>
         private void MoveWithCurItem() {
-            HwpDocumentTab tab = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.LayoutManager.DocTab;
+            HwpDocumentTab tab = HwpFrameManager.Instance.Current.LayoutManager.DocTab;
             bool splitted = tab != null && tab.ActiveTabItem.SplitState == HwpDef.SplitViewState.Vert;
 
             InvokeCommandWithCurItem("MovePos", splitted ? 1 : 0);

@@ -7,6 +7,7 @@ using Hnc.Controls;
 using HwpEngineWrapper;
 using HncParameterSetModule;
 using HncOfficeModule;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp
 {

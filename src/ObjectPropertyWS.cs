@@ -1,11 +1,8 @@
 using System;
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
-using Hnc.Controls.ColorSpaces;
-using Hnc.Controls.HwData;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Utils;
 using Hwp;
 using Hnc.Controls.Views;
 

@@ -1,5 +1,4 @@
 using System;
-using Hnc.Foundation.UI;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Views;
@@ -7,8 +6,6 @@ using Hwp.Dlg;
 using HwpAppModule;
 using Dialog = Hnc.Controls.Views.Dialog;
 using Hnc.Controls.Manager;
-using Hnc.Controls.ProgressDlg;
-using Hnc.Controls.Layout;
 using Hnc.Foundation.Interface;
 
 namespace Hwp

@@ -21,6 +21,7 @@ using Hnc.Controls.Native;
 using Hwp.Updater;
 
 using HncOfficeModule;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp
 {

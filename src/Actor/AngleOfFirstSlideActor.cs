@@ -1,14 +1,7 @@
 using System;
 using Hnc.Foundation;
-using Hnc.Foundation.UI;
-using Hnc.Office.Model;
-using Hnc.Office.UI;
-using HncLanguageResource;
 using HncParameterSetModule;
 using Hnc.Controls;
-using Hwp.Core;
-using Hwp.Models;
-using Hwp.Controls;
 using Hnc.Controls.Widgets;
 
 namespace Hwp.Actor

@@ -1,11 +1,6 @@
 using Hnc.Foundation;
-using Hnc.Foundation.UI;
-using Hnc.Office.Model;
 using HncParameterSetModule;
 using Hnc.Controls;
-using Hwp.Core;
-using Hwp.Models;
-using Hwp.Controls;
 
 namespace Hwp.Actor
 {

@@ -3,9 +3,6 @@ using Hnc.Foundation;
 using HncParameterSetModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hwp.Core;
-using Hwp.Models;
-using Hwp.Controls;
 
 namespace Hwp.Actor
 {

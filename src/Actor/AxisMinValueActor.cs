@@ -1,17 +1,9 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Language.TaskPane;
-using Hnc.Language.TaskPane.Ctrl;
-using Hnc.Hwp.EditorControl;
 using System.Windows;
 using HwpAppModule;
-using HwpDialogModule;
 using HwpEngineWrapper;
-using HwpEngineHelper;
-using OfficeHelper;
 using HncParameterSetModule;
-using HwpEngineCore;
-using TEST;
 
 namespace Hwp.Actor
 {

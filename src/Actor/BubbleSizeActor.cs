@@ -1,5 +1,4 @@
 using Hnc.Foundation;
-using Hwp.Controls;
 using HncParameterSetModule;
 
 namespace Hwp.Actor

@@ -1,16 +1,9 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Language.TaskPane;
-using Hnc.Language.TaskPane.Ctrl;
-using Hnc.Hwp.EditorControl;
 using HwpAppModule;
-using HwpDialogModule;
 using HwpEngineWrapper;
 using System.Windows;
-using HwpEngineHelper;
-using OfficeHelper;
 using HncParameterSetModule;
-using TEST;
 
 namespace Hwp.Actor
 {

@@ -4,7 +4,6 @@ using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
 using HncParameterSetModule;
 using HwpAppModule;
-using Hnc.Controls._Commonds;
 using Hwp.Dlg;
 
 

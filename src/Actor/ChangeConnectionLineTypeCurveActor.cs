@@ -4,7 +4,6 @@ using HwpEngineWrapper;
 using HncParameterSetModule;
 using HwpAppModule;
 using Hnc.Controls.Views;
-using Hnc.Controls.Properties;
 using Hwp.Dlg;
 //connector
 

@@ -1,20 +1,12 @@
 using HwpAppModule;
-using HwpDialogModule;
 using HwpEngineWrapper;
-using Hnc.Hwp.EditorControl;
 using Hnc.Controls;
-using Hnc.Office.TaskPane;
-using Hnc.Language.TaskPane;
-using Hnc.Language.TaskPane.Ctrl;
 using Hnc.Controls.Views;
 using System.Windows;
-using HwpEngineHelper;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
-using Hwp.EditorControl;
 using System;
 using System.Collections.Generic;
-using TEST;
 
 namespace Hwp.Actor
 {

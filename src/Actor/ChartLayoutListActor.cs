@@ -1,10 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Language.TaskPane;
-using Hnc.Language.TaskPane.Ctrl;
-using Hnc.Hwp.EditorControl;
 using HncParameterSetModule;
-using TEST;
 
 namespace Hwp.Actor
 {

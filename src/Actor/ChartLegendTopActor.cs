@@ -1,9 +1,5 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Language.TaskPane;
-using Hnc.Language.TaskPane.Ctrl;
-using Hnc.Hwp.EditorControl;
-using TEST;
 
 namespace Hwp.Actor
 {

@@ -1,8 +1,7 @@
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Language.TaskPane;
-using Hnc.Language.TaskPane.Ctrl;
-using TEST;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Actor
 {

@@ -1,16 +1,10 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Language.TaskPane;
-using Hnc.Language.TaskPane.Ctrl;
-using Hnc.Hwp.EditorControl;
 using System;
 using HwpAppModule;
 using HwpEngineWrapper;
-using HwpEngineHelper;
-using OfficeHelper;
 using HncParameterSetModule;
 using Hwp;
-using TEST;
 
 namespace Hwp.Actor
 {

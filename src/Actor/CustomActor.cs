@@ -1,13 +1,11 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using Hnc.Util.Constants;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
 using Hnc.Office.Util;
 using Hnc.Office.Dlg;
-using Hnc.Controls.Command;
 
 using System.Text.RegularExpressions;
 using System.Data;
@@ -17,24 +15,19 @@ using System.Reflection;
 
 using HncParameterSetModule;
 
-using Hnc.Util.Progress;
 using System.Threading.Tasks;
 
 using System.Media;
 
-using Hnc.Office.Manager;
 
 using Hwp.Dlg;
 
-using Hnc.Controls.Widgets.Progress;
 
-using Hnc.Controls.Extensions;
 using HncOfficeModule;
 
-using HncParameterSetModule.ITEM_M_HM_KHcEditCtrl;
-using HncParameterSetModule.ITEM_m_HM_KHcEditCtrl;
 
 using HwpAppModule;
+using Hnc.Util;
 
 namespace Hwp.Actor
 {
@@ -223,7 +216,7 @@ namespace Hwp.Actor
 			HncParameterSet targetSet = new HncParameterSet(HwpEngineWrapper.HwpActionID.CompatibleDocumentTargetProgram_h);
 			// HI_Target 0 selects the first compatibility target; CompatibleDoc07 uses 1 and the
 			// Word variant uses 2.
-			targetSet.SetUInt(HwpEngineWrapper.HwpDef.HI_Target, 6, 0);
+			targetSet.SetUInt(HwpDef.HI_Target, 6, 0);
 			frame.GetActiveDocument().SetCompatibleDocumentTargetProgram(targetSet);
 
 			return true;
@@ -237,7 +230,7 @@ namespace Hwp.Actor
 			HwpFrame frame = HwpFrameManager.Instance.CreateFrame(true, true);
 
 			HncParameterSet targetSet = new HncParameterSet(HwpEngineWrapper.HwpActionID.CompatibleDocumentTargetProgram_h);
-			targetSet.SetUInt(HwpEngineWrapper.HwpDef.HI_Target, 6, 1);
+			targetSet.SetUInt(HwpDef.HI_Target, 6, 1);
 			frame.GetActiveDocument().SetCompatibleDocumentTargetProgram(targetSet);
 
 			return true;
@@ -263,7 +256,7 @@ namespace Hwp.Actor
 				HwpFrame frame = HwpFrameManager.Instance.CreateFrame(true, true);
 
 				HncParameterSet targetSet = new HncParameterSet(HwpEngineWrapper.HwpActionID.CompatibleDocumentTargetProgram_h);
-				targetSet.SetUInt(HwpEngineWrapper.HwpDef.HI_Target, 6, 2);
+				targetSet.SetUInt(HwpDef.HI_Target, 6, 2);
 				frame.GetActiveDocument().SetCompatibleDocumentTargetProgram(targetSet);
 
 				return true;

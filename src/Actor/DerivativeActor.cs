@@ -3,18 +3,13 @@ using System.Windows.Controls;
 
 using System.Windows.Threading;
 
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views.DockSite;
-using Talretec.Controls.Views.DockPanel;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
-using Talretec.Office.Controls;
-using Talretec.Office.Controls.Native;
-using Talretec.Office.Util;
-using Talretec.Office.AccessObj;
-using Talretec.Office.Dlg;
-using Talretec.Office.Dlg.Workspace.Home;
+using Hnc.Office.Controls;
+using Hnc.Office.Util;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Actor
 {
@@ -33,10 +28,10 @@ namespace Hwp.Actor
             DicCtrlViewStyle dicCtrlViewStyle = (DicCtrlViewStyle)this.dicCtrl.DicManager.GetCheckState();
             // Flips only the derivative bit; every other bit of the check state is written back
             // unchanged, so other view options survive the toggle.
-            if ((dicCtrlViewStyle & DicCtrlViewStyle.TalretecDicView_Derivative) != DicCtrlViewStyle.TalretecDicView_Derivative)
-                this.dicCtrl.DicManager.SetCheckState((int)(dicCtrlViewStyle | DicCtrlViewStyle.TalretecDicView_Derivative));
+            if ((dicCtrlViewStyle & DicCtrlViewStyle.HncDicView_Derivative) != DicCtrlViewStyle.HncDicView_Derivative)
+                this.dicCtrl.DicManager.SetCheckState((int)(dicCtrlViewStyle | DicCtrlViewStyle.HncDicView_Derivative));
             else
-                this.dicCtrl.DicManager.SetCheckState((int)(dicCtrlViewStyle & ~DicCtrlViewStyle.TalretecDicView_Derivative));
+                this.dicCtrl.DicManager.SetCheckState((int)(dicCtrlViewStyle & ~DicCtrlViewStyle.HncDicView_Derivative));
 
             // 단어 검색
             this.SearchKeyword(this.selectDicComboEditable.Text, this.searchWordCombo.EditingText);

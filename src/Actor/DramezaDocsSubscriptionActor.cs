@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Native;
 using HwpAppModule;
 using System;
-using Hnc.Foundation.UI;
 using Hwp.Dlg;
 
 namespace Hwp.Actor

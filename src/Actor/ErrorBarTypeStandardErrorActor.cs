@@ -1,16 +1,9 @@
 using System.Windows;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Language.TaskPane;
-using Hnc.Language.TaskPane.Ctrl;
 using HwpAppModule;
-using HwpDialogModule;
 using HwpEngineWrapper;
-using Hnc.Hwp.EditorControl;
-using HwpEngineHelper;
-using OfficeHelper;
 using HncParameterSetModule;
-using TEST;
 
 namespace Hwp.Actor
 {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 
 using Hnc.Controls;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 
 using HncParameterSetModule;

@@ -1,10 +1,6 @@
 using Hnc.Controls;
 using HwpEngineWrapper;
-using HwpParameterSetStorage;
-using HwpParameterSetWrapper;
 using HncParameterSetModule;
-using CommonAction;
-using Hnc.Controls.Commands;
 using System.Windows;
 using System.Windows.Controls;
 using Hnc.Controls.Widgets;

@@ -1,24 +1,11 @@
 using HncParameterSetModule;
 using Hnc.Office.Util;
-using Hnc.Controls.Layout;
 using Hnc.Controls;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Native;
-using Hnc.Controls.FrameServiceAPI;
-using Hnc.Controls.FrameAppAPI;
-using Hnc.Controls.FrameAppAPI.Work;
-using Hnc.Controls.FrameAppAPI.DocAPI;
-using Hnc.Controls.FrameAppAPI.MsgAPI;
-using Hnc.Controls.FrameAppAPI.RegAPI;
-using Hnc.Controls.FrameAppAPI.Util;
-using Hnc.Controls.FrameAppAPI.Summary;
-using Hnc.Controls.FrameAppAPI.View;
-using Hnc.Controls.FrameAppAPI.CatukAPI;
-using Hnc.Foundation.UI;
 using Hwp.Dlg;
 using HwpAppModule;
-using Hnc.Office.UICtrl;
 using Hnc.Foundation.Interface;
 
 namespace Hwp.Actor

@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.Layout;
 using Hnc.Controls.Views;
 using Hnc.Office.Util;
 using System.Diagnostics;
@@ -28,26 +27,26 @@ namespace Hwp.Actor
 
             //파일경로가 있는지 체크
             string sFileKey = null;
-            string sPath = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.GetActiveDocument().GetPathName();
+            string sPath = HwpFrameManager.Instance.Current.GetActiveDocument().GetPathName();
             if (!HncSpaceDocShareUtil.IsExistHncSpace(sPath, ref sFileKey))
             {
                 //로컬파일인 경우 메시지로 공유를 위해서는 업로드해야 한다고 알림
-                if (ControlEngine.Framework.ShowMessageBoxUsingKey("IDS_NeedToUploadFileMessage").Result != Result.Ok)
+                if (HwpApp.ControlEngine.Framework.ShowMessageBoxUsingKey("IDS_NeedToUploadFileMessage").Result != Result.Ok)
                     return false;
 
                 //업로드한 후에 체크
-                if (!HncSpaceDocShareUtil.DocSave(this.ControlEngine, sPath))
+                if (!HncSpaceDocShareUtil.DocSave(HwpApp.ControlEngine, sPath))
                     return false;
 
                 //pszPathName이 들어올 per 확인하고 업로드 시도
-                sPath = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.GetActiveDocument().GetPathName();
+                sPath = HwpFrameManager.Instance.Current.GetActiveDocument().GetPathName();
                 if (!HncSpaceDocShareUtil.IsExistHncSpace(sPath, ref sFileKey))
                     return false;
             }
 
             //문서공유 화면 띄우기
             string sShareURL = string.Empty;
-            if (!HncSpaceDocShareUtil.DocShare(this.ControlEngine, sFileKey, ref sShareURL))
+            if (!HncSpaceDocShareUtil.DocShare(HwpApp.ControlEngine, sFileKey, ref sShareURL))
                 return false;
 
             //공유 주소가 있는 경우에는 문서를 닫는다.
@@ -55,7 +54,7 @@ namespace Hwp.Actor
             {
                 //닫기 전에 문서공유보기를 먼저 띄어줘야한다.
                 Process.Start(sShareURL);
-                return HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.CloseDocument();
+                return HwpFrameManager.Instance.Current.CloseDocument();
             }
 
             return true;

@@ -1,33 +1,21 @@
 using System.Windows;
 using System.Windows.Threading;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Dialogs;
-using Talretec.Controls.Views;
-using Talretec.Controls.Views.DockPanel;
-using Talretec.Controls.Views.DockSite;
-using Talretec.Controls.Views.FrameWindow;
-using Talretec.Controls.Views.MenuSite;
-using Talretec.Controls.Views.MenuSite.Model;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Widgets.TalretecRibbon;
-using Talretec.Controls.Widgets.TalretecRibbon.Ribbon.Group;
-using Talretec.Controls.Widgets.TalretecRibbon.Figure;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Views;
+using Hnc.Controls.Views.FrameWindow;
+using Hnc.Controls.Widgets;
 
 using HwpEngineWrapper;
-using Talretec.Office.Controls;
-using Talretec.Office.AccessObj;
+using Hnc.Office.Controls;
 
-using Talretec.Office.IoC;
-using Talretec.Office.Util;
-using Talretec.Office.Dlg;
-using Talretec.Office.Dlg.Workspace.Home;
-using Talretec.Office.Dlg.Workspace.Chatbot;
+using Hnc.Office.Util;
+using Hnc.Office.Dlg;
 
 
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
+using HncOfficeModule;
+using HncParameterSetModule;
 
 namespace Hwp.Actor
 {
@@ -37,17 +25,17 @@ namespace Hwp.Actor
     /// </summary>
     internal class HwpActionImplFrameActor : HwpActor
     {
-        public virtual bool OnGetDefault(ref TalretecParameterSet set)
+        public virtual bool OnGetDefault(ref HncParameterSet set)
         {
             return true;
         }
 
-        public virtual int OnPopupDialog(ref TalretecParameterSet set)
+        public virtual int OnPopupDialog(ref HncParameterSet set)
         {
             return 1;
         }
 
-        public virtual bool OnExecute(TalretecParameterSet set)
+        public virtual bool OnExecute(HncParameterSet set)
         {
             return true;
         }

@@ -4,37 +4,26 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Threading;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Dialogs;
-using Talretec.Controls.Views;
-using Talretec.Controls.Views.DockPanel;
-using Talretec.Controls.Views.DockSite;
-using Talretec.Controls.Views.FrameWindow;
-using Talretec.Controls.Views.MenuSite;
-using Talretec.Controls.Views.MenuSite.Model;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Widgets.TalretecRibbon;
-using Talretec.Controls.Widgets.TalretecRibbon.Ribbon.Group;
-using Talretec.Controls.Widgets.TalretecRibbon.Figure;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Views;
+using Hnc.Controls.Views.FrameWindow;
+using Hnc.Controls.Widgets;
 
 using HwpEngineWrapper;
-using Talretec.Office.Controls;
-using Talretec.Office.AccessObj;
+using Hnc.Office.Controls;
 
-using Talretec.Office.IoC;
-using Talretec.Office.Util;
-using Talretec.Office.Dlg;
-using Talretec.Office.Dlg.Workspace.Home;
+using Hnc.Office.Util;
+using Hnc.Office.Dlg;
 
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
+using HncOfficeModule;
+using HncParameterSetModule;
 
 namespace Hwp.Actor
 {
     internal class NewActor : HwpActionImplFrameActor
     {
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             // The current window state is recorded before the new frame is created, so it can seed
             // the new frame's state.
@@ -45,7 +34,7 @@ namespace Hwp.Actor
 
     internal class NewTabActor : HwpActionImplFrameActor
     {
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             bool ret = false;
 
@@ -79,7 +68,7 @@ namespace Hwp.Actor
             HwpApp.FrameManager.isAsyncAllClose = false;
         };
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             if (HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher != null)
                 HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher.Close();
@@ -94,7 +83,7 @@ namespace Hwp.Actor
     {
         private static readonly Dictionary<string, KeyValuePair<int, int>> itemMap = new Dictionary<string, KeyValuePair<int, int>>
         {
-            { "FilePath", new KeyValuePair<int, int>((int)TalretecPsiNote.Item_sFile, (int)TalretecPsiNote.Type_Item_String) }
+            { "FilePath", new KeyValuePair<int, int>((int)HncPsiNote.Item_sFile, (int)HncPsiNote.Type_Item_String) }
         };
 
         protected override Dictionary<string, KeyValuePair<int, int>> OnGetItemMap()
@@ -102,11 +91,11 @@ namespace Hwp.Actor
             return OpenDlgActor.itemMap;
         }
 
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
             // Asks the open dialog to detect the format from the file extension. The item id is
             // written as a raw number here, unlike the named items elsewhere.
-            set.SetUInt(28676, (int)TalretecPsiNote.Type_Item_Int_Hex, (int)TalretecPsiNote.FORMAT_AUTO_DETECTED); // 파일 확장자 매칭
+            set.SetUInt(28676, (int)HncPsiNote.Type_Item_Int_Hex, (int)HncPsiNote.FORMAT_AUTO_DETECTED); // 파일 확장자 매칭
             // Returns 2 on cancel, whereas the MRU and PDF conversion actors return 0; callers
             // treat these codes differently.
             if (HwpFrameManager.Instance.Current.OpenPopupDialog(ref set))
@@ -115,7 +104,7 @@ namespace Hwp.Actor
                 return 2;
         }
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             bool ret = false;
             if (set != null)
@@ -135,16 +124,16 @@ namespace Hwp.Actor
 
     internal class OpenMruActor : HwpActionImplFrameActor
     {
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
-            set.SetUInt((int)TalretecPsiNote.Item_nFormat, (int)TalretecPsiNote.Type_Item_Int_Hex, (int)TalretecPsiNote.FORMAT_MRU);   // 최근문서 형식
+            set.SetUInt((int)HncPsiNote.Item_nFormat, (int)HncPsiNote.Type_Item_Int_Hex, (int)HncPsiNote.FORMAT_MRU);   // 최근문서 형식
             if (HwpFrameManager.Instance.Current.OpenPopupDialog(ref set))
                 return 1;
             else
                 return 0;
         }
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             bool ret = false;
             if (set != null)
@@ -166,10 +155,10 @@ namespace Hwp.Actor
     /// </summary>
     internal class ConvertPDFToOfficeDlgActor : OpenDlgActor
     {
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
             // pdf 컨버팅을 위해 포맷 설정
-            set.SetUInt((int)TalretecPsiNote.Item_nFormat, (int)TalretecPsiNote.Type_Item_Int_Hex, (int)TalretecPsiNote.FORMAT_PDF2OFFICE_FILE);
+            set.SetUInt((int)HncPsiNote.Item_nFormat, (int)HncPsiNote.Type_Item_Int_Hex, (int)HncPsiNote.FORMAT_PDF2OFFICE_FILE);
             if (!HwpFrameManager.Instance.Current.OpenPopupDialog(ref set))
                 return 0;
             else
@@ -185,7 +174,7 @@ namespace Hwp.Actor
     {
         protected override bool OnRun(RunEventArgs args)
         {
-            if (!OcrManager.Instance.ExcuteHocr(HwpApp.ControlEngine, Talretec.Office.Dlg.OcrConversionSettingsDlg.Type.ToHwp, "ConvertToHWPDlg"))
+            if (!OcrManager.Instance.ExcuteHocr(HwpApp.ControlEngine, Hnc.Office.Dlg.OcrConversionSettingsDlg.Type.ToHwp, "ConvertToHWPDlg"))
             {
                 return false;
             }
@@ -222,7 +211,7 @@ namespace Hwp.Actor
             }
         };
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             System.Windows.Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Normal, ac);
 
@@ -236,7 +225,7 @@ namespace Hwp.Actor
         /// Returns 0 on a null set or a cancelled dialog; empty file, title or a zero format are
         /// not written, which keeps existing set values.
         /// </summary>
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
             if (set != null)
             {
@@ -248,11 +237,11 @@ namespace Hwp.Actor
                 if (frame.DoSaveFileDlg(ref sFile, ref sTitle, ref nFormat))
                 {
                     if (sFile.Length > 0)
-                        set.SetString((int)TalretecPsiNote.Item_sFile, sFile);
+                        set.SetString((int)HncPsiNote.Item_sFile, sFile);
                     if (sTitle.Length > 0)
-                        set.SetString((int)TalretecPsiNote.Item_sTitle, sTitle);
+                        set.SetString((int)HncPsiNote.Item_sTitle, sTitle);
                     if (nFormat > 0)
-                        set.SetUInt((int)TalretecPsiNote.Item_nFormat, (int)TalretecPsiNote.Type_Item_Int_Hex, (int)nFormat);
+                        set.SetUInt((int)HncPsiNote.Item_nFormat, (int)HncPsiNote.Type_Item_Int_Hex, (int)nFormat);
 
                     return 1;
                 }
@@ -261,7 +250,7 @@ namespace Hwp.Actor
             return 0;
         }
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
             bool ret = false;
@@ -279,26 +268,26 @@ namespace Hwp.Actor
 
     internal class SaveAsActor : HwpActionImplFrameActor
     {
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
             UInt32 nFormat = 0;
             string sFile = "";
             string sTitle = "";
 
             HwpFrame frame = HwpFrameManager.Instance.Current;
-            if (set.ItemExist((int)TalretecPsiNote.Item_nFormat))
+            if (set.ItemExist((int)HncPsiNote.Item_nFormat))
             {
-                nFormat |= (uint)set.GetUInt((int)TalretecPsiNote.Item_nFormat);
+                nFormat |= (uint)set.GetUInt((int)HncPsiNote.Item_nFormat);
             }
 
             if (frame.DoSaveFileDlg(ref sFile, ref sTitle, ref nFormat))
             {
                 if (sFile.Length != 0)
-                    set.SetString((int)TalretecPsiNote.Item_sFile, sFile);
+                    set.SetString((int)HncPsiNote.Item_sFile, sFile);
                 if (sTitle.Length != 0)
-                    set.SetString((int)TalretecPsiNote.Item_sTitle, sTitle);
+                    set.SetString((int)HncPsiNote.Item_sTitle, sTitle);
                 if (nFormat > 0)
-                    set.SetUInt((int)TalretecPsiNote.Item_nFormat, (int)TalretecPsiNote.Type_Item_Int_Hex, (int)nFormat);
+                    set.SetUInt((int)HncPsiNote.Item_nFormat, (int)HncPsiNote.Type_Item_Int_Hex, (int)nFormat);
 
                 return 1;
             }
@@ -306,7 +295,7 @@ namespace Hwp.Actor
             return 0;
         }
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
 
@@ -344,7 +333,7 @@ namespace Hwp.Actor
     {
         private static readonly Dictionary<string, KeyValuePair<int, int>> itemMap = new Dictionary<string, KeyValuePair<int, int>>
         {
-            { "FilePath", new KeyValuePair<int, int>((int)TalretecPsiNote.Item_sFile, (int)TalretecPsiNote.Type_Item_String) }
+            { "FilePath", new KeyValuePair<int, int>((int)HncPsiNote.Item_sFile, (int)HncPsiNote.Type_Item_String) }
         };
 
         protected override Dictionary<string, KeyValuePair<int, int>> OnGetItemMap()
@@ -352,7 +341,7 @@ namespace Hwp.Actor
             return SaveAsDlgActor.itemMap;
         }
 
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
             bool ret = false;
             uint nFormat = 0;
@@ -361,12 +350,12 @@ namespace Hwp.Actor
 
             // A read-only request adds the another-location bit to any format already in the set,
             // before the dialog opens.
-            if (set.ItemExist((int)TalretecPsiNote.Item_bReadOnly))
-                nFormat |= TalretecPsiNote.FORMAT_ANOTHER_LOCATION;
+            if (set.ItemExist((int)HncPsiNote.Item_bReadOnly))
+                nFormat |= HncPsiNote.FORMAT_ANOTHER_LOCATION;
 
-            if (set.ItemExist((int)TalretecPsiNote.Item_nFormat))
+            if (set.ItemExist((int)HncPsiNote.Item_nFormat))
             {
-                nFormat |= (uint)set.GetUInt((int)TalretecPsiNote.Item_nFormat);
+                nFormat |= (uint)set.GetUInt((int)HncPsiNote.Item_nFormat);
             }
 
             HwpFrame frame = HwpFrameManager.Instance.Current;
@@ -375,11 +364,11 @@ namespace Hwp.Actor
             // Results are written to the set even if the dialog was cancelled; only the return
             // code (2 on cancel) reports the cancel.
             if (sFile.Length != 0)
-                set.SetString((int)TalretecPsiNote.Item_sFile, sFile);
+                set.SetString((int)HncPsiNote.Item_sFile, sFile);
             if (sTitle.Length != 0)
-                set.SetString((int)TalretecPsiNote.Item_sTitle, sTitle);
+                set.SetString((int)HncPsiNote.Item_sTitle, sTitle);
             if (nFormat > 0)
-                set.SetUInt((int)TalretecPsiNote.Item_nFormat, (int)TalretecPsiNote.Type_Item_Int_Hex, (int)nFormat);
+                set.SetUInt((int)HncPsiNote.Item_nFormat, (int)HncPsiNote.Type_Item_Int_Hex, (int)nFormat);
 
             if (false == ret)
                 return 2;
@@ -387,7 +376,7 @@ namespace Hwp.Actor
                 return 1;
         }
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
             bool ret = false;
@@ -409,7 +398,7 @@ namespace Hwp.Actor
 
     internal class SaveAsHwp97DlgActor : HwpActionImplFrameActor
     {
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
             bool ret = false;
             // Starts the dialog with format 2 preselected; the dialog may change it.
@@ -421,11 +410,11 @@ namespace Hwp.Actor
             ret = frame.DoSaveFileDlg(ref sFile, ref sTitle, ref nFormat);
 
             if (sFile.Length != 0)
-                set.SetString((int)TalretecPsiNote.Item_sFile, sFile);
+                set.SetString((int)HncPsiNote.Item_sFile, sFile);
             if (sTitle.Length != 0)
-                set.SetString((int)TalretecPsiNote.Item_sTitle, sTitle);
+                set.SetString((int)HncPsiNote.Item_sTitle, sTitle);
             if (nFormat > 0)
-                set.SetUInt((int)TalretecPsiNote.Item_nFormat, (int)TalretecPsiNote.Type_Item_Int_Hex, (int)nFormat);
+                set.SetUInt((int)HncPsiNote.Item_nFormat, (int)HncPsiNote.Type_Item_Int_Hex, (int)nFormat);
 
             if (false == ret)
                 return 0;
@@ -433,13 +422,13 @@ namespace Hwp.Actor
                 return 1;
         }
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
             bool ret = false;
             // Executes only when both file and title are present, so a set from a cancelled dialog
             // is not saved.
-            if (set != null && set.ItemExist((int)TalretecPsiNote.Item_sFile) && set.ItemExist((int)TalretecPsiNote.Item_sTitle))
+            if (set != null && set.ItemExist((int)HncPsiNote.Item_sFile) && set.ItemExist((int)HncPsiNote.Item_sTitle))
             {
                 ret = frame.SaveAsExecute(ref set);
             }
@@ -450,9 +439,9 @@ namespace Hwp.Actor
 
     internal class SaveAsMobileDlgActor : HwpActionImplFrameActor
     {
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
-            uint nFormat = TalretecPsiNote.FORMAT_COPY;
+            uint nFormat = HncPsiNote.FORMAT_COPY;
             HwpFrame frame = HwpFrameManager.Instance.Current;
             string sFile = "";
             string sTitle = "";
@@ -462,8 +451,8 @@ namespace Hwp.Actor
             // does not protect these calls.
             string sPath = frame.GetActiveDocument().GetPathName();
 
-            if (set.ItemExist((int)TalretecPsiNote.Item_sFile))
-                sDefaultName = set.GetString((int)TalretecPsiNote.Item_sFile);
+            if (set.ItemExist((int)HncPsiNote.Item_sFile))
+                sDefaultName = set.GetString((int)HncPsiNote.Item_sFile);
             else
                 sDefaultName = System.IO.Path.GetFileName(sPath);
 
@@ -483,7 +472,7 @@ namespace Hwp.Actor
             if (!string.IsNullOrEmpty(sPath)
                 && sPath.Contains(HwpApp.PathManager.NetfficeServerUrl)
                 && proxy.FindSessionByNetfficeDriveUrl())
-                nFormat |= TalretecPsiNote.FORMAT_ANOTHER_LOCATION;
+                nFormat |= HncPsiNote.FORMAT_ANOTHER_LOCATION;
 
             // Cancel returns 2 here, whereas a cloud module that cannot be used or initialised
             // returns 0.
@@ -491,11 +480,11 @@ namespace Hwp.Actor
                 return 2;
 
             if (!string.IsNullOrEmpty(sFile))
-                set.SetString((int)TalretecPsiNote.Item_sFile, sFile);
+                set.SetString((int)HncPsiNote.Item_sFile, sFile);
             if (!string.IsNullOrEmpty(sTitle))
-                set.SetString((int)TalretecPsiNote.Item_sTitle, sTitle);
+                set.SetString((int)HncPsiNote.Item_sTitle, sTitle);
             if (nFormat > 0)
-                set.SetUInt((int)TalretecPsiNote.Item_nFormat, (int)TalretecPsiNote.Type_Item_Int_Hex, (int)nFormat);
+                set.SetUInt((int)HncPsiNote.Item_nFormat, (int)HncPsiNote.Type_Item_Int_Hex, (int)nFormat);
 
             return 1;
         }
@@ -503,9 +492,9 @@ namespace Hwp.Actor
 
     internal class SaveAsPDFDlgActor : HwpActionImplFrameActor
     {
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
-            uint nFormat = TalretecPsiNote.FORMAT_PDF;
+            uint nFormat = HncPsiNote.FORMAT_PDF;
             string sFile = "";
             string sTitle = "";
 
@@ -526,23 +515,23 @@ namespace Hwp.Actor
             if (!string.IsNullOrEmpty(sPath)
                 && sPath.Contains(HwpApp.PathManager.NetfficeServerUrl)
                 && proxy.FindSessionByNetfficeDriveUrl())
-                nFormat |= TalretecPsiNote.FORMAT_ANOTHER_LOCATION;
+                nFormat |= HncPsiNote.FORMAT_ANOTHER_LOCATION;
 
 
             if (frame.DoSaveFileDlg(ref sFile, ref sTitle, ref nFormat) == false)
                 return 0;
 
             if (!string.IsNullOrEmpty(sFile))
-                set.SetString((int)TalretecPsiNote.Item_sFile, sFile);
+                set.SetString((int)HncPsiNote.Item_sFile, sFile);
             if (!string.IsNullOrEmpty(sTitle))
-                set.SetString((int)TalretecPsiNote.Item_sTitle, sTitle);
+                set.SetString((int)HncPsiNote.Item_sTitle, sTitle);
             if (nFormat > 0)
-                set.SetUInt((int)TalretecPsiNote.Item_nFormat, (int)TalretecPsiNote.Type_Item_Int_Hex, (int)nFormat);
+                set.SetUInt((int)HncPsiNote.Item_nFormat, (int)HncPsiNote.Type_Item_Int_Hex, (int)nFormat);
 
             return 1;
         }
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             bool ret = false;
 
@@ -564,7 +553,7 @@ namespace Hwp.Actor
 
     internal class NetfficeSaveActor : HwpActionImplFrameActor
     {
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
             bool ret = false;
@@ -584,7 +573,7 @@ namespace Hwp.Actor
     {
         private static readonly Dictionary<string, KeyValuePair<int, int>> itemMap = new Dictionary<string, KeyValuePair<int, int>>
         {
-            { "FilePath", new KeyValuePair<int, int>((int)TalretecPsiNote.Item_sFile, (int)TalretecPsiNote.Type_Item_String) }
+            { "FilePath", new KeyValuePair<int, int>((int)HncPsiNote.Item_sFile, (int)HncPsiNote.Type_Item_String) }
         };
 
         private static readonly Dictionary<string, string> extMap = new Dictionary<string, string>
@@ -628,9 +617,9 @@ namespace Hwp.Actor
         /// set from the extension, matched case-insensitively, e.g. "Report.DOCX" gives "OOXML";
         /// unknown extensions leave the title unchanged.
         /// </summary>
-        protected override bool OnModifySet(TalretecAction action, TalretecParameterSet set)
+        protected override bool OnModifySet(HncAction action, HncParameterSet set)
         {
-            if (!set.ItemExist((int)TalretecPsiNote.Item_sFile))
+            if (!set.ItemExist((int)HncPsiNote.Item_sFile))
             {
                 if (action == null)
                     return false;
@@ -639,27 +628,27 @@ namespace Hwp.Actor
             }
             else
             {
-                string filePath = set.GetString((int)TalretecPsiNote.Item_sFile);
+                string filePath = set.GetString((int)HncPsiNote.Item_sFile);
                 string ext = System.IO.Path.GetExtension(filePath);
                 if (!string.IsNullOrEmpty(ext))
                 {
                     string mapValue = string.Empty;
                     if (SaveNetfficeDlgActor.extMap.TryGetValue(ext.ToLower(), out mapValue))
-                        set.SetString((int)TalretecPsiNote.Item_sTitle, mapValue);
+                        set.SetString((int)HncPsiNote.Item_sTitle, mapValue);
                 }
             }
             return true;
         }
 
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
             string sFile = "";
             string sTitle = "";
             UInt32 nFormat = 0;
             bool ret = false;
 
-            if (set.ItemExist((int)TalretecPsiNote.Item_nFormat))
-                nFormat |= (uint)set.GetUInt((int)TalretecPsiNote.Item_nFormat);
+            if (set.ItemExist((int)HncPsiNote.Item_nFormat))
+                nFormat |= (uint)set.GetUInt((int)HncPsiNote.Item_nFormat);
 
             HwpFrame frame = HwpFrameManager.Instance.Current;
             if (frame == null) return 2;
@@ -667,11 +656,11 @@ namespace Hwp.Actor
             ret = frame.DoSaveFileDlg(ref sFile, ref sTitle, ref nFormat);
 
             if (sFile.Length != 0)
-                set.SetString((int)TalretecPsiNote.Item_sFile, sFile);
+                set.SetString((int)HncPsiNote.Item_sFile, sFile);
             if (sTitle.Length != 0)
-                set.SetString((int)TalretecPsiNote.Item_sTitle, sTitle);
+                set.SetString((int)HncPsiNote.Item_sTitle, sTitle);
             if (nFormat > 0)
-                set.SetUInt((int)TalretecPsiNote.Item_nFormat, (int)TalretecPsiNote.Type_Item_Int_Hex, (int)nFormat);
+                set.SetUInt((int)HncPsiNote.Item_nFormat, (int)HncPsiNote.Type_Item_Int_Hex, (int)nFormat);
 
             if (false == ret)
                 return 2;
@@ -679,7 +668,7 @@ namespace Hwp.Actor
                 return 1;
         }
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
             bool ret = false;
@@ -697,7 +686,7 @@ namespace Hwp.Actor
 
     internal class LoadNetfficeDlgActor : HwpActionImplFrameActor
     {
-        public override int OnPopupDialog(ref TalretecParameterSet set)
+        public override int OnPopupDialog(ref HncParameterSet set)
         {
             if (HwpFrameManager.Instance.Current.OpenPopupDialog(ref set))
                 return 1;
@@ -705,7 +694,7 @@ namespace Hwp.Actor
                 return 2;
         }
 
-        public override bool OnExecute(TalretecParameterSet set)
+        public override bool OnExecute(HncParameterSet set)
         {
             bool ret = false;
             if (set != null)
@@ -749,7 +738,7 @@ namespace Hwp.Actor
                 string title = HwpApp.ControlEngine.StringManager.AppName;
                 if (HwpApp.ControlEngine.Framework.WarningMessage(msg, title, StyleMessageBox.YES_NO) == StyleMessageBox.YES)
                 {
-                    TalretecSpaceConfigUtil.Logout(HwpApp.ControlEngine);
+                    HncSpaceConfigUtil.Logout(HwpApp.ControlEngine);
                     proxy.NetfficeLogout();
                     isLogin = false;
                 }
@@ -772,7 +761,7 @@ namespace Hwp.Actor
                     // After login, stored settings are downloaded only when a config archive
                     // exists for this version name.
                     if (proxy.IsConfigExist("TalretecSpaceConfig", string.Format("Windows/{0}/Configs.zip", HwpApp.ControlEngine.PathManager.VersionName)))
-                        TalretecSpaceConfigUtil.DownloadConfigs(HwpApp.ControlEngine);
+                        HncSpaceConfigUtil.DownloadConfigs(HwpApp.ControlEngine);
 
                     // Update flag 4096 is sent at high priority so the frame reflects the new
                     // login state at once.
@@ -783,7 +772,7 @@ namespace Hwp.Actor
 
             // The chatbot is told the new login state only while its side panel is visible.
             var sideMenu = HwpApp.ControlEngine.FrameSite.CurrentFrame.WorkspaceManager.Find("IDC_ChatBot", true) as WorkspaceItem;
-            if (sideMenu != null && sideMenu.VisibilityStatus == Talretec.Controls.AttrType.Visibility.Visible)
+            if (sideMenu != null && sideMenu.VisibilityStatus == Hnc.Controls.AttrType.Visibility.Visible)
             {
                 if (isLogin != null)
                     HwpApp.ControlEngine.Framework.ExecuteCommand("TalretecChatBot_LogInNetffice", isLogin.ToString());
@@ -799,7 +788,7 @@ namespace Hwp.Actor
         /// </summary>
         public bool Run(RunEventArgs args)
         {
-            Talretec.Office.Dlg.Other_Dlg.LanguageSettingsDlg dlg = new Talretec.Office.Dlg.Other_Dlg.LanguageSettingsDlg(args.Engine);
+            Hnc.Office.Dlg.Other_Dlg.LanguageSettingsDlg dlg = new Hnc.Office.Dlg.Other_Dlg.LanguageSettingsDlg(args.Engine);
             
             if (dlg == null)
                 return false;

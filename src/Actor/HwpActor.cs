@@ -2,12 +2,12 @@ using System.Collections.Generic;
 
 using System.Windows;
 
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
-using Talretec;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Views.FrameWindow;
+using Hnc;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Views.FrameWindow;
 
 namespace Hwp.Actor
 {
@@ -60,8 +60,9 @@ namespace Hwp.Actor
                 
                 if (result)
                 {
-                    // A successful command closes any open launcher on the current frame.
-                    if (HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher != null)
+                    // A successful command closes any open launcher on the current frame, unless
+                    // the actor keeps it shown.
+                    if (this.OnIsShowLauncher() == false && HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher != null)
                         HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher.Close();
 
                     // The frame is refreshed now unless the command asked for a lazy update; a
@@ -72,10 +73,10 @@ namespace Hwp.Actor
                     }
                 }
 
-                // Focus returns to the main view unless the command suppresses messages or is a
+                // Focus returns to the main view unless the command prohibits it or is a
                 // previous or chatbot command. The frame is fetched again because the action may
                 // have changed which frame is current.
-                if ((((args.Command as HwpCommand).ActorFlag & HwpActorFlag.NoErrorMessage) == 0
+                if ((((args.Command as HwpCommand).ActorFlag & ActorFlag.ProhibitSetFocus) == 0
                     && CommandTypeUtil.IsPrevious(args.CommandType) == false
                     && CommandTypeUtil.IsChatbot(args.CommandType) == false)
                     )
@@ -140,11 +141,11 @@ namespace Hwp.Actor
             }
             else
             {
-                TalretecAction action = HwpEngineWrapper.HwpActionManager.GetInstance().CreateAction(this.ActionId);
+                HncAction action = HwpEngineWrapper.HwpActionManager.GetInstance().CreateAction(this.ActionId);
                 if (action == null)
                     return false;
 
-                TalretecParameterSet parameterSet = null;
+                HncParameterSet parameterSet = null;
                 int setId = 0;
 
                 bool ret = true;
@@ -154,7 +155,7 @@ namespace Hwp.Actor
                 // A set id of 0 means the action takes no parameters; it then executes with a null
                 // set and the argument map is ignored.
                 if (setId != 0)
-                    parameterSet = new TalretecParameterSet(setId);
+                    parameterSet = new HncParameterSet(setId);
 
                 if (parameterSet != null)
                 {
@@ -181,7 +182,7 @@ namespace Hwp.Actor
         /// map of name to (item id, item type). A null map means nothing to copy and counts as
         /// success.
         /// </summary>
-        private bool ArgsToParameterSet(Dictionary<string, string> args, TalretecAction action, TalretecParameterSet set)
+        private bool ArgsToParameterSet(Dictionary<string, string> args, HncAction action, HncParameterSet set)
         {
             if (args == null || set == null)
                 return false;
@@ -216,9 +217,18 @@ namespace Hwp.Actor
             return null;
         }
 
-        protected virtual bool OnModifySet(TalretecAction action, TalretecParameterSet set)
+        protected virtual bool OnModifySet(HncAction action, HncParameterSet set)
         {
             return true;
+        }
+
+        /// <summary>
+        /// True keeps the launcher open after a successful run; launcher actors need that because
+        /// they show their page in it.
+        /// </summary>
+        protected virtual bool OnIsShowLauncher()
+        {
+            return false;
         }
     }
 }

@@ -5,6 +5,7 @@ using HncParameterSetModule;
 using Hnc.Office.Dlg;
 
 using Hnc.Office.Util;
+using Hnc.Controls;
 
 namespace Hwp.Actor
 {

@@ -4,19 +4,11 @@ using System.Windows;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Util;
-using Hnc.Office.Draw;
-using Hnc.Office.Draw.Widgets;
 using Hnc.Office.Dlg;
-using Hnc.Util.Native;
-using HnmFramePicture;
-using HwpKernelModule;
 using HwpEngineWrapper;
 using HwpAppModule;
-using HwpFrameModule;
-using SrApi;
-using EqMacroManager;
-using Hwp.Util;
 using HncParameterSetModule;
+using Hnc.Util;
 
 namespace Hwp.Actor
 {

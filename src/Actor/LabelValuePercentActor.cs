@@ -1,6 +1,3 @@
-using Hwp.Controls;
-using Hwp.Core;
-using Hwp.Models;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 

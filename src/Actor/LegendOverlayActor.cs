@@ -1,14 +1,8 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Language.TaskPane;
-using Hnc.Language.TaskPane.Ctrl;
-using Hnc.Hwp.EditorControl;
 using HncParameterSetModule;
-using HwpEngineHelper;
-using OfficeHelper;
 using HwpAppModule;
 using HwpEngineWrapper;
-using TEST;
 
 namespace Hwp.Actor
 {

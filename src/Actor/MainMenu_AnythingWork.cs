@@ -2,31 +2,27 @@ using System;
 using System.Threading;
 using System.Timers;
 using Timer = System.Timers.Timer;
-using Hnc.Base.Type;
-using Hnc.Controls.Serializer;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
 using Hnc.Frame;
 using HwpEngineWrapper;
-using Hnc.Office.Manager;
 using Hwp.Dlg;
 using Hnc.Controls;
-using Hnc.Base.Text;
 using Hnc.Controls.Native;
 
 namespace Hwp.Actor
 {
     class CitationListActor : HwpSelectEditableActor
     {
-        protected override HwpEngineWrapper.HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             // A negative item index returns no parameter set; otherwise the index is stored in
             // item 16385 of set 775.
             if (itemIndex < 0)
                 return null;
 
-            var parameterset = new HwpEngineWrapper.HncParameterSetModule.HncParameterSet(775);// ParameterSetId = 0x307
+            var parameterset = new HncParameterSetModule.HncParameterSet(775);// ParameterSetId = 0x307
             parameterset.SetUInt(16385, 6, itemIndex);
             return parameterset;
         }
@@ -47,12 +43,12 @@ namespace Hwp.Actor
     /// </summary>
     class BibliographyStyleListActor : HwpSelectEditableActor
     {
-        protected override HwpEngineWrapper.HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             if (itemIndex < 0)
                 return null;
 
-            var parameterset = new HwpEngineWrapper.HncParameterSetModule.HncParameterSet(777);// ParameterSetId = 0x309
+            var parameterset = new HncParameterSetModule.HncParameterSet(777);// ParameterSetId = 0x309
             parameterset.SetUInt(16386, 6, itemIndex);
             return parameterset;
         }
@@ -67,7 +63,7 @@ namespace Hwp.Actor
     }
     class DramezaAssetDlgActor : HwpActionImplFrameActor
     {
-        public override bool OnExecute(HwpEngineWrapper.HncParameterSetModule.HncParameterSet set)
+        public override bool OnExecute(HncParameterSetModule.HncParameterSet set)
         {
             // When the download dialog is unusable, it is skipped silently but still counts as
             // success.

@@ -4,44 +4,27 @@ using System.Linq.Expressions;
 using System.Text;
 using System;
 
-using Hnc.Base.Type;
-using Hnc.Common.Util;
 using Hnc.Controls;
-using Hnc.Controls.Serializer;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
-using Hnc.Framework;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
 
 using Hwp.Actor;
 using Hwp.Dlg;
-using Hwp.Util;
 
 using Hnc.Frame;
-using Hnc.Common.Net;
 using System.Diagnostics;
 using System.Runtime.ExceptionServices;
 using Hnc.Controls.Native;
 using HwpEngineWrapper;
 using static HwpEngineWrapper.Global.Extern;
-using HwpEngineWrapper.Global;
 
-using HwpEngineWrapper.Dlg;
 
-using HwpEngineWrapper.ConvOption;
 
-using Hnc.Controls.Lang;
-using Hnc.Controls.Lang.Natives;
-using Hnc.Controls.Lang.Info;
-using Hnc.Framework.Interface;
-using Hnc.Office.Lang;
 
-using Hnc.Office.Manager;
 
-using Hnc.Common.Serializer;
-using Hnc.Controls.Exception;
 namespace Hwp.Actor
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
-using Hnc.Controls.Enum;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Native;
 using Hnc.Office.Dlg;

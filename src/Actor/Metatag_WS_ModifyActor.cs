@@ -20,7 +20,7 @@ namespace Hwp.Actor
             if(args.CommandType == CommandType.Execute)
             {
                 // Does nothing if the metadata-tag workspace is absent or not a MetaTagWS.
-                MetaTagWS vm_ws = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as MetaTagWS;
+                MetaTagWS vm_ws = HwpFrameManager.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as MetaTagWS;
                 if (vm_ws != null)
                 {
                     vm_ws.CreateTagNameEditBox();

@@ -1,7 +1,5 @@
 using Hnc.Controls;
 using HwpEngineWrapper;
-using HwpParameterSetStorage;
-using HwpParameterSetWrapper;
 using HncParameterSetModule;
 using System.Windows;
 

@@ -5,8 +5,6 @@ using HwpEngineWrapper;
 using HncParameterSetModule;
 using HwpAppModule;
 using Hwp.Dlg;
-using Hnc.Office.UI;
-using HwpDialogModule;
 
 namespace Hwp.Actor
 {

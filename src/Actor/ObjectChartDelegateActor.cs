@@ -5,7 +5,6 @@ using Hnc.Controls.Widgets;
 using HncRibbonModule = Hnc.Controls.Unmanaged.Ribbons.HncRibbon;
 
 using HwpAppModule;
-using HncChartModule;
 using HncParameterSetModule;
 
 using Hnc.Office.Dlg;

@@ -5,8 +5,6 @@ using HwpEngineWrapper;
 using HwpAppModule;
 using HncParameterSetModule;
 using Hnc.Controls.Views;
-using Hnc.Office.UI;
-using Hnc.Foundation.UI;
 
 namespace Hwp.Actor
 {

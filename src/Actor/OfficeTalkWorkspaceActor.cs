@@ -1,12 +1,10 @@
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using HwpEngineWrapper;
-using HwpCommandModule;
-using HwpParameterSetStorage;
-using HwpParameterSetWrapper;
 using HncParameterSetModule;
-using CommonAction;
 using System.Windows;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Actor
 {

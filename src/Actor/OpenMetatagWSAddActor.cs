@@ -5,7 +5,7 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using Hnc.Foundation.Interface;
-using Hnc.Foundation.UI;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Actor
 {
@@ -17,7 +17,7 @@ namespace Hwp.Actor
         {
             // The workspace is shown before focusing; item is not null-checked, so a missing
             // workspace throws here.
-            WorkspaceItem item = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
+            WorkspaceItem item = HwpFrameManager.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
             item.VisibilityStatus = AttrType.Visibility.Visible;
 
             MetaTagWS vm_ws = item as MetaTagWS;

@@ -5,6 +5,7 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Actor
 {
@@ -15,7 +16,7 @@ namespace Hwp.Actor
         public override bool OnExecute(HncParameterSet set)
         {
             // Shows the metadata-tag workspace first; a missing workspace throws on the next line.
-            WorkspaceItem item = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
+            WorkspaceItem item = HwpFrameManager.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
             item.VisibilityStatus = AttrType.Visibility.Visible;
 
             MetaTagWS vm_ws = item as MetaTagWS;

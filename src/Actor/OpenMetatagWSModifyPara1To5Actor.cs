@@ -5,6 +5,7 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Actor
 {
@@ -17,7 +18,7 @@ namespace Hwp.Actor
         /// </summary>
         public override bool OnExecute(HncParameterSet set)
         {
-            WorkspaceItem item = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
+            WorkspaceItem item = HwpFrameManager.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
             item.VisibilityStatus = AttrType.Visibility.Visible;
 
             MetaTagWS vm_ws = item as MetaTagWS;
@@ -38,7 +39,7 @@ namespace Hwp.Actor
         #region Actor Member
         public override bool OnExecute(HncParameterSet set)
         {
-            WorkspaceItem item = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
+            WorkspaceItem item = HwpFrameManager.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
             item.VisibilityStatus = AttrType.Visibility.Visible;
 
             MetaTagWS vm_ws = item as MetaTagWS;
@@ -58,7 +59,7 @@ namespace Hwp.Actor
         #region Actor Member
         public override bool OnExecute(HncParameterSet set)
         {
-            WorkspaceItem item = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
+            WorkspaceItem item = HwpFrameManager.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
             item.VisibilityStatus = AttrType.Visibility.Visible;
 
             MetaTagWS vm_ws = item as MetaTagWS;
@@ -78,7 +79,7 @@ namespace Hwp.Actor
         #region Actor Member
         public override bool OnExecute(HncParameterSet set)
         {
-            WorkspaceItem item = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
+            WorkspaceItem item = HwpFrameManager.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
             item.VisibilityStatus = AttrType.Visibility.Visible;
 
             MetaTagWS vm_ws = item as MetaTagWS;
@@ -98,7 +99,7 @@ namespace Hwp.Actor
         #region Actor Member
         public override bool OnExecute(HncParameterSet set)
         {
-            WorkspaceItem item = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
+            WorkspaceItem item = HwpFrameManager.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
             item.VisibilityStatus = AttrType.Visibility.Visible;
 
             MetaTagWS vm_ws = item as MetaTagWS;

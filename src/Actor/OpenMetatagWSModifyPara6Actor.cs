@@ -1,21 +1,7 @@
-using Talretec.Controls.Views;
+using Hnc.Controls.Views;
 using Hwp.Dlg;
 using HwpAppModule;
-using HwpApplicationManager;
-using HwpCore.AppDataModule;
-using HwpHostFramework;
-using Hwp.Controls;
-using Hwp.Controls.EditorWorkspace.MetaTagManWS;
-using Hwp.Controls.EditorWorkspace.NavigationWS;
-using Hwp.Controls.EditorWorkspace.MasterPageWS;
-using Hwp.Controls.EditorWorkspace.EditorWorkspaceDicWS;
-using Hwp.Controls.EditorWorkspace.EditorWorkspaceXMLTreeWS;
-using Hwp.Controls.EditorWorkspace.PropertyRegenerateWS;
-using Hwp.Controls.EditorWorkspace._3rdPartyWS;
-using Hwp.Controls.EditorWorkspace.MassiveImageDbManagerWS;
-using Hwp.Controls.EditorWorkspace.CrossReferenceWS;
-using Talretec.Foundation.Interface;
-using TalretecOfficeModule.LibWrapper;
+using Hnc.Foundation.Interface;
 using HwpEngineWrapper;
 
 namespace Hwp.Actor
@@ -27,12 +13,12 @@ namespace Hwp.Actor
 	/// </summary>
 	internal class OpenMetatagWSModifyPara6Actor : HwpActionImplFrameActor
 	{
-		public override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+		public override bool OnExecute(HncParameterSetModule.HncParameterSet set)
 		{
 			// The result of the "as" cast is used unchecked on the next line, so a missing or
 			// non-WorkspaceItem panel throws here.
-			WorkspaceItem workspaceItem = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
-			workspaceItem.VisibilityStatus = Talretec.Foundation.Interface.AttrType.Visibility.Visible;
+			WorkspaceItem workspaceItem = HwpFrameManager.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_MetaTag", false) as WorkspaceItem;
+			workspaceItem.VisibilityStatus = Hnc.Controls.AttrType.Visibility.Visible;
 			MetaTagWS metaTagWS = workspaceItem as MetaTagWS;
 			if (metaTagWS != null)
 			{

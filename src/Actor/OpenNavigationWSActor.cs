@@ -1,21 +1,7 @@
-using Talretec.Controls.Views;
+using Hnc.Controls.Views;
 using Hwp.Dlg;
 using HwpAppModule;
-using HwpApplicationManager;
-using HwpCore.AppDataModule;
-using HwpHostFramework;
-using Hwp.Controls;
-using Hwp.Controls.EditorWorkspace.MetaTagManWS;
-using Hwp.Controls.EditorWorkspace.NavigationWS;
-using Hwp.Controls.EditorWorkspace.MasterPageWS;
-using Hwp.Controls.EditorWorkspace.EditorWorkspaceDicWS;
-using Hwp.Controls.EditorWorkspace.EditorWorkspaceXMLTreeWS;
-using Hwp.Controls.EditorWorkspace.PropertyRegenerateWS;
-using Hwp.Controls.EditorWorkspace._3rdPartyWS;
-using Hwp.Controls.EditorWorkspace.MassiveImageDbManagerWS;
-using Hwp.Controls.EditorWorkspace.CrossReferenceWS;
-using Talretec.Foundation.Interface;
-using TalretecOfficeModule.LibWrapper;
+using Hnc.Foundation.Interface;
 using HwpEngineWrapper;
 
 namespace Hwp.Actor
@@ -26,9 +12,9 @@ namespace Hwp.Actor
 	/// </summary>
 	internal class OpenNavigationWSActor : HwpActionImplFrameActor
 	{
-		public override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+		public override bool OnExecute(HncParameterSetModule.HncParameterSet set)
 		{
-			HwpFrame current = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current;
+			HwpFrame current = HwpFrameManager.Instance.Current;
 			// In other frame modes the panel is not touched at all. The frame runs a different
 			// action instead.
 			if (current.FrameMode == HwpDef.FrameModeFlag.Normal || current.FrameMode == HwpDef.FrameModeFlag.Paper)
@@ -36,7 +22,7 @@ namespace Hwp.Actor
 				WorkspaceItem workspaceItem = current.FrameWindow.WorkspaceManager.Find("IDC_WS_Navigation", false) as WorkspaceItem;
 				// The lookup result is used unchecked, so the navigation panel must exist in these
 				// modes.
-				workspaceItem.VisibilityStatus = Talretec.Foundation.Interface.AttrType.Visibility.Visible;
+				workspaceItem.VisibilityStatus = Hnc.Controls.AttrType.Visibility.Visible;
 				NavigationWS navigationWS = workspaceItem as NavigationWS;
 				if (navigationWS != null)
 				{

@@ -4,7 +4,6 @@ using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using HwpAppModule;
 using System.Windows;
-using Hnc.Office.UI;
 
 namespace Hwp.Actor
 {

@@ -2,11 +2,9 @@ using System.Windows;
 
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Controls.Serializer;
 using Hnc.Controls.Manager;
 
 using Hwp.Actor;
-using Hnc.Common.Util;
 
 namespace Hwp.Actor
 {

@@ -2,8 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
 using Hnc.Controls.Views;
-using Hnc.Office.UI;
-using HwpDialogModule;
 using HwpAppModule;
 using System.Windows.Controls;
 using Hwp.Dlg;

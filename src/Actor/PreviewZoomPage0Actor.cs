@@ -3,7 +3,6 @@ using Hwp.Dlg;
 using Hnc.Foundation.Interface;
 using Hnc.Controls.Widgets;
 using HwpAppModule;
-using Hnc.Foundation.UI;
 using Hnc.Controls.Manager;
 
 namespace Hwp.Actor

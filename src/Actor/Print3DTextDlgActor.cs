@@ -1,16 +1,7 @@
-using Talretec.Controls;
-using Talretec.Controls.Dlg;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Space;
-using Talretec.Controls.Structure;
-using Talretec.Controls.Control;
-using Talretec.Controls.Utilities;
-using Talretec.Controls.Services.Support;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
-using HwpModule;
 using HwpAppModule;
-using HwpDlgModule;
-using Talretec.Office.Controls.Events;
 
 namespace Hwp.Actor
 {

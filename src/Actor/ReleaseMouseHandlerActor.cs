@@ -1,12 +1,11 @@
 using System.Windows;
 
-using Talretec.Office.AccessObj;
 using Hwp.Actor;
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Views.FrameWindow;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Views.FrameWindow;
 
 namespace Hwp.Actor
 {

@@ -1,7 +1,4 @@
 using Hnc.Foundation;
-using Hwp.Controls;
-using Hwp.Core;
-using Hwp.Models;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 

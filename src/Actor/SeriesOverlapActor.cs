@@ -1,8 +1,5 @@
 using System;
 using Hnc.Foundation;
-using Hwp.Controls;
-using Hwp.Core;
-using Hwp.Models;
 
 namespace Hwp.Actor
 {

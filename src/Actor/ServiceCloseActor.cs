@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.Layout;
 using Hnc.Controls.Views;
 
 namespace Hwp.Actor
@@ -17,7 +16,7 @@ namespace Hwp.Actor
         /// <param name="args">Action Event Args</param>
         protected override bool OnRun(RunEventArgs args)
         {
-            HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.RestoreNormalFrameMode();
+            HwpFrameManager.Instance.Current.RestoreNormalFrameMode();
             return true;
         }
 

@@ -1,10 +1,7 @@
 using Hnc.Controls;
-using Hnc.Controls.FrameAppAPI;
-using Hnc.Controls.Layout;
 using Hnc.Controls.Widgets;
 using HwpAppModule;
 using HncParameterSetModule;
-using Hnc.Controls.FrameAppAPI.DocAPI;
 
 namespace Hwp.Actor
 {
@@ -26,7 +23,7 @@ namespace Hwp.Actor
             if (args == null)
                 return false;
 
-            HwpFrame hwpFrame = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current;
+            HwpFrame hwpFrame = HwpFrameManager.Instance.Current;
 
             if (hwpFrame == null)
                 return false;

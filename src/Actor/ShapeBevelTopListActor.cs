@@ -5,7 +5,6 @@ using HwpEngineWrapper;
 using HwpAppModule;
 using HncParameterSetModule;
 using Hnc.Controls.Views;
-using Hnc.Office.UI;
 
 namespace Hwp.Actor
 {

@@ -5,7 +5,6 @@ using HwpAppModule;
 using HncParameterSetModule;
 using Hnc.Controls.Views;
 using Hwp.Dlg;
-using Hnc.Office.UI;
 
 namespace Hwp.Actor
 {

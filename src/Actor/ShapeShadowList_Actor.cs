@@ -6,7 +6,6 @@ using HwpEngineWrapper;
 using HwpAppModule;
 using HncParameterSetModule;
 using Hnc.Controls.Views;
-using Hnc.Office.UI;
 
 namespace Hwp.Actor
 {

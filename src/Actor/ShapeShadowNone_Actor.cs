@@ -5,8 +5,6 @@ using HwpEngineWrapper;
 using HwpAppModule;
 using HncParameterSetModule;
 using Hnc.Controls.Views;
-using Hnc.Foundation.UI;
-using Hnc.Office.UI;
 
 namespace Hwp.Actor
 {

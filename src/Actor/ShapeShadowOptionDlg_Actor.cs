@@ -1,12 +1,6 @@
-using Talretec.Controls;
-using Talretec.Controls.Dlg;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Container;
-using Talretec.Controls.Parameters;
-using Talretec.Controls.Utilities;
-using Talretec.Controls.Services.Support;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
-using HwpModule;
 using HwpAppModule;
 
 namespace Hwp.Actor

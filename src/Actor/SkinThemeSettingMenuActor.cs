@@ -1,6 +1,5 @@
 using Hnc;
 using Hnc.Controls;
-using Hnc.Controls.Layout;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;

@@ -1,17 +1,10 @@
 using System.Windows.Controls;
-using Talretec.Frame.FrameEngine;
-using Talretec.Controls.Widgets;
-using Talretec.Controls;
-using Talretec.Controls.Dlg;
-using Talretec.Controls.Container;
-using Talretec.Controls.Utilities;
+using Hnc.Frame.FrameEngine;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
 using HwpAppModule;
-using BarberiteModule;
 using HwpEngineWrapper;
-using Talretec.Controls.Support;
-using Talretec.Controls.Services.Support;
-using BarberiteAppModule;
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Actor
 {
@@ -20,9 +13,9 @@ namespace Hwp.Actor
     //------------------------------------------------------------------------------------------------------------------
     internal class SmartToolsActor : HwpActor
     {
-        private Talretec.Controls.RunEventArgs mArgs;
+        private Hnc.Controls.RunEventArgs mArgs;
 
-        public override bool Run(Talretec.Controls.RunEventArgs args)
+        public override bool Run(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
                 return false;
@@ -34,7 +27,7 @@ namespace Hwp.Actor
             // The prompt is deferred to the next actor update pass rather than shown here, so Run
             // returns true right away.
             HwpApp.Instance.FrameEngine.SetActorUpdateHandler(SmartToolsActorUpdater);
-            HwpFrameManager.Instance.InitHNetComServiceManual();
+            HwpApp.Instance.InitHNetComServiceManual();
 
             return true;
         }
@@ -49,7 +42,7 @@ namespace Hwp.Actor
 
             // HwpFrame boolean
             bool bEnable = HwpApp.Instance.FrameEngine.GetEnableSmartTools();
-            Talretec.Controls.Widgets.Button button = mArgs.Sender as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button button = mArgs.Sender as Hnc.Controls.Widgets.Button;
 
             // When the sender is not a Button, no message is shown, but the handler stays removed.
             if (button == null)

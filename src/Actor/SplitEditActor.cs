@@ -1,7 +1,5 @@
 using System;
 using Hnc.Foundation;
-using Hwp.Core;
-using Hwp.Models;
 using HncParameterSetModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;

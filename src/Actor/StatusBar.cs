@@ -1,15 +1,13 @@
 using System.Linq;
 using HwpEngineWrapper;
-using Hnc.Base.Type;
 using Hnc.Controls.Views;
-using Hnc.Common.Util;
 using Hnc.Controls;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Util;
 using Hnc.Office.Dlg;
-using HwpEngineWrapper.Global;
-using HwpEngineWrapper.Dlg;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Actor
 {

@@ -3,13 +3,9 @@ using System.Linq;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Controls.Data;
 using Hnc.Controls.Manager;
 using HwpEngineWrapper;
 using HncParameterSetModule;
-using Hnc.Controls.Command;
-using Hnc.Controls.Command.Binding.Executor;
-using HwpCOMUtilModule;
 
 namespace Hwp.Actor
 {

@@ -3,8 +3,8 @@ using System.Linq;
 using HwpEngineWrapper;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using HwpEngineWrapper.Global;
 using Hnc.Controls.Manager;
+using Hnc.Controls;
 
 namespace Hwp.Actor
 {

@@ -3,7 +3,6 @@ using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
 using HwpAppModule;
 using HncParameterSetModule;
-using Hnc.Office.UI;
 
 namespace Hwp.Actor
 {

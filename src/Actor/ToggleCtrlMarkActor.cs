@@ -1,7 +1,5 @@
-using Talretec.Controls;
+using Hnc.Controls;
 using HwpAppModule;
-using HwpCore.AppDataModule;
-using HwpHostFramework;
 
 namespace Hwp.Actor
 {

@@ -2,13 +2,8 @@ using System.Collections.Generic;
 using System.Text;
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Controls.Command;
-using Hnc.Controls.Data;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Data.Internals;
-using Hnc.Controls.Command.Internals;
 using HwpEngineWrapper;
-using Hnc.Controls.Command.Binding.Executor;
 using System.Windows.Forms;
 
 namespace Hwp.Actor

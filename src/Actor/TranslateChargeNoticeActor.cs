@@ -1,20 +1,14 @@
-using Talretec.Controls;
-using Talretec.Controls.Dlg;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Utilities;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
-using HwpModule;
 using HwpAppModule;
-using BarberiteModule;
-using Talretec.Controls.Services;
-using Talretec.Controls.Structure;
-using TalretecOfficeModule;
+using HncOfficeModule;
 
 namespace Hwp.Actor
 {
     internal class TranslateChargeNoticeActor : HwpFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             // Only opens the pricing page in the shell; it never checks the login or session
             // state.

@@ -1,21 +1,14 @@
-using Talretec.Controls;
-using Talretec.Controls.Dlg;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Utilities;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
-using HwpModule;
 using HwpAppModule;
-using BarberiteModule;
-using Talretec.Controls.Services;
-using Talretec.Controls.Structure;
-using TalretecOfficeModule;
-using TalretecWebSussessModule;
+using HncOfficeModule;
 
 namespace Hwp.Actor
 {
     internal class TranslateLoginActor : HwpFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             // When Login returns true, the server page is never opened.
             if (TranslateWSUtil.Login())

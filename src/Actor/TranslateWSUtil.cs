@@ -1,12 +1,8 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
-using Hnc.Controls.Framework;
 using Hnc.Controls.Views;
-using Hnc.Controls.Data;
-using HncScriptModule;
 using HwpEngineWrapper;
-using Hnc.Office.Base;
 
 namespace Hwp.Actor
 {

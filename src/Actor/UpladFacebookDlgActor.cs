@@ -1,9 +1,8 @@
 using System.Windows.Forms;
-using TalretecOfficeModule;
+using HncOfficeModule;
 using HwpAppModule;
-using TalretecNetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Actor
 {

@@ -1,6 +1,6 @@
 using HwpAppModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Actor
 {

@@ -1,11 +1,7 @@
-using Talretec.Controls;
+using Hnc.Controls;
 using HwpAppModule;
-using HwpApplicationManager;
-using HwpCore.AppDataModule;
-using HwpHostFramework;
-using Hwp.Controls.HwpEditorFrame;
 using HwpEngineWrapper;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hwp.Actor
 {
@@ -14,9 +10,9 @@ namespace Hwp.Actor
 	/// </summary>
 	internal class UserSkinActor : HwpActionImplFrameActor
 	{
-		public override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+		public override bool OnExecute(HncParameterSetModule.HncParameterSet set)
 		{
-			Talretec.Controls.Command command = HwpApp.Instance.FrameEngine.CommandManager.GetCommand("UserSkinDlg");
+			Hnc.Controls.Command command = HwpApp.Instance.FrameEngine.CommandManager.GetCommand("UserSkinDlg");
 			// Returns whatever result the dialog command's run gives.
 			return HwpApp.ControlEngine.ActorManager.Run(command, null);
 		}

@@ -1,6 +1,5 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using TEST;
 
 namespace Hwp.Actor
 {

@@ -1,4 +1,4 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using HwpAppModule;
 using HwpEngineWrapper;
 
@@ -10,7 +10,7 @@ namespace Hwp.Actor
 	/// </summary>
 	internal class ViewColorTypeCustomTemplateActor : HwpFrameActor
 	{
-		protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+		protected override bool OnRun(Hnc.Controls.RunEventArgs args)
 		{
 			_ = args.Command;
 			HwpAction hwpAction = new HwpAction(HwpActionManager.GetInstance());
@@ -19,7 +19,7 @@ namespace Hwp.Actor
 			bool result = false;
 			if (hwpAction != null)
 			{
-				TalretecParameterSet talretecParameterSet = new TalretecParameterSet(593);
+				HncParameterSet talretecParameterSet = new HncParameterSet(593);
 				if (talretecParameterSet != null)
 				{
 					// Stores the negated ActionId in the parameter set. The same actor class can

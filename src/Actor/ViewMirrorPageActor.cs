@@ -1,9 +1,6 @@
 using Hnc.Controls;
 
 using HwpEngineWrapper;
-using HwpCommandModule;
-using HwpParameterSetStorage;
-using HwpParameterSetWrapper;
 using HncParameterSetModule;
 
 namespace Hwp.Actor

@@ -1,21 +1,7 @@
-using Talretec.Controls.Views;
+using Hnc.Controls.Views;
 using Hwp.Dlg;
 using HwpAppModule;
-using HwpApplicationManager;
-using HwpCore.AppDataModule;
-using HwpHostFramework;
-using Hwp.Controls;
-using Hwp.Controls.EditorWorkspace.MetaTagManWS;
-using Hwp.Controls.EditorWorkspace.NavigationWS;
-using Hwp.Controls.EditorWorkspace.MasterPageWS;
-using Hwp.Controls.EditorWorkspace.EditorWorkspaceDicWS;
-using Hwp.Controls.EditorWorkspace.EditorWorkspaceXMLTreeWS;
-using Hwp.Controls.EditorWorkspace.PropertyRegenerateWS;
-using Hwp.Controls.EditorWorkspace._3rdPartyWS;
-using Hwp.Controls.EditorWorkspace.MassiveImageDbManagerWS;
-using Hwp.Controls.EditorWorkspace.CrossReferenceWS;
-using Talretec.Foundation.Interface;
-using TalretecOfficeModule.LibWrapper;
+using Hnc.Foundation.Interface;
 using HwpEngineWrapper;
 
 namespace Hwp.Actor
@@ -26,9 +12,9 @@ namespace Hwp.Actor
 	/// </summary>
 	internal class ViewXMLSchemaWSActor : HwpActionImplFrameActor
 	{
-		public override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+		public override bool OnExecute(HncParameterSetModule.HncParameterSet set)
 		{
-			(HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_XmlScheme", false) as WorkspaceItem).VisibilityStatus = Talretec.Foundation.Interface.AttrType.Visibility.Visible;
+			(HwpFrameManager.Instance.Current.FrameWindow.WorkspaceManager.Find("IDC_WS_XmlScheme", false) as WorkspaceItem).VisibilityStatus = Hnc.Controls.AttrType.Visibility.Visible;
 			return true;
 		}
 	}

@@ -12,11 +12,6 @@ using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Office.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.TextBoxItem;
-using Hnc.Controls.ComboBoxItem;
-using Hnc.Controls.DialogItem;
-using Hnc.Controls.Actions;
-using Hnc.Controls.Collections;
 using Hnc.Controls.Native;
 using Hnc.Controls.Manager;
 using Logger = Hnc.Util.Logger;
@@ -25,13 +20,8 @@ using Hnc.Office.Controls.Widgets;
 using HwpAppModule;
 using HwpEngineWrapper;
 using HncParameterSetModule;
-using HncControlExtension;
-using Hnc.Controls.HEP;
-using Hnc.Controls.Gallery;
 
-using Hnc.Controls.DataGridItem;
 
-using HncColorModule;
 using EqMacro;
 
 namespace Hwp.Actor

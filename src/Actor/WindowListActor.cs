@@ -3,10 +3,6 @@ using System;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 
-using HcadCommon;
-using HncGraphModule;
-using HwpCommandModule;
-using HnpDocModule;
 
 namespace Hwp.Actor
 {

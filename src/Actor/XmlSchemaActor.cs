@@ -1,11 +1,8 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Controls.Data;
 using Hnc.Controls.Manager;
 using HncParameterSetModule;
-using Hnc.Controls.Command;
-using Hnc.Controls.Command.Binding.Executor;
 using HwpEngineWrapper;
 using Clipboard = System.Windows.Forms.Clipboard;
 

@@ -1,10 +1,7 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
-using HwpModule;
 using HwpAppModule;
-using HwpDlgModule;
-using Talretec.Office.Controls.Events;
 
 namespace Hwp.Updater
 {

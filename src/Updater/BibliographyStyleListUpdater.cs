@@ -1,9 +1,6 @@
 using Hwp.Dlg;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Resources;
-using Hwp.Util;
-using Hnc.Controls.Assets;
 using System.Collections.Generic;
 
 namespace Hwp.Updater

@@ -1,8 +1,6 @@
 using Hwp.Dlg;
-using Hnc.Controls.Resources;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
-using Hwp.Util;
 
 namespace Hwp.Updater
 {

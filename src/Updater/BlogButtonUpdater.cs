@@ -1,9 +1,6 @@
 using Hnc.Controls;
-using Hnc.Controls.Assets;
 using Hnc.Controls.Widgets;
 using Hwp.Dlg;
-using Hwp.Engine;
-using Hwp.Util;
 
 namespace Hwp.Updater
 {

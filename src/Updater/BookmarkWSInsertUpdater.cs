@@ -1,13 +1,13 @@
 using HwpEngineWrapper;
-using HwpDialogs;
 
 namespace Hwp.Updater
 {
 
-	using Talretec.Controls;
-	using Talretec.Controls.Widgets;
+	using Hnc.Controls;
+	using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 
-	internal class BookmarkWSInsertUpdater : Talretec.Controls.IUpdater
+	internal class BookmarkWSInsertUpdater : Hnc.Controls.IUpdater
 	{
 		public void Update( Widget widget, int flag )
 		{

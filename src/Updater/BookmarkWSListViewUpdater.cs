@@ -1,18 +1,15 @@
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
-using HwpDialogs;
 using Hwp.Dlg;
-using HwpDocTypes;
 
 
 
 namespace Hwp.Updater
 {
-	using Talretec.Controls;
-	using Talretec.Controls.Frame;
-	using Talretec.Controls.Views;
+	using Hnc.Controls;
+	using Hnc.Controls.Views;
 
-	internal class BookmarkWSListViewUpdater : Talretec.Controls.IUpdater
+	internal class BookmarkWSListViewUpdater : Hnc.Controls.IUpdater
 	{
 		/// <summary>
 		/// Static and shared by every bookmark list view. While it is false, the next update

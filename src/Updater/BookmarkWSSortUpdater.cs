@@ -1,12 +1,11 @@
 using HwpEngineWrapper;
-using HwpDialogs;
 
 namespace Hwp.Updater
 {
-    using Talretec.Controls;
-	using Talretec.Controls.Widgets;
+    using Hnc.Controls;
+	using Hnc.Controls.Widgets;
 
-    internal class BookmarkWSSortUpdater : Talretec.Controls.IUpdater
+    internal class BookmarkWSSortUpdater : Hnc.Controls.IUpdater
 	{
 		public void Update( Widget widget, int flag )
 		{

@@ -1,20 +1,20 @@
 using HwpEngineWrapper;
-using HwpDialogs;
 using System.Collections.Generic;
 using Hwp.Dlg;
 
 
 namespace Hwp.Updater
 {
-	using Talretec.Controls;
-	using Talretec.Controls.Widgets;
+	using Hnc.Controls;
+	using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 
 
 	/// <summary>
 	/// Base for buttons that need a selected bookmark. Subclasses decide whether a read-only
 	/// document also disables them.
 	/// </summary>
-	internal abstract class BookmarkWSUpdater : Talretec.Controls.IUpdater
+	internal abstract class BookmarkWSUpdater : Hnc.Controls.IUpdater
 	{
 		public void Update( Widget widget, int flag )
 		{

@@ -1,7 +1,6 @@
 using Hwp.Dlg;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Resources;
 
 namespace Hwp.Updater
 {

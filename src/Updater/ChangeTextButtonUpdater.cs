@@ -1,4 +1,4 @@
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
 
 namespace Hwp.Updater

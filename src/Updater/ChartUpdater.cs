@@ -10,14 +10,8 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using HwpAppModule;
-using HwpDialogModule;
 
 
-using Hnc.Controls.Widgets.Helper;
-using Hnc.Controls.Widgets.Helpers;
-using Hnc.Hfo;
-using Hnc.Controls.Widgets.Commons.Helper;
-using Hnc.Controls.Widgets.Commons.Helpers;
 
 
 namespace Hwp.Updater

@@ -3,8 +3,6 @@ using Hnc.Controls.AttrType;
 using System.Collections.Generic;
 using Hwp.Dlg;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Assets;
-using Hwp.Util;
 
 namespace Hwp.Updater
 {

@@ -2,7 +2,6 @@ using Hwp.Dlg;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
-using Hwp.Util;
 
 namespace Hwp.Updater
 {

@@ -1,13 +1,11 @@
 using HwpEngineWrapper;
-using TalretecOfficeModule;
-using HwpDialogs;
+using HncOfficeModule;
 using Hwp.Dlg;
 
 namespace Hwp.Updater{
-    using Talretec.Controls;
-	using Talretec.Controls.Frame;
-	using Talretec.Controls.Views;
-	using Talretec.Controls.Widgets;
+    using Hnc.Controls;
+	using Hnc.Controls.Views;
+	using Hnc.Controls.Widgets;
     
     internal class ClipboardDeleteAllUpdater : HwpUpdater{
 		/// <summary>

@@ -1,13 +1,11 @@
 using HwpEngineWrapper;
-using TalretecOfficeModule;
-using HwpDialogs;
+using HncOfficeModule;
 using Hwp.Dlg;
 
 namespace Hwp.Updater{
-    using Talretec.Controls;
-	using Talretec.Controls.Frame;
-	using Talretec.Controls.Views;
-	using Talretec.Controls.Widgets;
+    using Hnc.Controls;
+	using Hnc.Controls.Views;
+	using Hnc.Controls.Widgets;
     
     internal class ClipboardListUpdater : HwpUpdater{
         /// <summary>
@@ -18,7 +16,7 @@ namespace Hwp.Updater{
 		/// Creates the clipboard viewer the first time any clipboard list is shown, then falls back
 		/// to the normal visibility handling.
 		/// </summary>
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget){
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget){
             if(ClipboardListUpdater.isCreateClipboardViewer == false){
                 HwpApp.Instance.CreateClipboardViewer();
                 ClipboardListUpdater.isCreateClipboardViewer = true;

@@ -1,4 +1,4 @@
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Updater
 {
@@ -9,11 +9,11 @@ namespace Hwp.Updater
             // Hidden under the TFOffice option, shown otherwise.
             if (widget.Engine.Framework.IsOption("TFOffice"))
             {
-                widget.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
             }
             else
             {
-                widget.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
             }
         }
     }

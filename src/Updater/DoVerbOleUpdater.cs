@@ -1,9 +1,11 @@
 using System;
-using Talretec.Controls.Widgets;
-using Talretec.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
 using Resource = Hwp.Resources.Resource;
 using HwpEngineWrapper;
 using HwpAppModule;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {

@@ -1,10 +1,8 @@
 namespace Hwp.Updater{
     
-    using Talretec.Controls;
-	using Talretec.Controls.Frame;
-	using Talretec.Controls.Views;
-	using Talretec.Controls.Widgets;
-    using HwpDialogs;
+    using Hnc.Controls;
+	using Hnc.Controls.Views;
+	using Hnc.Controls.Widgets;
     using Hwp.Dlg;
 
     /// <summary>

@@ -1,9 +1,7 @@
 using Hwp.Dlg;
-using Hnc.Controls.Resources;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
-using Hwp.Util;
 
 namespace Hwp.Updater
 {

@@ -1,5 +1,4 @@
 using HwpAppModule;
-using HwpDialogModule;
 using System.Collections.Generic;
 using HwpEngineWrapper;
 

@@ -1,6 +1,5 @@
 using Hnc.Controls.Widgets;
 using HwpAppModule;
-using HwpDialogModule;
 using Hwp.Dlg;
 
 namespace Hwp.Updater

@@ -1,5 +1,4 @@
 using HwpAppModule;
-using HwpDialogModule;
 using Hwp.Dlg;
 using Hnc.Controls.Widgets;
 

@@ -1,10 +1,10 @@
 using System.Text;
 
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
-using Talretec.Controls.Manager;
-using Talretec.Controls.AttrType;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Controls.Manager;
+using Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {
@@ -16,7 +16,7 @@ namespace Hwp.Updater
         protected override void OnVisible(Widget widget)
         {
             // Only submenu buttons depend on block mode; any other widget is always shown.
-            if (false == widget is Button || (widget as Button).ContainerType != Talretec.Controls.ContainerType.SUB_MENU_ITEM)
+            if (false == widget is Button || (widget as Button).ContainerType != Hnc.Controls.ContainerType.SUB_MENU_ITEM)
             {
                 widget.Visibility = Visibility.Visible;
                 return;
@@ -44,7 +44,7 @@ namespace Hwp.Updater
     {
         protected override void OnVisible(Widget widget)
         {
-            if (false == widget is Button || (widget as Button).ContainerType != Talretec.Controls.ContainerType.SUB_MENU_ITEM)
+            if (false == widget is Button || (widget as Button).ContainerType != Hnc.Controls.ContainerType.SUB_MENU_ITEM)
             {
                 widget.Visibility = Visibility.Visible;
                 return;
@@ -108,7 +108,7 @@ namespace Hwp.Updater
 
         public bool IsVisible(Widget widget)
         {
-            if (false == Talretec.Office.Util.NetfficeUtil.IsVisibleDramezaSpace(widget.Engine.Framework))
+            if (false == Hnc.Office.Util.NetfficeUtil.IsVisibleDramezaSpace(widget.Engine.Framework))
                 return false;
 
             return true;
@@ -133,7 +133,7 @@ namespace Hwp.Updater
         {
             bool isCustomNetffice = HwpAppModule.HwpNativeUtilFuncCaller.IsCustomNetffice();
 
-            TalretecOfficeModule.NetfficeUtilProxy netfficeUtil = new TalretecOfficeModule.NetfficeUtilProxy();
+            HncOfficeModule.NetfficeUtilProxy netfficeUtil = new HncOfficeModule.NetfficeUtilProxy();
             // The session lookup decides both caption and image, so a logged-in session shows
             // logout text and the logout icon.
             bool bUnipassCertLogin = netfficeUtil.FindSessionByNetfficeDriveUrl();
@@ -159,7 +159,7 @@ namespace Hwp.Updater
                 }
 
 
-                Talretec.Controls.Widgets.MenuItemBase item = (widget as Talretec.Controls.Widgets.MenuItemBase);
+                Hnc.Controls.Widgets.MenuItemBase item = (widget as Hnc.Controls.Widgets.MenuItemBase);
                 item.Caption = HwpApp.StringManager.GetString(sCaption, false);
             }
         }
@@ -175,7 +175,7 @@ namespace Hwp.Updater
 
         public bool IsVisible(Widget widget)
         {
-            if (false == Talretec.Office.Util.NetfficeUtil.IsVisibleDramezaSpace(widget.Engine.Framework))
+            if (false == Hnc.Office.Util.NetfficeUtil.IsVisibleDramezaSpace(widget.Engine.Framework))
                 return false;
 
             return true;
@@ -431,7 +431,7 @@ namespace Hwp.Updater
             bool disable = false;
             // The engine property is checked before any other rule; when set the item is disabled
             // and the base update is skipped.
-            HwpEngineWrapper.HwpEngineSiteCli.GetInstance().GetProperty((uint)Talretec.Hwp.Defines.PropID.PID_DisabledDocSendingItem, ref disable);
+            HwpEngineWrapper.HwpEngineSiteCli.GetInstance().GetProperty((uint)Hnc.Hwp.Defines.PropID.PID_DisabledDocSendingItem, ref disable);
 
             if (true == disable)
             {

@@ -11,8 +11,9 @@ using HncParameterSetModule;
 using HwpAppModule;
 
 using System.Windows;
-using Hwp.Control.Util;
 using System.Diagnostics.Contracts;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {

@@ -1,6 +1,5 @@
 using Hwp.Dlg;
 using Hnc.Controls;
-using Hnc.Controls.Resources;
 using Hnc.Controls.Widgets;
 using System.Windows;
 

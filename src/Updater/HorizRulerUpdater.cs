@@ -1,9 +1,7 @@
 using Hwp.Dlg;
 using Hnc.Controls;
-using Hnc.Controls.Resources;
 using System.Windows;
 using Hnc.Controls.Widgets;
-using Hwp.Engine;
 
 namespace Hwp.Updater
 {

@@ -1,5 +1,4 @@
 using Hwp.Dlg;
-using Hnc.Controls.Resources;
 using Hnc.Controls.Widgets;
 
 namespace Hwp.Updater

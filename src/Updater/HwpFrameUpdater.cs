@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using Hnc.Office.Controls.Widgets;
 using Hnc.Office.Util;
 
-using Hwp.Office.Util;
 using Hwp.XControl;
-using Hwp.XControl.Widgets;
 
 using Hnc.Controls;
 using Hnc.Controls.Native;
@@ -27,9 +25,9 @@ using Slider = Hnc.Controls.Widgets.Slider;
 
 using HwpFrame = Hwp.HwpFrame;
 using HwpFrameManager = Hwp.HwpFrameManager;
-using HwpUpdater = Hwp.HwpUpdater;
+using HwpUpdater = Hwp.Updater.HwpUpdater;
 
-using Settings = HwpStudio.Properties.Settings;
+using Settings = Hwp.Properties.Settings;
 using WhichPage = Hnc.Controls.Native.WhichPage;
 using HwpAppModule;
 

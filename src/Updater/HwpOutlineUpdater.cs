@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Data;
 using Hnc.Controls.AttrType;
 using Hnc.Controls.Views;
 using HwpAppModule;

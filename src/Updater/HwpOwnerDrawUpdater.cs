@@ -11,7 +11,7 @@ using HwpEngineWrapper;
 using DataSource = Hnc.Controls.DataSource;
 using HwpFrame = Hwp.HwpFrame;
 using HwpFrameManager = Hwp.HwpFrameManager;
-using HwpUpdater = Hwp.HwpUpdater;
+using HwpUpdater = Hwp.Updater.HwpUpdater;
 
 namespace Hwp.Updater
 {

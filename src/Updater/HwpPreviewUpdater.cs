@@ -1,4 +1,3 @@
-using Hwp.Command;
 using HwpAppModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
@@ -21,10 +20,10 @@ namespace Hwp.Updater
 			if(widget == null)
 				return;
 
-			if(!(widget.CommandRef is Command.HwpCommand))
+			if(!(widget.CommandRef is HwpCommand))
 				return;
 
-			Command.HwpCommand command = widget.CommandRef as Command.HwpCommand;
+			HwpCommand command = widget.CommandRef as HwpCommand;
 
 			bool enabled = true;
 			bool isChecked = false;

@@ -7,6 +7,7 @@ using Hwp.Dlg;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using HwpEngineWrapper;
 
 namespace Hwp.Updater
 {

@@ -1,7 +1,7 @@
 using HwpEngineWrapper;
-using Talretec.Controls.Widgets;
-using Talretec.Controls;
-using Talretec.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Views;
 
 namespace Hwp.Updater
 {
@@ -113,9 +113,9 @@ namespace Hwp.Updater
             if (widget == null)
                 return;
 
-            if (widget is Talretec.Controls.Widgets.List)
+            if (widget is Hnc.Controls.Widgets.List)
             {
-                var list = widget as Talretec.Controls.Widgets.List;
+                var list = widget as Hnc.Controls.Widgets.List;
 
                 list.SelectedIndex = -1;
             }

@@ -1,6 +1,8 @@
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using HwpAppModule;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {

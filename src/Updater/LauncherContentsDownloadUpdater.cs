@@ -1,6 +1,8 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {

@@ -1,5 +1,5 @@
-using Talretec.Office.Util;
-using Talretec.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Updater
 {
@@ -12,11 +12,11 @@ namespace Hwp.Updater
             // Shown only when the online workspace is visible for this framework.
             if (NetfficeUtil.IsVisibleDramezaSpace(widget.Engine.Framework) == false)
             {
-                widget.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
             }
             else
             {
-                widget.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
             }
         }
     }

@@ -1,5 +1,5 @@
-using Talretec.Office.Util;
-using Talretec.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Updater
 {
@@ -26,11 +26,11 @@ namespace Hwp.Updater
 
             if (NetfficeUtil.IsVisibleDramezaSpace(widget.Engine.Framework) == false)
             {
-                widget.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
             }
             else
             {
-                widget.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
             }
         }
     }

@@ -1,5 +1,4 @@
 using Hwp.Dlg;
-using Hwp.Engine;
 
 namespace Hwp.Updater
 {

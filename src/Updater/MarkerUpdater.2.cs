@@ -1,21 +1,16 @@
 using System.Collections.Generic;
 
-using Hnc.Base;
 using Hnc.Controls;
-using Hnc.Controls.Framework;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Properties;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using HncParameterSetModule;
 using HwpAppModule;
-using HwpAppModule.Fill;
-using HwpAppModule.Shape;
-using HwpDialogModule;
 using HwpEngineWrapper;
 using Microsoft.Win32;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 
 namespace Hwp.Updater

@@ -3,12 +3,12 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Views;
 using Hnc.Controls.Panels;
-using Hnc.Framework.Shape;
 using HncParameterSetModule;
 using Hnc.Office.Util;
-using Hnc.Office.Word.Model;
 using System.Collections.Generic;
 using HwpAppModule;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {

@@ -1,7 +1,6 @@
 using Hwp;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.FormServices;
 
 namespace Hwp.Updater 
 {

@@ -1,11 +1,7 @@
-using Hnc.Base;
 using Hnc.Controls;
-using Hnc.Controls.Framework;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Properties;
-using Hnc.Office.UI;
 
 namespace Hwp.Updater
 {

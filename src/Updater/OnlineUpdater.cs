@@ -1,6 +1,6 @@
-using Talretec.Office.Util;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Updater
 {
@@ -25,11 +25,11 @@ namespace Hwp.Updater
             // Visibility follows the same rule as IsVisible, so other callers get the same answer.
             if (this.IsVisible(widget) == false) 
             {
-                widget.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
             }
             else
             {
-                widget.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
             }
         }
    }

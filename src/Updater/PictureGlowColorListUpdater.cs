@@ -2,7 +2,6 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Foundation.Interface;
 using HncParameterSetModule;
-using Hnc.Foundation.UI;
 using System.Windows;
 using Hnc.Controls.Native;
 using HwpAppModule;

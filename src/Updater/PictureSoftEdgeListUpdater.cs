@@ -1,4 +1,3 @@
-using Hwp.Command;
 using HwpAppModule;
 
 namespace Hwp.Updater

@@ -1,4 +1,3 @@
-using Hwp.Command;
 
 
 namespace Hwp.Updater

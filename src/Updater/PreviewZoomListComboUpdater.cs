@@ -1,4 +1,3 @@
-using Hwp.Command;
 using Hnc.Controls.Widgets;
 namespace Hwp.Updater
 {
@@ -8,14 +7,14 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
-            if (widget == null || !(widget.CommandRef is Command.HwpCommand))
+            if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
 
             Hnc.Controls.Widgets.Combo combo = widget as Hnc.Controls.Widgets.Combo;
             if (combo == null)
                 return;
 
-            Command.HwpCommand command = combo.CommandRef as Command.HwpCommand;
+            HwpCommand command = combo.CommandRef as HwpCommand;
             if (command == null)
                 return;
 

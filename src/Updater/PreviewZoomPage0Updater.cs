@@ -5,7 +5,6 @@ using Hnc.Controls.Views;
 using System.Windows;
 using Hwp.Dlg;
 using Hnc.Controls.Native;
-using Hnc.Foundation.UI;
 using Hnc.Foundation.Interface;
 using Hnc.Controls;
 using Hnc.Controls.Manager;

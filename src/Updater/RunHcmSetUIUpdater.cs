@@ -1,6 +1,7 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {

@@ -1,23 +1,22 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpAppModule;
-using HwpModule;
 using Hwp;
 
 namespace Hwp.Updater
 {
     internal class SaveNetfficeDlgMenuUpdater : HwpUpdater
     {
-        public override void Update(Talretec.Controls.Widgets.Widget widget, int flag)
+        public override void Update(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             bool bCheck = HwpAppModule.HwpNativeUtilFuncCaller.IsCustomNetffice();
             // Only a Button gets a new caption; other widgets go straight to base.Update.
-            if( true == bCheck && widget is Talretec.Controls.Widgets.Button )
+            if( true == bCheck && widget is Hnc.Controls.Widgets.Button )
             {
                 // 등록된 경우는 항상 에듀아이로 표시한다.
                 string msg = HwpApp.StringManager.GetString("IDS_NETFFICE_EDU");
 
-                Talretec.Controls.Widgets.Button Button = widget as Talretec.Controls.Widgets.Button;
+                Hnc.Controls.Widgets.Button Button = widget as Hnc.Controls.Widgets.Button;
                 Button.Caption = msg;
             }
 

@@ -2,6 +2,7 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Foundation.Interface;
 using HwpAppModule;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {

@@ -1,16 +1,9 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
-using Hnc.Controls.Interface;
 using Hnc.Foundation.Interface;
-using Hnc.Controls.FrameServiceAPI;
-using Hnc.Controls.FrameServiceAPI.Update;
-using Hnc.Controls.FrameAppAPI;
-using Hnc.Controls.FrameAppAPI.Update;
 using HwpAppModule;
 using HncParameterSetModule;
-using Hnc.Controls.FrameAppAPI.Util;
-using Hnc.Controls.Structure;
 
 namespace Hwp.Updater
 {

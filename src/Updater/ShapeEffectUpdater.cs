@@ -1,10 +1,10 @@
 using System;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HwpAppModule;
-using Talretec.Foundation;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using TalretecParameterSetModule;
+using Hnc.Foundation;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using HncParameterSetModule;
 
 namespace Hwp.Updater
 {
@@ -24,9 +24,9 @@ namespace Hwp.Updater
         /// Only a Panel is handled; any other widget, or no current frame or UI helper, leaves the
         /// controls untouched.
         /// </summary>
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
-            if (!(widget is Talretec.Controls.Panels.Panel))
+            if (!(widget is Hnc.Controls.Panels.Panel))
                 return;
 
             HwpFrame frm = HwpFrameManager.Instance.Current;
@@ -39,7 +39,7 @@ namespace Hwp.Updater
 
             HwpUIImageManager imageManager = frm.FrameProxy.GetUIImageManager();
 
-            Talretec.Controls.Widgets.Button btn = null;
+            Hnc.Controls.Widgets.Button btn = null;
 
             //글로우 효과 선택여부 확인
             int selectedGlowType = (isTextTab) ?
@@ -57,14 +57,14 @@ namespace Hwp.Updater
             {
                 // The cast result is used without a null check, so each of the five ids must exist
                 // under the panel and be a Button.
-                btn = widget.Find(btnIds[i], true) as Talretec.Controls.Widgets.Button;
+                btn = widget.Find(btnIds[i], true) as Hnc.Controls.Widgets.Button;
                 btn.IsChecked = false;         //프리셋버튼 체크 해제
 
                 // Requests a 26 by 26 image of preset i for this action; the image is rebuilt on
                 // every update, not cached.
                 IntPtr imageHandle = imageManager.GetDrawItem(ActionId, 0, i, 26, 26, 1);
 
-                btn.Image = Talretec.Controls.Image.CreateFromHBitmap(
+                btn.Image = Hnc.Controls.Image.CreateFromHBitmap(
                     HwpApp.ControlEngine, imageHandle);
             }
 
@@ -83,7 +83,7 @@ namespace Hwp.Updater
 
             if (btnId != null)
             {
-                Talretec.Controls.Widgets.ICheckable checker = widget.Find(btnId, true) as Talretec.Controls.Widgets.ICheckable;
+                Hnc.Controls.Widgets.ICheckable checker = widget.Find(btnId, true) as Hnc.Controls.Widgets.ICheckable;
                 checker.IsChecked = true;
             }
 
@@ -99,9 +99,9 @@ namespace Hwp.Updater
     /// </summary>
     class ShapeSoftEdgeZoneHeaderUpdater : HwpUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
-            if (!(widget is Talretec.Controls.Panels.Panel))
+            if (!(widget is Hnc.Controls.Panels.Panel))
                 return;
 
             HwpFrame frm = HwpFrameManager.Instance.Current;
@@ -121,7 +121,7 @@ namespace Hwp.Updater
             {
                 // Each preset id must resolve to an ICheckable, since the result is used without a
                 // null check.
-                Talretec.Controls.Widgets.ICheckable check = widget.Find(id, true) as Talretec.Controls.Widgets.ICheckable;
+                Hnc.Controls.Widgets.ICheckable check = widget.Find(id, true) as Hnc.Controls.Widgets.ICheckable;
                 check.IsChecked = false;
             }
 
@@ -140,7 +140,7 @@ namespace Hwp.Updater
 
             if (btnId != null)
             {
-                Talretec.Controls.Widgets.ICheckable checker = widget.Find(btnId, true) as Talretec.Controls.Widgets.ICheckable;
+                Hnc.Controls.Widgets.ICheckable checker = widget.Find(btnId, true) as Hnc.Controls.Widgets.ICheckable;
                 checker.IsChecked = true;
             }
 
@@ -154,7 +154,7 @@ namespace Hwp.Updater
     /// </summary>
     class Chart3DRotationPanelUpdater : HwpUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
                 return;
@@ -187,7 +187,7 @@ namespace Hwp.Updater
 
             // Collapsed rather than hidden, so the panel takes no space in the layout.
             widget.Visibility = is3DRot ? 
-                Talretec.Controls.AttrType.Visibility.Visible : Talretec.Controls.AttrType.Visibility.Collapsed;
+                Hnc.Controls.AttrType.Visibility.Visible : Hnc.Controls.AttrType.Visibility.Collapsed;
         }
     }
 
@@ -197,9 +197,9 @@ namespace Hwp.Updater
     /// </summary>
     class ShapeFillOverlayZoneHeaderUpdater : HwpUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
-            if (!(widget is Talretec.Controls.Panels.Panel))
+            if (!(widget is Hnc.Controls.Panels.Panel))
                 return;
 
             HwpFrame frm = HwpFrameManager.Instance.Current;
@@ -217,7 +217,7 @@ namespace Hwp.Updater
                 "IDC_Effect3", "IDC_Effect4", "IDC_Effect5" };
             foreach (string id in btnIds)
             {
-                Talretec.Controls.Widgets.ICheckable check = widget.Find(id, true) as Talretec.Controls.Widgets.ICheckable;
+                Hnc.Controls.Widgets.ICheckable check = widget.Find(id, true) as Hnc.Controls.Widgets.ICheckable;
                 check.IsChecked = false;
             }
 
@@ -236,17 +236,29 @@ namespace Hwp.Updater
 
             if (btnId != null)
             {
-                Talretec.Controls.Widgets.ICheckable checker = widget.Find(btnId, true) as Talretec.Controls.Widgets.ICheckable;
+                Hnc.Controls.Widgets.ICheckable checker = widget.Find(btnId, true) as Hnc.Controls.Widgets.ICheckable;
                 checker.IsChecked = true;
             }
         }
     }
 
     /// <summary>
-    /// Has no members in the shown code, yet DonCareMaker.Set is called below.
+    /// Puts the number controls of an effect panel, at any depth, into the don't-care state.
     /// </summary>
     class DonCareMaker
     {
+        public static void Set(Hnc.Controls.Widgets.Widget widget)
+        {
+            if (widget is Hnc.Controls.Widgets.INumberEditable)
+                (widget as Hnc.Controls.Widgets.INumberEditable).IsDontCare = true;
+
+            Linear linear = widget as Linear;
+            if (linear == null)
+                return;
+
+            foreach (Hnc.Controls.Widgets.Widget child in linear.Children)
+                Set(child);
+        }
     }
 
     /// <summary>
@@ -266,7 +278,7 @@ namespace Hwp.Updater
         /// Called on each update; a null or non-Linear widget, or no frame or helper, changes
         /// nothing.
         /// </summary>
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
                 return;
@@ -284,7 +296,7 @@ namespace Hwp.Updater
                 return;
 
             // The text tab reads the text shadow set; otherwise the shape shadow set is read.
-            TalretecParameterSet effectSet = helper.GetEffectSet(
+            HncParameterSet effectSet = helper.GetEffectSet(
                 (isTextTab) ? ParameterType.ParameterEffectShadowText : ParameterType.ParameterEffectShadowShape);
             
             // No shadow set means no single shadow to show: the caption controls go into
@@ -297,8 +309,8 @@ namespace Hwp.Updater
                     DonCareMaker.Set(widget);
 
                     // disable
-                    Talretec.Controls.Widgets.Widget subWidget = widget.Find(
-                        "IDC_ShadowEffectSubPanel", true) as Talretec.Controls.Widgets.Widget;
+                    Hnc.Controls.Widgets.Widget subWidget = widget.Find(
+                        "IDC_ShadowEffectSubPanel", true) as Hnc.Controls.Widgets.Widget;
                     subWidget.IsEnabled = false;
                 }
 
@@ -311,8 +323,8 @@ namespace Hwp.Updater
             {
                 // Re-enables the sub panel that an earlier update with no shadow may have
                 // disabled.
-                Talretec.Controls.Widgets.Widget subWidget = widget.Find(
-                    "IDC_ShadowEffectSubPanel", true) as Talretec.Controls.Widgets.Widget;
+                Hnc.Controls.Widgets.Widget subWidget = widget.Find(
+                    "IDC_ShadowEffectSubPanel", true) as Hnc.Controls.Widgets.Widget;
                 subWidget.IsEnabled = true;
             }
 
@@ -331,24 +343,24 @@ namespace Hwp.Updater
 
             // 색상
 
-            Talretec.Controls.Widgets.ColorButton shadowColorBtn = panel.Find("IDC_ShadowColorButton", true) as Talretec.Controls.Widgets.ColorButton;
+            Hnc.Controls.Widgets.ColorButton shadowColorBtn = panel.Find("IDC_ShadowColorButton", true) as Hnc.Controls.Widgets.ColorButton;
             if (shadowColorBtn != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectShadowColor))
                 {
-                    TalretecParameterSet parameterSet = effectSet.GetItemSet(ParameterItem.EffectShadowColor);
-                    ColorInfo colorInfo = Talretec.Office.Util.ParameterSetUtil.ToColorInfo(parameterSet);
+                    HncParameterSet parameterSet = effectSet.GetItemSet(ParameterItem.EffectShadowColor);
+                    ColorInfo colorInfo = Hnc.Office.Util.ParameterSetUtil.ToColorInfo(parameterSet);
 
                     // The theme color scheme is attached so theme-based colors can be resolved in
                     // the button; the theme set is disposed once converted.
-                    TalretecParameterSet themeParameterSet = helper.GetParameterSet(
+                    HncParameterSet themeParameterSet = helper.GetParameterSet(
                         HwpAppModule.ParameterType.ParameterTheme, -1, -1);
 
                     ColorScheme colorScheme = null;
 
                     if (themeParameterSet != null)
                     {
-                        colorScheme = Talretec.Office.Util.ParameterSetUtil.ToColorScheme(themeParameterSet);
+                        colorScheme = Hnc.Office.Util.ParameterSetUtil.ToColorScheme(themeParameterSet);
                         themeParameterSet.Dispose();
                     }
 
@@ -367,8 +379,8 @@ namespace Hwp.Updater
 
             // 투명도
 
-            Talretec.Controls.Widgets.Slider shadowAlphaSlider = 
-            panel.Find("IDC_ShadowAlphaSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider shadowAlphaSlider = 
+            panel.Find("IDC_ShadowAlphaSlider", true) as Hnc.Controls.Widgets.Slider;
             if (shadowAlphaSlider != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectShadowAlpha))
@@ -384,8 +396,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin shadowAlphaSpin = 
-            panel.Find("IDC_ShadowAlphaSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin shadowAlphaSpin = 
+            panel.Find("IDC_ShadowAlphaSpin", true) as Hnc.Controls.Widgets.Spin;
             if (shadowAlphaSpin != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectShadowAlpha))
@@ -400,8 +412,8 @@ namespace Hwp.Updater
 
             // 흐림
 
-            Talretec.Controls.Widgets.Slider shadowBlurSlider = 
-            panel.Find("IDC_ShadowBlurSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider shadowBlurSlider = 
+            panel.Find("IDC_ShadowBlurSlider", true) as Hnc.Controls.Widgets.Slider;
             if (shadowBlurSlider != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectShadowBlur))
@@ -415,8 +427,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin shadowBlurSpin = 
-            panel.Find("IDC_ShadowBlurSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin shadowBlurSpin = 
+            panel.Find("IDC_ShadowBlurSpin", true) as Hnc.Controls.Widgets.Spin;
             if (shadowBlurSpin != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectShadowBlur))
@@ -431,8 +443,8 @@ namespace Hwp.Updater
 
             // 크기
 
-            Talretec.Controls.Widgets.Slider shadowSizeSlider = 
-            panel.Find("IDC_ShadowSizeSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider shadowSizeSlider = 
+            panel.Find("IDC_ShadowSizeSlider", true) as Hnc.Controls.Widgets.Slider;
             if (shadowSizeSlider != null)
             {
                 // Preset 1 disables the size controls; their value is neither updated nor cleared.
@@ -454,8 +466,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin shadowSizeSpin = 
-            panel.Find("IDC_ShadowSizeSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin shadowSizeSpin = 
+            panel.Find("IDC_ShadowSizeSpin", true) as Hnc.Controls.Widgets.Spin;
             if (shadowSizeSpin != null)
             {
                 if (presetID == 1)
@@ -475,8 +487,8 @@ namespace Hwp.Updater
 
             // 거리
 
-            Talretec.Controls.Widgets.Slider shadowDistanceSlider = 
-            panel.Find("IDC_ShadowDistanceSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider shadowDistanceSlider = 
+            panel.Find("IDC_ShadowDistanceSlider", true) as Hnc.Controls.Widgets.Slider;
             if (shadowDistanceSlider != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectShadowDistance))
@@ -490,8 +502,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin shadowDistanceSpin = 
-            panel.Find("IDC_ShadowDistanceSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin shadowDistanceSpin = 
+            panel.Find("IDC_ShadowDistanceSpin", true) as Hnc.Controls.Widgets.Spin;
             if (shadowDistanceSpin != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectShadowDistance))
@@ -506,8 +518,8 @@ namespace Hwp.Updater
 
             // 각도
 
-            Talretec.Controls.Widgets.Slider shadowAngleSlider = 
-            panel.Find("IDC_ShadowAngleSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider shadowAngleSlider = 
+            panel.Find("IDC_ShadowAngleSlider", true) as Hnc.Controls.Widgets.Slider;
             if (shadowAngleSlider != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectShadowAngle))
@@ -520,8 +532,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin shadowAngleSpin = 
-            panel.Find("IDC_ShadowAngleSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin shadowAngleSpin = 
+            panel.Find("IDC_ShadowAngleSpin", true) as Hnc.Controls.Widgets.Spin;
             if (shadowAngleSpin != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectShadowAngle))
@@ -554,7 +566,7 @@ namespace Hwp.Updater
             isTextTab = false;
         }
 
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
                 return;
@@ -573,7 +585,7 @@ namespace Hwp.Updater
 
             // The text tab reads the text reflection set; otherwise the shape reflection set is
             // read.
-            TalretecParameterSet effectSet = helper.GetEffectSet(
+            HncParameterSet effectSet = helper.GetEffectSet(
                 (isTextTab) ? ParameterType.ParameterEffectReflectionText : ParameterType.ParameterEffectReflectionShape);
             
             // No reflection set puts the caption controls in don't-care state and disables the sub
@@ -586,8 +598,8 @@ namespace Hwp.Updater
                     DonCareMaker.Set(widget);
 
                     // disable
-                    Talretec.Controls.Widgets.Widget subWidget = widget.Find(
-                        "IDC_ReflectionEffectSubPanel", true) as Talretec.Controls.Widgets.Widget;
+                    Hnc.Controls.Widgets.Widget subWidget = widget.Find(
+                        "IDC_ReflectionEffectSubPanel", true) as Hnc.Controls.Widgets.Widget;
                     subWidget.IsEnabled = false;
                 }
 
@@ -597,8 +609,8 @@ namespace Hwp.Updater
             // subpanel을 enable 시킴
             if (widget.Find("IDC_ReflectionEffectSubPanel", true) != null)
             {
-                Talretec.Controls.Widgets.Widget subWidget = widget.Find(
-                    "IDC_ReflectionEffectSubPanel", true) as Talretec.Controls.Widgets.Widget;
+                Hnc.Controls.Widgets.Widget subWidget = widget.Find(
+                    "IDC_ReflectionEffectSubPanel", true) as Hnc.Controls.Widgets.Widget;
                 subWidget.IsEnabled = true;
             }
             
@@ -608,8 +620,8 @@ namespace Hwp.Updater
 
             // 투명도
 
-            Talretec.Controls.Widgets.Slider reflectionAlphaSlider = 
-            panel.Find("IDC_ReflectionAlphaSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider reflectionAlphaSlider = 
+            panel.Find("IDC_ReflectionAlphaSlider", true) as Hnc.Controls.Widgets.Slider;
             if (reflectionAlphaSlider != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectReflectionAlpha))
@@ -623,8 +635,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin reflectionAlphaSpin = 
-            panel.Find("IDC_ReflectionAlphaSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin reflectionAlphaSpin = 
+            panel.Find("IDC_ReflectionAlphaSpin", true) as Hnc.Controls.Widgets.Spin;
             if (reflectionAlphaSpin != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectReflectionAlpha))
@@ -657,8 +669,8 @@ namespace Hwp.Updater
                     sizeEnable = true;
             }
 
-            Talretec.Controls.Widgets.Slider reflectionSizeSlider = 
-            panel.Find("IDC_ReflectionSizeSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider reflectionSizeSlider = 
+            panel.Find("IDC_ReflectionSizeSlider", true) as Hnc.Controls.Widgets.Slider;
             if (reflectionSizeSlider != null)
             {
                 if(sizeEnable)
@@ -677,8 +689,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin reflectionSizeSpin = 
-            panel.Find("IDC_ReflectionSizeSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin reflectionSizeSpin = 
+            panel.Find("IDC_ReflectionSizeSpin", true) as Hnc.Controls.Widgets.Spin;
             if (reflectionSizeSpin != null)
             {
                 if(sizeEnable)
@@ -698,8 +710,8 @@ namespace Hwp.Updater
 
             // 거리
             
-            Talretec.Controls.Widgets.Slider reflectionDistanceSlider = 
-            panel.Find("IDC_ReflectionDistanceSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider reflectionDistanceSlider = 
+            panel.Find("IDC_ReflectionDistanceSlider", true) as Hnc.Controls.Widgets.Slider;
             if (reflectionDistanceSlider != null)
             {
                 // The distance item is addressed by a raw numeric id and shown unscaled.
@@ -713,8 +725,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin reflectionDistanceSpin = 
-            panel.Find("IDC_ReflectionDistanceSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin reflectionDistanceSpin = 
+            panel.Find("IDC_ReflectionDistanceSpin", true) as Hnc.Controls.Widgets.Spin;
             if (reflectionDistanceSpin != null)
             {
                 if(effectSet.ItemExist(40964))
@@ -729,8 +741,8 @@ namespace Hwp.Updater
 
             // 흐림
 
-            Talretec.Controls.Widgets.Slider reflectionBlurSlider = 
-            panel.Find("IDC_ReflectionBlurSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider reflectionBlurSlider = 
+            panel.Find("IDC_ReflectionBlurSlider", true) as Hnc.Controls.Widgets.Slider;
             if (reflectionBlurSlider != null)
             {
                 // The blur item is addressed by a raw numeric id and shown unscaled.
@@ -744,8 +756,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin reflectionBlurSpin = 
-            panel.Find("IDC_ReflectionBlurSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin reflectionBlurSpin = 
+            panel.Find("IDC_ReflectionBlurSpin", true) as Hnc.Controls.Widgets.Spin;
             if (reflectionBlurSpin != null)
             {
                 if(effectSet.ItemExist(40962))
@@ -777,7 +789,7 @@ namespace Hwp.Updater
             isTextTab = false; 
         }
 
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
                 return;
@@ -795,7 +807,7 @@ namespace Hwp.Updater
                 return;
 
             // The text tab reads the text glow set; otherwise the shape glow set is read.
-            TalretecParameterSet effectSet = helper.GetEffectSet(
+            HncParameterSet effectSet = helper.GetEffectSet(
                 (isTextTab) ? ParameterType.ParameterEffectGlowText : ParameterType.ParameterEffectGlowShape);
             
             // No glow set puts the caption controls in don't-care state and disables the sub
@@ -808,8 +820,8 @@ namespace Hwp.Updater
                     DonCareMaker.Set(widget);
 
                     // disable
-                    Talretec.Controls.Widgets.Widget subWidget = widget.Find(
-                        "IDC_GlowEffectSubPanel", true) as Talretec.Controls.Widgets.Widget;
+                    Hnc.Controls.Widgets.Widget subWidget = widget.Find(
+                        "IDC_GlowEffectSubPanel", true) as Hnc.Controls.Widgets.Widget;
                     subWidget.IsEnabled = false;
                 }
 
@@ -819,8 +831,8 @@ namespace Hwp.Updater
             // subpanel을 enable 시킴
             if (widget.Find("IDC_GlowEffectSubPanel", true) != null)
             {
-                Talretec.Controls.Widgets.Widget subWidget = widget.Find(
-                    "IDC_GlowEffectSubPanel", true) as Talretec.Controls.Widgets.Widget;
+                Hnc.Controls.Widgets.Widget subWidget = widget.Find(
+                    "IDC_GlowEffectSubPanel", true) as Hnc.Controls.Widgets.Widget;
                 subWidget.IsEnabled = true;
             }
 
@@ -829,26 +841,26 @@ namespace Hwp.Updater
 
             // 색상
 
-            Talretec.Controls.Widgets.ColorButton glowColorBtn = panel.Find("IDC_GlowColorButton", true) as Talretec.Controls.Widgets.ColorButton;
+            Hnc.Controls.Widgets.ColorButton glowColorBtn = panel.Find("IDC_GlowColorButton", true) as Hnc.Controls.Widgets.ColorButton;
             if (glowColorBtn != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectGlowColor))
                 {
-                    TalretecParameterSet parameterSet = effectSet.GetItemSet(
+                    HncParameterSet parameterSet = effectSet.GetItemSet(
                         ParameterItem.EffectGlowColor);
                 
-                    ColorInfo colorInfo = Talretec.Office.Util.ParameterSetUtil.ToColorInfo(parameterSet);
+                    ColorInfo colorInfo = Hnc.Office.Util.ParameterSetUtil.ToColorInfo(parameterSet);
 
                     // The theme color scheme is attached to the color info; the theme set is
                     // disposed after conversion.
-                    TalretecParameterSet themeParameterSet = helper.GetParameterSet(
+                    HncParameterSet themeParameterSet = helper.GetParameterSet(
                         HwpAppModule.ParameterType.ParameterTheme, -1, -1);
 
                     ColorScheme colorScheme = null;
 
                     if (themeParameterSet != null)
                     {
-                        colorScheme = Talretec.Office.Util.ParameterSetUtil.ToColorScheme(themeParameterSet);
+                        colorScheme = Hnc.Office.Util.ParameterSetUtil.ToColorScheme(themeParameterSet);
                         themeParameterSet.Dispose();
                     }
 
@@ -864,8 +876,8 @@ namespace Hwp.Updater
 
             // 투명도
 
-            Talretec.Controls.Widgets.Slider glowAlphaSlider = 
-            panel.Find("IDC_GlowAlphaSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider glowAlphaSlider = 
+            panel.Find("IDC_GlowAlphaSlider", true) as Hnc.Controls.Widgets.Slider;
             if (glowAlphaSlider != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectGlowAlpha))
@@ -879,8 +891,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin glowAlphaSpin = 
-            panel.Find("IDC_GlowAlphaSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin glowAlphaSpin = 
+            panel.Find("IDC_GlowAlphaSpin", true) as Hnc.Controls.Widgets.Spin;
             if (glowAlphaSpin != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectGlowAlpha))
@@ -895,8 +907,8 @@ namespace Hwp.Updater
 
             // 크기
 
-            Talretec.Controls.Widgets.Slider glowSizeSlider = 
-            panel.Find("IDC_GlowSizeSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider glowSizeSlider = 
+            panel.Find("IDC_GlowSizeSlider", true) as Hnc.Controls.Widgets.Slider;
             if (glowSizeSlider != null)
             {
                 if (effectSet.ItemExist(ParameterItem.EffectGlowSize))
@@ -909,8 +921,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin glowSizeSpin = 
-            panel.Find("IDC_GlowSizeSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin glowSizeSpin = 
+            panel.Find("IDC_GlowSizeSpin", true) as Hnc.Controls.Widgets.Spin;
             if (glowSizeSpin != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectGlowSize))
@@ -935,7 +947,7 @@ namespace Hwp.Updater
     /// </summary>
     class SoftEdgeEffectUpdater : HwpUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
                 return;
@@ -952,7 +964,7 @@ namespace Hwp.Updater
             if (helper == null)
                 return;
 
-            TalretecParameterSet effectSet = helper.GetEffectSet(
+            HncParameterSet effectSet = helper.GetEffectSet(
                 HwpAppModule.ParameterType.ParameterEffectSoftEdgeShape);
             // No soft-edge set disables the sub panel and leaves the size values as they were.
             if(effectSet == null)
@@ -963,8 +975,8 @@ namespace Hwp.Updater
                     DonCareMaker.Set(widget);
 
                     // disable
-                    Talretec.Controls.Widgets.Widget subWidget = widget.Find(
-                        "IDC_SoftEdgeEffectSubPanel", true) as Talretec.Controls.Widgets.Widget;
+                    Hnc.Controls.Widgets.Widget subWidget = widget.Find(
+                        "IDC_SoftEdgeEffectSubPanel", true) as Hnc.Controls.Widgets.Widget;
                     subWidget.IsEnabled = false;
                 }
                 return;
@@ -973,8 +985,8 @@ namespace Hwp.Updater
             // subpanel을 enable 시킴
             if (widget.Find("IDC_SoftEdgeEffectSubPanel", true) != null)
             {
-                Talretec.Controls.Widgets.Widget subWidget = widget.Find(
-                    "IDC_SoftEdgeEffectSubPanel", true) as Talretec.Controls.Widgets.Widget;
+                Hnc.Controls.Widgets.Widget subWidget = widget.Find(
+                    "IDC_SoftEdgeEffectSubPanel", true) as Hnc.Controls.Widgets.Widget;
                 subWidget.IsEnabled = true;
             }
 
@@ -984,8 +996,8 @@ namespace Hwp.Updater
 
             // 크기
 
-            Talretec.Controls.Widgets.Slider softEdgeSizeSlider = 
-            panel.Find("IDC_SoftEdgeSizeSlider", true) as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider softEdgeSizeSlider = 
+            panel.Find("IDC_SoftEdgeSizeSlider", true) as Hnc.Controls.Widgets.Slider;
             if (softEdgeSizeSlider != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectSoftEdgeSize))
@@ -999,8 +1011,8 @@ namespace Hwp.Updater
                 }
             }
 
-            Talretec.Controls.Widgets.Spin softEdgeSizeSpin = 
-            panel.Find("IDC_SoftEdgeSizeSpin", true) as Talretec.Controls.Widgets.Spin;
+            Hnc.Controls.Widgets.Spin softEdgeSizeSpin = 
+            panel.Find("IDC_SoftEdgeSizeSpin", true) as Hnc.Controls.Widgets.Spin;
             if (softEdgeSizeSpin != null)
             {
                 if(effectSet.ItemExist(ParameterItem.EffectSoftEdgeSize))

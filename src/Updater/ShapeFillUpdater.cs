@@ -1,9 +1,10 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Views;
 using HwpAppModule;
+using HncParameterSetModule;
 
 
 namespace Hwp.Updater
@@ -30,7 +31,7 @@ namespace Hwp.Updater
         /// Text fill reads the text brush set; false asks for the fill brush, where the outline
         /// updater passes true.
         /// </summary>
-        protected override TalretecParameterSetModule.TalretecParameterSet GetParameterSet()
+        protected override HncParameterSetModule.HncParameterSet GetParameterSet()
         {
             HwpFrame frm = HwpFrameManager.Instance.Current;
             if (frm == null)
@@ -40,7 +41,7 @@ namespace Hwp.Updater
             if (helper == null)
                 return null;
 
-            TalretecParameterSetModule.TalretecParameterSet paramSet = helper.GetTextBrushSet(false);
+            HncParameterSetModule.HncParameterSet paramSet = helper.GetTextBrushSet(false);
             return paramSet;
         }
     }
@@ -52,7 +53,7 @@ namespace Hwp.Updater
             isTextTab = true;
         }
 
-        protected override TalretecParameterSetModule.TalretecParameterSet GetParameterSet()
+        protected override HncParameterSetModule.HncParameterSet GetParameterSet()
         {
             HwpFrame frm = HwpFrameManager.Instance.Current;
             if (frm == null)
@@ -64,7 +65,7 @@ namespace Hwp.Updater
 
             // The gradient controls read the current font brush, and return null unless the set
             // has the rotate-with-shape item, so a non-gradient brush fills nothing.
-            TalretecParameterSetModule.TalretecParameterSet paramSet = helper.GetParameterSet(HwpAppModule.ParameterType.ParameterCurrentFontBrush, -1, -1);
+            HncParameterSetModule.HncParameterSet paramSet = helper.GetParameterSet(HwpAppModule.ParameterType.ParameterCurrentFontBrush, -1, -1);
             if (paramSet == null)
                 return null;
 
@@ -82,7 +83,7 @@ namespace Hwp.Updater
             isTextTab = true;
         }
 
-        protected override TalretecParameterSetModule.TalretecParameterSet GetParameterSet()
+        protected override HncParameterSetModule.HncParameterSet GetParameterSet()
         {
             HwpFrame frm = HwpFrameManager.Instance.Current;
             if (frm == null)
@@ -92,7 +93,7 @@ namespace Hwp.Updater
             if (helper == null)
                 return null;
 
-            TalretecParameterSetModule.TalretecParameterSet paramSet = helper.GetParameterSet(HwpAppModule.ParameterType.ParameterCurrentFontBrush, -1, -1);
+            HncParameterSetModule.HncParameterSet paramSet = helper.GetParameterSet(HwpAppModule.ParameterType.ParameterCurrentFontBrush, -1, -1);
             if (paramSet == null)
                 return null;
 

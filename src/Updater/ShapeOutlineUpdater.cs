@@ -1,9 +1,10 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Talretec.Controls.AttrType;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls.AttrType;
 using HwpAppModule;
-using Talretec.Foundation;
+using Hnc.Foundation;
+using HncParameterSetModule;
 
 namespace Hwp.Updater
 {
@@ -12,7 +13,7 @@ namespace Hwp.Updater
     /// </summary>
     class TextOutlineTabUpdater : HwpUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
                 return;
@@ -48,7 +49,7 @@ namespace Hwp.Updater
             isTextTab = true;
         }
 
-        protected override TalretecParameterSetModule.TalretecParameterSet GetParameterSet()
+        protected override HncParameterSetModule.HncParameterSet GetParameterSet()
         {
             HwpFrame frm = HwpFrameManager.Instance.Current;
             if (frm == null)
@@ -58,7 +59,7 @@ namespace Hwp.Updater
             if (helper == null)
                 return null;
 
-            TalretecParameterSetModule.TalretecParameterSet paramSet = null;
+            HncParameterSetModule.HncParameterSet paramSet = null;
 
             // Text tab reads the text outline brush; otherwise the shape outline brush is read,
             // with true selecting the outline brush.

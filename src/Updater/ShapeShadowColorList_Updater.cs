@@ -1,5 +1,4 @@
 using HwpAppModule;
-using HwpDialogModule;
 
 namespace Hwp.Updater
 {

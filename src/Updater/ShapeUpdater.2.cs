@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Data;
-using Hwp.Widgets;
 using HwpAppModule;
 
 namespace Hwp.Updater {

@@ -6,6 +6,7 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using Hnc.Office.Util;
+using HwpEngineWrapper;
 
 namespace Hwp.Updater
 {

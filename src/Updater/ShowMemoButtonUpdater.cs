@@ -1,9 +1,7 @@
 namespace Hwp.Updater{
-    using Talretec.Controls;
-	using Talretec.Controls.Frame;
-	using Talretec.Controls.Views;
-	using Talretec.Controls.Widgets;
-    using HwpDialogs;
+    using Hnc.Controls;
+	using Hnc.Controls.Views;
+	using Hnc.Controls.Widgets;
     using Hwp.Dlg;
 	using Hwp.Properties;
 	

@@ -12,7 +12,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            HwpFrame frame = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current;
+            HwpFrame frame = HwpFrameManager.Instance.Current;
             if (widget is IHncCheckable)
             {
                 IHncCheckable checkable = widget as IHncCheckable;

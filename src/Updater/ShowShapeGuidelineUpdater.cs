@@ -1,8 +1,6 @@
 using Hwp.Dlg;
 using Hnc.Controls;
-using Hnc.Controls.Resources;
 using Hnc.Controls.Widgets;
-using Hwp.Engine;
 
 namespace Hwp.Updater
 {

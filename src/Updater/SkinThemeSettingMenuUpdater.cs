@@ -1,6 +1,7 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {
@@ -11,7 +12,7 @@ namespace Hwp.Updater
             base.OnVisible(widget);
 
             // The theme menu is hidden in service frame mode and shown otherwise.
-            if (HwpBaseFrameManager<HwpEditorFrame>.Instance.Current.IsServiceFrameMode() == true)
+            if (HwpFrameManager.Instance.Current.IsServiceFrameMode() == true)
                 widget.Visibility = AttrType.Visibility.Collapsed;
             else
                 widget.Visibility = AttrType.Visibility.Visible;

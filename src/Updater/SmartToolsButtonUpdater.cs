@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.AttrType;
 using Hwp.Dlg;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Resources;
 
 namespace Hwp.Updater
 {

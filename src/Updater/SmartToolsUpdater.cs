@@ -1,7 +1,6 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpAppModule;
-using HwpModule;
 using Hwp;
 
 namespace Hwp.Updater

@@ -1,4 +1,3 @@
-using Hwp.UIFrameworkModule.Utils;
 
 namespace Hwp.Updater
 {

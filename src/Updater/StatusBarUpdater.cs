@@ -1,15 +1,9 @@
 using System.Text;
 
-using Hnc.Base;
-using Hnc.Core;
 using Hnc.Controls;
-using Hnc.Controls.Framework;
-using Hnc.Controls.Geometry;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Office.UI;
-using Hnc.Office.Properties;
 using Hnc.Office.Util;
 
 using HwpEngineWrapper;

@@ -1,18 +1,16 @@
 using HwpEngineWrapper;
-using HwpDialogs;
 using Hwp.Dlg;
 
 namespace Hwp.Updater
 {
-	using Talretec.Controls;
-	using Talretec.Controls.Frame;
-	using Talretec.Controls.Views;
-	using Talretec.Controls.Widgets;
+	using Hnc.Controls;
+	using Hnc.Controls.Views;
+	using Hnc.Controls.Widgets;
 
 	/// <summary>
 	/// 글자 모양을 바탕글로 변경하는 Updater
 	/// </summary>
-	internal class StyleClearCharStyleUpdater : Talretec.Controls.IUpdater
+	internal class StyleClearCharStyleUpdater : Hnc.Controls.IUpdater
 	{
 
 		/// <summary>

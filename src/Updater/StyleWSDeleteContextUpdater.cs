@@ -1,18 +1,16 @@
 using HwpEngineWrapper;
-using HwpDialogs;
 using Hwp.Dlg;
 
 namespace Hwp.Updater
 {
-	using Talretec.Controls;
-	using Talretec.Controls.Frame;
-	using Talretec.Controls.Views;
-	using Talretec.Controls.Widgets;
+	using Hnc.Controls;
+	using Hnc.Controls.Views;
+	using Hnc.Controls.Widgets;
 
 	/// <summary>
 	/// 스타일 목록의 context menu 삭제 항목
 	/// </summary>
-	internal class StyleWSDeleteContextUpdater : Talretec.Controls.IUpdater
+	internal class StyleWSDeleteContextUpdater : Hnc.Controls.IUpdater
 	{
 
 		/// <summary>
@@ -28,7 +26,7 @@ namespace Hwp.Updater
     /// <summary>
 	/// 스타일 목록의 context menu 스타일 변경 >> 글자모양 수정 항목
 	/// </summary>
-    internal class StyleDirectEditContextUpdater : Talretec.Controls.IUpdater
+    internal class StyleDirectEditContextUpdater : Hnc.Controls.IUpdater
 	{
 
 		/// <summary>
@@ -43,7 +41,7 @@ namespace Hwp.Updater
 	/// <summary>
 	/// 스타일 목록의 context menu에서 스타일 변경 >> 스타일 적용 항목
 	/// </summary>
-	internal class ChangeToCurrentStyleUpdater : Talretec.Controls.IUpdater
+	internal class ChangeToCurrentStyleUpdater : Hnc.Controls.IUpdater
 	{
 
 		/// <summary>

@@ -1,13 +1,11 @@
 using HwpEngineWrapper;
-using HwpDialogs;
 using Hwp.Dlg;
 
 namespace Hwp.Updater
 {
-	using Talretec.Controls;
-	using Talretec.Controls.Frame;
-	using Talretec.Controls.Views;
-	using Talretec.Controls.Widgets;
+	using Hnc.Controls;
+	using Hnc.Controls.Views;
+	using Hnc.Controls.Widgets;
 
 	internal class StyleWSDeleteUpdater : HwpUpdater
 	{
@@ -21,7 +19,7 @@ namespace Hwp.Updater
 		/// 0 : default
 		/// 1 : clear all caching data
 		/// </param>
-		protected override void OnUpdate( Talretec.Controls.Widgets.Widget widget, int flag )
+		protected override void OnUpdate( Hnc.Controls.Widgets.Widget widget, int flag )
 		{
 
             HwpFrame frame = HwpFrameManager.Instance.Current;

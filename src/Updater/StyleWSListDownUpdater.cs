@@ -1,16 +1,14 @@
 using HwpEngineWrapper;
-using HwpDialogs;
 using Hwp.Dlg;
 
 namespace Hwp.Updater
 {
-	using Talretec.Controls;
-	using Talretec.Controls.Frame;
-	using Talretec.Controls.Manager;
-	using Talretec.Controls.Views;
-	using Talretec.Controls.Widgets;
+	using Hnc.Controls;
+	using Hnc.Controls.Manager;
+	using Hnc.Controls.Views;
+	using Hnc.Controls.Widgets;
 
-	internal class StyleWSListDownUpdater : Talretec.Controls.IUpdater
+	internal class StyleWSListDownUpdater : Hnc.Controls.IUpdater
 	{
 
 		/// <summary>

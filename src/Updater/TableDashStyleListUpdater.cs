@@ -1,8 +1,6 @@
-using Hwp.Engine;
 using Hwp.Dlg;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
-using Hnc.Controls.Resources;
 
 namespace Hwp.Updater
 {

@@ -1,7 +1,6 @@
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hwp.Dlg;
-using Hnc.Controls.Resources;
 
 namespace Hwp.Updater
 {

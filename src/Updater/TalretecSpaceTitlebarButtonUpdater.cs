@@ -1,8 +1,8 @@
-using Talretec.Controls;
+using Hnc.Controls;
 using System.Windows.Media;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using TalretecOfficeModule;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using HncOfficeModule;
 
 namespace Hwp.Updater
 {
@@ -60,11 +60,11 @@ namespace Hwp.Updater
 
             if (NetfficeUtil.IsVisibleDramezaSpace(widget.Engine.Framework) == false)
             {
-                widget.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
             }
             else
             {
-                widget.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
             }
         }
     }

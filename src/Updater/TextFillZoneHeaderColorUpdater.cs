@@ -3,7 +3,6 @@ using Hnc.Controls.Widgets;
 using HwpAppModule;
 
 using System.Windows;
-using Hwp.Control.Util;
 
 namespace Hwp.Updater
 {

@@ -1,7 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Runtime;
 using Hnc.Office.Util;
 using HwpAppModule;
 using HncParameterSetModule;

@@ -1,5 +1,4 @@
 using HwpAppModule;
-using HwpDialogModule;
 using Hwp.Dlg;
 
 namespace Hwp.Updater

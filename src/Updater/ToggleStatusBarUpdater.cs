@@ -1,7 +1,6 @@
 using Hwp.Dlg;
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
-using Hnc.Controls.Resources;
 using Hnc.Controls.Widgets;
 
 namespace Hwp.Updater

@@ -1,14 +1,10 @@
-using Talretec.Controls;
-using Talretec.Controls.Dlg;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Utilities;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
-using HwpModule;
 using HwpAppModule;
-using BarberiteModule;
-using Talretec.Controls.Services;
-using Talretec.Controls.Structure;
-using TalretecOfficeModule;
+using HncOfficeModule;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {
@@ -20,7 +16,7 @@ namespace Hwp.Updater
         {
             // A new proxy is made on each update pass, even when the widget turns out not to be a
             // Button.
-            TalretecTranslatorSessionUIProxy sessionUIProxy = new TalretecTranslatorSessionUIProxy();
+            HncTranslatorSessionUIProxy sessionUIProxy = new HncTranslatorSessionUIProxy();
             
             Button btnAccount = widget as Button;
 

@@ -1,15 +1,8 @@
-using Talretec.Controls;
-using Talretec.Controls.Dlg;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Utilities;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
-using HwpModule;
 using HwpAppModule;
-using BarberiteModule;
-using Talretec.Controls.Services;
-using Talretec.Controls.Structure;
-using TalretecOfficeModule;
-using TalretecWebSussessModule;
+using HncOfficeModule;
 
 namespace Hwp.Updater
 {

@@ -1,15 +1,10 @@
-using Talretec.Controls;
-using Talretec.Controls.Dlg;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Utilities;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
-using HwpModule;
 using HwpAppModule;
-using BarberiteModule;
-using Talretec.Controls.Services;
-using Talretec.Controls.Structure;
-using TalretecOfficeModule;
-using TalretecWebSussessModule;
+using HncOfficeModule;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {
@@ -42,7 +37,7 @@ namespace Hwp.Updater
             string bntStyle = string.Empty;
 
             // 로그인 상태
-            TalretecTranslatorSessionUIProxy sessionUIProxy = new TalretecTranslatorSessionUIProxy();
+            HncTranslatorSessionUIProxy sessionUIProxy = new HncTranslatorSessionUIProxy();
             if (sessionUIProxy.IsLogined())
             {
                 bntStyle = "IDS_TranslateRemainFormatAdd";

@@ -1,7 +1,6 @@
 using Hwp.Dlg;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
-using Hwp.Util;
 
 namespace Hwp.Updater
 {

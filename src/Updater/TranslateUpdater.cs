@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 using HwpEngineWrapper;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {
@@ -109,7 +111,7 @@ namespace Hwp.Updater
 		/// </summary>
 		public override void OnDisabled(Widget widget, int flag)
 		{
-			widget.Visibility = Talretec.Controls.AttrType.Visibility.HIDDEN;
+			widget.Visibility = Hnc.Controls.AttrType.Visibility.HIDDEN;
         }
 
 		public override void OnUpdate(Widget widget, int flag, HwpTranslateManagerCli translate)
@@ -181,7 +183,7 @@ namespace Hwp.Updater
         /// <summary>
         /// Hidden when either the TFOffice option or the DisableOnlineService option is on.
         /// </summary>
-        public bool IsVisible(Talretec.Controls.Widgets.Widget widget)
+        public bool IsVisible(Hnc.Controls.Widgets.Widget widget)
         {
                 // 통신콘텐츠는 TF-오피스/온라인서비스 사용안함일 경우 안나옴
                 if (widget.Engine.Framework.IsOption("TFOffice") || widget.Engine.Framework.IsOption("DisableOnlineService"))

@@ -1,18 +1,19 @@
 using System;
 using System.Collections.Generic;
 using HwpEngineWrapper;
-using Talretec.Controls;
-using Talretec.Controls.Frame;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using HwpDialogs;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 using System.Windows.Media;
 using Hwp.Dlg;
+using Hnc.Foundation.Interface;
+using HwpAppModule;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {
-    internal class TranslateWSUpdater : Talretec.Controls.IUpdater
+    internal class TranslateWSUpdater : Hnc.Controls.IUpdater
     {
 
         public static TranslateWS GetTranslateWorspace()
@@ -47,8 +48,8 @@ namespace Hwp.Updater
 
             // Every status other than downloaded or updated, including data still downloading,
             // disables translation.
-            if (tranMgr.GetStatus() != HwpEngineWrapper.HwpDef.TranslateStatus.ST_DOWNLOADED &&
-                tranMgr.GetStatus() != HwpEngineWrapper.HwpDef.TranslateStatus.ST_UPDATED )
+            if (tranMgr.GetStatus() != HwpDef.TranslateStatus.ST_DOWNLOADED &&
+                tranMgr.GetStatus() != HwpDef.TranslateStatus.ST_UPDATED )
                 return false;
 
             uint flags = appDoc.GetDocFlags();
@@ -300,7 +301,7 @@ namespace Hwp.Updater
         }
     }
 
-    internal class TranslateWSStopUpdater : Talretec.Controls.IUpdater
+    internal class TranslateWSStopUpdater : Hnc.Controls.IUpdater
     {
 
         public void Update(Widget widget, int flag)

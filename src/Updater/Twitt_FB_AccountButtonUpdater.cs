@@ -1,8 +1,9 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HwpAppModule;
-using HwpModule;
 using Hwp;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater
 {
@@ -56,7 +57,7 @@ namespace Hwp.Updater
         {
             // Finding the separator only among this widget's direct children (false) means it may
             // be null, hence the checks below.
-            Talretec.Controls.Views.View sender = widget.Parent.Find("IDC_AutoHIMKeyboardSeparator", false);
+            Hnc.Controls.Views.View sender = widget.Parent.Find("IDC_AutoHIMKeyboardSeparator", false);
 
             if (widget.Engine.Framework.IsOption("TFOffice"))
             {

@@ -26,10 +26,25 @@ namespace Hwp.Updater
         public const int TranslationStatusChanged       = 2048;
         public const int NetfficeStatusChanged = 4096;
         public const int ActiveFrameChanged             = 8192;
+        public const int ClearDocTab                    = 16384;
+        public const int Workspaces                     = 32768;
+        public const int MenuTab                        = 65536;
+        public const int WSOption                       = 131072;
+        public const int Tools                          = 262144;
+        public const int Options                        = 524288;
         /// <summary>
         /// 38 is 32 | 4 | 2: document data, zoom and title changes.
         /// </summary>
         public const int DefaultChanged                 = 38;
+
+        /// <summary>
+        /// Bits a command's sending flag may carry besides the update bits. LazyUpdate leaves
+        /// the frame update after the command to a later pass.
+        /// </summary>
+        public enum FrameSendType
+        {
+            LazyUpdate                                  = 1048576,
+        }
 
         public static bool IsContain(int flags, int checkFlag)
         {

@@ -1,9 +1,6 @@
 using Hwp.Dlg;
-using Hwp.Engine;
-using Hwp.Util;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Resources;
 
 namespace Hwp.Updater
 {

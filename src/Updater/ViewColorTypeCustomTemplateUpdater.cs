@@ -13,7 +13,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            HwpFrame frame = HwpBaseFrameManager<HwpEditorFrame>.Instance.Current;
+            HwpFrame frame = HwpFrameManager.Instance.Current;
             bool bIsChecked = false;
             uint nViewFlag = frame.ActiveView.GetNative().GetViewFlag();
             // Only in distribution-document view mode (flag 0x40000) can the item be checked;

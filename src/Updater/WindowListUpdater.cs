@@ -1,4 +1,4 @@
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Updater{
     internal class WindowListUpdater : HwpUpdater{
@@ -7,7 +7,7 @@ namespace Hwp.Updater{
         /// Rebuilds the whole window list on each update: the current frame first and selected,
         /// then every other frame from the highest index down.
         /// </summary>
-        protected override void OnUpdate (Talretec.Controls.Widgets.Widget widget, int flag){
+        protected override void OnUpdate (Hnc.Controls.Widgets.Widget widget, int flag){
             WindowList windowList = widget as WindowList;
 
             if(windowList == null ) return ;

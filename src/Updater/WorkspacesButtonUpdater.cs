@@ -1,10 +1,9 @@
 namespace Hwp.Updater
 {
 
-	using Talretec.Controls;
-	using Talretec.Controls.Frame;
-	using Talretec.Controls.Views;
-	using Talretec.Controls.Widgets;
+	using Hnc.Controls;
+	using Hnc.Controls.Views;
+	using Hnc.Controls.Widgets;
 
 	/// <summary>
 	/// Enables or disables Workspaces button.

@@ -1,17 +1,16 @@
-using Talretec.Controls.Frame;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using HwpDialogs;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
 using Hwp.Dlg;
 using HwpEngineWrapper;
 using System;
 
 namespace Hwp.Updater
 {
-    using Talretec.Controls;
-    using Talretec.Controls.Widgets;
+    using Hnc.Controls;
+    using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 
-    internal class XmlSchemaWsTreeViewUpdater : Talretec.Controls.IUpdater
+    internal class XmlSchemaWsTreeViewUpdater : Hnc.Controls.IUpdater
     {
 
         public void Update(Widget widget, int flag)

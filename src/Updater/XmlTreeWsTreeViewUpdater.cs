@@ -1,19 +1,17 @@
-using Talretec.Controls.Frame;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using HwpDialogs;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 using Hwp.Dlg;
 using HwpEngineWrapper;
 using System;
 
 namespace Hwp.Updater
 {
-    using Talretec.Controls;
-    using Talretec.Controls.Widgets;
+    using Hnc.Controls;
+    using Hnc.Controls.Widgets;
 
 
-    internal class XmlTreeWsTreeViewUpdater : Talretec.Controls.IUpdater
+    internal class XmlTreeWsTreeViewUpdater : Hnc.Controls.IUpdater
     {
 
         public void Update(Widget widget, int flag)

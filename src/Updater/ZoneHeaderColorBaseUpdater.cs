@@ -7,7 +7,6 @@ using HncParameterSetModule;
 using HwpAppModule;
 
 using System.Windows;
-using Hwp.Control.Util;
 
 using Hnc.Office.Util;
 

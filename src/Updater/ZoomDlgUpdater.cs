@@ -1,5 +1,4 @@
 using System.Text;
-using Hwp.UIFrameworkModule.Utils;
 
 namespace Hwp.Updater
 {

@@ -1,8 +1,6 @@
 using Hwp;
 using Hnc.Controls;
-using Hnc.Controls.FormServices;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Events;
 
 namespace Hwp.Updater 
 {

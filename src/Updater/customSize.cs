@@ -1,4 +1,3 @@
-using Hnc.Controls.Model.Data;
 
 namespace Hwp.Updater
 {

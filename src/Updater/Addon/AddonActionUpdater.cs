@@ -1,11 +1,7 @@
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Framework.Command;
-using Hnc.Framework.Logger;
-using Hnc.Framework.Util;
 using Hnc.Office.Util;
 using HncOfficeModule;
-using Hwp.Command;
 
 namespace Hwp.Updater.Addon
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hwp;
-using HwpApp;
+using static Hwp.HwpApp;
 using HwpAppModule;
 using HncParameterSetModule;
 

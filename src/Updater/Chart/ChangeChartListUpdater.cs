@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using HwpAppModule;
-using Hnc.Foundation.Base;
 
 namespace Hwp.Updater.Chart
 {

@@ -1,4 +1,3 @@
-using Hwp.Command;
 using HwpAppModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;

@@ -1,15 +1,10 @@
 using System;
 using System.Windows;
 using Hnc.Controls;
-using Hnc.Controls.Events;
-using Hnc.Controls.Logics;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Components;
 using Hwp.Properties;
 using HwpAppModule;
-using DrawingModule;
-using CommandModule;
 using HncParameterSetModule;
 using System.Windows.Controls; 
 using Visibility = Hnc.Controls.AttrType.Visibility;

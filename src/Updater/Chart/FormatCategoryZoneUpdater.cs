@@ -1,4 +1,3 @@
-using Hwp.Command;
 using HwpAppModule;
 using HncParameterSetModule;
 using Hnc.Controls;

@@ -1,4 +1,3 @@
-using Hwp.Command;
 using Hnc.Controls;
 
 namespace Hwp.Updater.Chart

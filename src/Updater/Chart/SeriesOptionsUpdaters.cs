@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hwp;
 using Hwp.Updater;
-using HwpApp;
 using HwpAppModule;
 using HncParameterSetModule;
 

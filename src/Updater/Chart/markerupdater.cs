@@ -4,7 +4,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
-using Hnc.MVVM.Interactivity;
 
 using HwpAppModule;
 using HncParameterSetModule;

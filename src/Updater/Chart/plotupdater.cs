@@ -6,11 +6,9 @@ using Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
-using Hnc.MVVM.Interactivity;
 
 using HwpAppModule;
 using HncParameterSetModule;
-using HwpApp;
 
 namespace Hwp.Updater.Chart
 {

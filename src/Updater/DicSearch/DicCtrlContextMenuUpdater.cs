@@ -1,12 +1,10 @@
 using System;
 
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.WPFConnector.Converters;
-using Talretec.Office.Controls.Widgets;
-using Talretec.Office.Controls.Native;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Controls.Widgets;
 
 namespace Hwp.Updater.DicSearch
 {

@@ -1,6 +1,5 @@
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Manager;
-using HwpDialogModule;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Manager;
 
 namespace Hwp.Updater.DicSearch
 {
@@ -58,7 +57,7 @@ namespace Hwp.Updater.DicSearch
             // Fills the dictionary list only once; a combo that already has items keeps them and
             // its selection.
             if (0 == combo.ItemsCount)
-                Talretec.Office.Controls.Widgets.DicCtrl.InitDicListCombo(combo);
+                Hnc.Office.Controls.Widgets.DicCtrl.InitDicListCombo(combo);
         }
     }
 

@@ -1,5 +1,4 @@
 using Hnc.Controls.Widgets;
-using Hwp.Dlg.Insert;
 using HwpAppModule;
 using Hnc.Controls;
 

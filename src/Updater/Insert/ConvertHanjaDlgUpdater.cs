@@ -2,6 +2,8 @@ using Hnc.Controls.Widgets;
 using HwpAppModule;
 using Hnc.Controls;
 using Hnc.Controls.Views;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater.Insert
 {

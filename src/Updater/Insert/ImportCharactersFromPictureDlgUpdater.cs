@@ -1,5 +1,4 @@
 using Hnc.Controls.Widgets;
-using Hnc.Framework;
 using Hnc.Controls;
 
 namespace Hwp.Updater.Insert

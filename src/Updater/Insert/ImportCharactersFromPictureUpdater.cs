@@ -1,7 +1,8 @@
 using Hnc.Controls;
-using Hnc.Controls.FormServices;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater.Insert 
 {

@@ -5,7 +5,6 @@ using Hnc.Controls.Views;
 using System.Windows.Media.Animation;
 using System.Windows;
 using System.Windows.Controls;
-using Hnc.Framework;
 
 namespace Hwp.Updater.Insert
 {

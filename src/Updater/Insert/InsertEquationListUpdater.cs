@@ -1,6 +1,5 @@
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Framework;
 using Hnc.Controls;
 
 using System.Windows;

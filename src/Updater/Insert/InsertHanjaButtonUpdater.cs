@@ -1,7 +1,6 @@
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using System.Windows;
-using Hnc.Framework;
 
 namespace Hwp.Updater.Insert
 {

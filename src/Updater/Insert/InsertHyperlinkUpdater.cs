@@ -10,7 +10,7 @@ namespace Hwp.Updater.Insert
     {
     }
 
-    class HyperlinkDeleteActor : HwpUpdater
+    class HyperlinkDeleteUpdater : HwpUpdater
     {
     }
 }

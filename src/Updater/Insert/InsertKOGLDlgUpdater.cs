@@ -1,6 +1,5 @@
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Framework;
 
 namespace Hwp.Updater.Insert
 {

@@ -3,9 +3,9 @@ using Hnc.Controls.Widgets;
 using HwpAppModule;
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Framework;
-using Hnc.Office.RecentManager;
 using Hnc.Office.Util;
+using Hnc.Foundation.Interface;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Updater.Insert
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Framework;
 using Hnc.Controls;
 using Hwp.Properties;
 using System;

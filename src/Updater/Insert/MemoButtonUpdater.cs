@@ -1,6 +1,5 @@
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hwp.Dlg.Insert;
 using HwpAppModule;
 using Hnc.Controls;
 using Hnc.Office.Util;

@@ -1,0 +1,364 @@
+namespace Hwp.Dlg
+{
+	public enum ActionID
+	{
+		ACTIONID_PASTE = 0,
+		ACTIONID_PASTE_SPECIAL = 1,
+		ACTIONID_PASTE_OPTIONS = 2,
+		ACTIONID_DRAWING_GROUP = 3,
+		ACTIONID_SIZE_BALLOON_HORZ = 4,
+		ACTIONID_DRAWING_UNGROUP = 5,
+	}
+
+	public partial class ComposeCharsDlgLoader
+	{
+		public ComposeCharsDlgLoader()
+		{
+		}
+
+		public ComposeCharsDlgLoader(global::Hwp.HwpFrameEngine arg1)
+		{
+		}
+	}
+
+	public partial class HwpDef
+	{
+		public static int HI_FilePath { get; set; }
+
+		public static int HI_ParaHead { get; set; }
+
+		public static int HI_ParaShape { get; set; }
+
+		public static long HI_Target { get; set; }
+
+		public static long HI_Version { get; set; }
+
+		public static int MaxRecentNumberingCount { get; set; }
+
+		public static int PRODUCT_INFO_COMPNAY_NAME { get; set; }
+
+		public static int PRODUCT_INFO_COPYRIGHT { get; set; }
+
+		public static int PRODUCT_INFO_FOOTER_TEXT { get; set; }
+
+		public static int PRODUCT_INFO_FULLNAME { get; set; }
+
+		public static int PRODUCT_INFO_HWND_PID { get; set; }
+
+		public static int PRODUCT_INFO_SHORTNAME { get; set; }
+
+		public static int PRODUCT_INFO_VERSION { get; set; }
+
+		public static long SID_FileOtherSave { get; set; }
+
+		public virtual dynamic ScrollBarFlag { get; set; }
+
+		public enum ActionPhaseParam
+		{
+			CompatibleDoc = 0,
+			VersionSave = 1,
+		}
+
+		public enum DefaultBulletIndex
+		{
+			Group = 0,
+			Item = 1,
+		}
+
+		public enum DialogValue
+		{
+			Ok_ = 0,
+		}
+
+		public enum FrameErrorType
+		{
+			None = 0,
+			FileNumExceedLimit = 1,
+			ENONE = 2,
+		}
+
+		[System.Flags]
+		public enum FrameModeFlag
+		{
+			NONE = 0,
+			OLE_EMBEDDED = 1 << 0,
+			FrameModeFlag_Normal = 1 << 1,
+			FrameModeFlag_Preview = 1 << 2,
+			FrameModeFlag_Service = 1 << 3,
+			FrameModeFlag_DocTree = 1 << 4,
+			FrameModeFlag_Diff = 1 << 5,
+			VIEW_NORMAL = 1 << 6,
+			VIEW_PAGE = 1 << 7,
+			FrameModeFlag_Viewer = 1 << 8,
+			Normal = 1 << 9,
+			Paper = 1 << 10,
+			Viewer = 1 << 11,
+			HWPFRAME_FULL_SCREEN = 1 << 12,
+			HWPFRAME_OLE_INPLACE = 1 << 13,
+			PREVIEW_MODE = 1 << 14,
+			Preview = 1 << 15,
+			HWP_Print = 1 << 16,
+			HwpNowFieldbook = 1 << 17,
+			Frame = 1 << 18,
+		}
+
+		public enum FrameSaveOption
+		{
+			FrameSaveOption_None = 0,
+			FrameSaveOption_SaveAllInCurrent = 1,
+			FrameSaveOption_NoPromptQuery_SaveAll = 2,
+			FrameSaveOption_Cancel = 3,
+		}
+
+		[System.Flags]
+		public enum GallaryFlag
+		{
+			PopupDlg = 0,
+		}
+
+		public enum HwpActionID
+		{
+			eShortcutCtrlPageUp = 0,
+			eShortcutCtrlShiftPageUp = 1,
+			eViewZoomNormal = 2,
+			eShortcutCtrlPageDown = 3,
+			eShortcutCtrlShiftPageDown = 4,
+			Action_PageNum2 = 5,
+			Action_HeaderFooterNewTemplate = 6,
+			Action_CompatWordToHwpWithPw = 7,
+			Action_CompatWordToHwp = 8,
+			Action_CompatHwpToWord = 9,
+			Action_VersionSave = 10,
+		}
+
+		public enum HwpActionResult
+		{
+			Success = 0,
+		}
+
+		[System.Flags]
+		public enum HwpAppViewFlag
+		{
+			HAVF_NEXT_LIST = 0,
+		}
+
+		[System.Flags]
+		public enum HwpCompatibleDocHwpToWordMode
+		{
+			Letter = 0,
+			Floating = 1 << 0,
+		}
+
+		public enum HwpCompatibleDocHwpToWordParam
+		{
+			HwpToWord = 0,
+			TableMode = 1,
+		}
+
+		public enum HwpCompatibleDocTargetProgram
+		{
+			SETTING_MSWORD = 0,
+			SETTING_HWP70 = 1,
+			SETTING_HUNMIN = 2,
+		}
+
+		public enum HwpCompatibleDocWordToHwpMode
+		{
+			CompModeAlways = 0,
+		}
+
+		public enum HwpCompatibleDocWordToHwpParam
+		{
+			WordToHwp = 0,
+			DocCompMode = 1,
+		}
+
+		public enum HwpDocProp
+		{
+			HWPDOC_GET_FORMATSAVE = 0,
+			HWPDOC_SET_FORMATSAVE = 1,
+			HWPDOC_IS_NOTIFY_TEMP_SAVE = 2,
+		}
+
+		[System.Flags]
+		public enum HwpFileFormat
+		{
+			HWP_FORMAT_DISTRIBUTE_PREVENT = 0,
+			HWP_FORMAT_DRM_PREVENT = 1 << 0,
+			HWP_FORMAT_CERTDRM_PREVENT = 1 << 1,
+			HWP_FORMAT_LIMIT_EDIT = 1 << 2,
+			HWP_FORMAT_NO_PRINT = 1 << 3,
+			HWP_FORMAT_NO_COPY = 1 << 4,
+		}
+
+		public enum HWPFRAME_OPENDOCUMENT
+		{
+			HWPFRAME_OPENDOCUMENT_Initial = 0,
+		}
+
+		public enum HwpFrameUpdateFlag
+		{
+			eTitleBar = 0,
+		}
+
+		[System.Flags]
+		public enum HwpOpenDlgFlag
+		{
+			HWP_OPENDLG_IGNORE_MS = 0,
+		}
+
+		public enum HwpPromptFileParsing
+		{
+			FilePath = 0,
+			Attr = 1,
+		}
+
+		public enum HwpProperty
+		{
+			eViewType = 0,
+		}
+
+		[System.Flags]
+		public enum HwpSaveDlgChkBits
+		{
+			HWP_SAVEDLG_BLK = 0,
+			HWP_SAVEDLG_MAIL = 1 << 0,
+			HWP_SAVEDLG_DRM = 1 << 1,
+			HWP_SAVEDLG_CERTDRM = 1 << 2,
+			HWP_SAVEDLG_AGAIN = 1 << 3,
+			HWP_SAVEDLG_PDF_AND_OPEN = 1 << 4,
+			HWP_SAVEDLG_ALLHWPPROFORMAT = 1 << 5,
+			HWP_NETFFICESTYLE_FILEDLG = 1 << 6,
+			HWP_SAVEDLG_PDF = 1 << 7,
+			HWP_SAVEDLG_MOBILE_OPT = 1 << 8,
+			HWP_SAVEDLG_HWP30 = 1 << 9,
+		}
+
+		public enum HwpScrollBarType
+		{
+			Vert = 0,
+			Hz = 1,
+		}
+
+		public partial class HwpSmartTagNotify
+		{
+			public static global::Hwp.Dlg.HwpDef.HwpSmartTagNotify eFreeSmartTag { get; set; }
+		}
+
+		public enum HwpViewState
+		{
+			eViewNormalCtrl = 0,
+			eViewNormalOutline = 1,
+			eViewNormalContainer = 2,
+			eViewNormalScript = 3,
+			eViewNormalMemoBox = 4,
+			eViewNormalLinkedMemo = 5,
+			eViewPageShowMarginalLine = 6,
+		}
+
+		[System.Flags]
+		public enum MenuTabID
+		{
+			MenuTabID_File = 0,
+			MenuTabID_Edit = 1 << 0,
+			MenuTabID_View = 1 << 1,
+			MenuTabID_Insert = 1 << 2,
+			MenuTabID_Format = 1 << 3,
+			MenuTabID_Page = 1 << 4,
+			MenuTabID_Security = 1 << 5,
+			MenuTabID_Review = 1 << 6,
+			MenuTabID_Tool = 1 << 7,
+			MenuTabID_References = 1 << 8,
+			MenuTabID_Preview = 1 << 9,
+			MenuTabID_MasterPage = 1 << 10,
+			MenuTabID_Xml = 1 << 11,
+			MenuTabID_FileDiff = 1 << 12,
+			MenuTabID_VerDiff = 1 << 13,
+			MenuTabID_Comment = 1 << 14,
+			MenuTabID_HeaderFooter = 1 << 15,
+			MenuTabID_Note = 1 << 16,
+			MenuTabID_Service = 1 << 17,
+			MenuTabID_FormObj = 1 << 18,
+			MenuTabID_Memo = 1 << 19,
+			MenuTabID_TextArt = 1 << 20,
+			MenuTabID_TableLayout = 1 << 21,
+			MenuTabID_TableDesign = 1 << 22,
+			MenuTabID_Picture = 1 << 23,
+			MenuTabID_ChartFormat = 1 << 24,
+			MenuTabID_ChartDesign = 1 << 25,
+			MenuTabID_Shape = 1 << 26,
+			MenuTabID_ContextualTab = 1 << 27,
+			MenuTabID_ModeTab = 1 << 28,
+		}
+
+		public enum MnemonicId
+		{
+			MnemonicId_StatusBar = 0,
+			MnemonicId_StatusBarPreview = 1,
+		}
+
+		public enum Orientation
+		{
+			Horz = 0,
+			Vert = 1,
+			Horizontal = 2,
+			Vertical = 3,
+			Orientation_Vertical = 4,
+			RULER_HORZ = 5,
+			RULER_VERT = 6,
+			Orientation_Horizontal = 7,
+			HRuler = 8,
+			VRuler = 9,
+			H_RULER = 10,
+			V_RULER = 11,
+		}
+
+		public enum QueryVersionMenuData
+		{
+			VersionMemo = 0,
+		}
+
+		public enum SplitViewState
+		{
+			RIGHT_RIGHT_TOP = 0,
+			LEFT_LEFT_TOP = 1,
+			RIGHT_RIGHT_TOP_LEFT_RIGHT_BOTTOM = 2,
+			NONE = 3,
+			LEFT_LEFT = 4,
+			None = 5,
+			SPLIT_FREEVIEW = 6,
+			MEMO = 7,
+			HORIZ_VERT = 8,
+			Vert = 9,
+		}
+
+		public enum TranslateStatus
+		{
+			ST_DOWNLOADED = 0,
+			ST_UPDATED = 1,
+		}
+
+		public enum UpdateFlag
+		{
+			UPDATE_UI = 0,
+		}
+
+		public enum ViewAreaMode
+		{
+			Normal = 0,
+			ModeSplit = 1,
+		}
+	}
+
+	public enum ParameterItemID
+	{
+		FORMAT_STYLE_TARGET_STYLE = 0,
+		FORMAT_STYLE_CUR_NAME = 1,
+	}
+
+	public enum ParameterSetID
+	{
+		SET_SID_PARA_BACK = 0,
+		SET_SID_FORMATSTYLE = 1,
+	}
+}

@@ -1,0 +1,368 @@
+// Stand-in for the framework's command layer (Hnc.Controls, Hnc.Controls.Manager, Hnc.Frame): the
+// command table built through the registered ICommandFactory, and the managers that find the class
+// named <Command>Actor / <Command>Updater in the program's assembly and run it.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+
+namespace Hnc.Controls
+{
+	public partial class Command
+	{
+		private bool isEnabled = true;
+
+		public Command(string commandName)
+		{
+			this.Name = commandName;
+		}
+
+		public string Name { get; private set; }
+
+		public string Caption { get; set; }
+
+		public string SmallImage { get; set; }
+
+		public int UpdateFlag { get; set; }
+
+		public bool IsCustom { get; set; }
+
+		public virtual bool IsEnabled
+		{
+			get { return this.isEnabled; }
+			set { this.isEnabled = value; }
+		}
+
+		public virtual string GetSubCaption()
+		{
+			return "";
+		}
+
+		public virtual string GetSubDesc()
+		{
+			return "";
+		}
+	}
+
+	public partial interface ICommandFactory
+	{
+		Command Create(string commandName);
+	}
+
+	public partial interface IActor
+	{
+		bool Run(RunEventArgs args);
+	}
+
+	public partial interface IUpdater
+	{
+		void Update(Widget widget, int flag);
+	}
+
+	public partial class RunEventArgs
+	{
+		public RunEventArgs(Engine engine, Command command)
+			: this(engine, command, null, CommandType.GENERAL)
+		{
+		}
+
+		public RunEventArgs(Engine engine, Command command, CommandType commandType)
+			: this(engine, command, null, commandType)
+		{
+		}
+
+		public RunEventArgs(Engine engine, Command command, Dictionary<string, string> argDic, CommandType commandType)
+		{
+			this.Engine = engine;
+			this.Command = command;
+			this.ArgDic = argDic;
+			this.CommandType = commandType;
+			this.AddedDatas = new List<object>();
+		}
+
+		public Engine Engine { get; private set; }
+
+		public Command Command { get; private set; }
+
+		public Dictionary<string, string> ArgDic { get; private set; }
+
+		public CommandType CommandType { get; set; }
+
+		public Widget Sender { get; set; }
+
+		public List<object> AddedDatas { get; private set; }
+
+		public object PreviewDatas { get; set; }
+	}
+
+	/// <summary>
+	/// Finds a class of the given name that implements T in the assembly of the concrete factory
+	/// (the program's assembly for the program's own factories) and creates it.
+	/// </summary>
+	public abstract class NamedTypeFactory<T> where T : class
+	{
+		private Dictionary<string, Type> types;
+
+		protected T CreateByName(string typeName)
+		{
+			if (string.IsNullOrEmpty(typeName))
+				return null;
+			if (this.types == null)
+			{
+				this.types = new Dictionary<string, Type>();
+				foreach (Type type in this.GetType().Assembly.GetTypes())
+				{
+					if (!type.IsAbstract && typeof(T).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null && !this.types.ContainsKey(type.Name))
+						this.types.Add(type.Name, type);
+				}
+			}
+			Type found;
+			return this.types.TryGetValue(typeName, out found) ? (T)Activator.CreateInstance(found) : null;
+		}
+	}
+
+	public partial class Engine
+	{
+		public Engine()
+		{
+			this.ActorManager = new Hnc.Controls.Manager.ActorManager(this);
+			this.UpdaterManager = new Hnc.Controls.Manager.UpdaterManager();
+		}
+
+		/// <summary>
+		/// Where the actor manager looks a command up by name: the frame engine's command table.
+		/// </summary>
+		public Func<string, Command> CommandSource { get; set; }
+	}
+
+	public partial class ActorFactory : NamedTypeFactory<IActor>
+	{
+		public virtual IActor Create(string actorName)
+		{
+			return this.CreateByName(actorName);
+		}
+	}
+
+	public partial class UpdaterFactory : NamedTypeFactory<IUpdater>
+	{
+		public virtual IUpdater Create(string updaterName)
+		{
+			return this.CreateByName(updaterName);
+		}
+	}
+}
+
+namespace Hnc.Controls.Manager
+{
+	public partial class ActorManager
+	{
+		private readonly Engine engine;
+		private ActorFactory factory = new ActorFactory();
+
+		public ActorManager(Engine engine)
+		{
+			this.engine = engine;
+		}
+
+		public void RegisterFactory(ActorFactory actorFactory)
+		{
+			this.factory = actorFactory;
+		}
+
+		/// <summary>
+		/// The actor of a command is the class named &lt;command name&gt;Actor.
+		/// </summary>
+		public IActor Create(Command command, object marker)
+		{
+			if (command == null)
+				return null;
+			return this.factory.Create(command.Name + "Actor");
+		}
+
+		/// <summary>
+		/// Runs the command of that name from the command table; false when the command or its
+		/// actor is unknown, else what the actor answers.
+		/// </summary>
+		public bool Run(string commandName, Dictionary<string, string> argDic)
+		{
+			Command command = this.engine == null || this.engine.CommandSource == null ? null : this.engine.CommandSource(commandName);
+			IActor actor = this.Create(command, null);
+			if (actor == null)
+				return false;
+			return actor.Run(new RunEventArgs(this.engine, command, argDic, CommandType.GENERAL));
+		}
+	}
+
+	public partial class UpdaterManager
+	{
+		private readonly List<Widget> widgets = new List<Widget>();
+		private UpdaterFactory factory = new UpdaterFactory();
+
+		public void RegisterFactory(UpdaterFactory updaterFactory)
+		{
+			this.factory = updaterFactory;
+		}
+
+		/// <summary>
+		/// Widgets that carry a command are kept in step by the updater of that command.
+		/// </summary>
+		public void Register(Widget widget)
+		{
+			if (widget != null && !this.widgets.Contains(widget))
+				this.widgets.Add(widget);
+		}
+
+		public void Unregister(Widget widget)
+		{
+			this.widgets.Remove(widget);
+		}
+
+		/// <summary>
+		/// Sends the update flags to the updater (&lt;command name&gt;Updater) of every widget held;
+		/// the updater itself decides from the flags whether the widget changes.
+		/// </summary>
+		public void Update(int updateFlags, Hnc.Controls.Views.FrameWindow.UpdatePriority updatePriority, bool immediately)
+		{
+			foreach (Widget widget in this.widgets.ToList())
+			{
+				Command command = widget.CommandRef as Command;
+				if (command == null)
+					continue;
+				IUpdater updater = this.factory.Create(command.Name + "Updater");
+				if (updater != null)
+					updater.Update(widget, updateFlags);
+			}
+		}
+	}
+}
+
+namespace Hnc.Frame
+{
+	public partial interface IAppCommandManager
+	{
+		void InitCommands();
+
+		void InitDelayCommands();
+
+		Command GetCommand(int actionId);
+	}
+
+	public partial class CommandManager
+	{
+		private readonly Dictionary<string, Command> commands = new Dictionary<string, Command>();
+		private ICommandFactory factory;
+		private IAppCommandManager appCommandManager;
+
+		public IDictionary<string, Command> Commands
+		{
+			get { return this.commands; }
+		}
+
+		public void RegisterFactory(ICommandFactory commandFactory)
+		{
+			this.factory = commandFactory;
+		}
+
+		/// <summary>
+		/// The program's command manager fills in the table (action ids, flags) as soon as it is
+		/// registered.
+		/// </summary>
+		public void RegisterAppCommandManager(IAppCommandManager manager)
+		{
+			this.appCommandManager = manager;
+			if (manager != null)
+			{
+				manager.InitCommands();
+				manager.InitDelayCommands();
+			}
+		}
+
+		/// <summary>
+		/// A command is created through the registered factory the first time its name is asked for.
+		/// </summary>
+		public Command GetCommand(string commandName)
+		{
+			if (string.IsNullOrEmpty(commandName))
+				return null;
+			Command command;
+			if (!this.commands.TryGetValue(commandName, out command))
+			{
+				command = this.factory != null ? this.factory.Create(commandName) : new Command(commandName);
+				this.commands.Add(commandName, command);
+			}
+			return command;
+		}
+
+		public Command GetCommand(int actionId)
+		{
+			return this.appCommandManager == null ? null : this.appCommandManager.GetCommand(actionId);
+		}
+
+		public void SetIsCustom(string commandName, bool isCustom)
+		{
+			Command command = this.GetCommand(commandName);
+			if (command != null)
+				command.IsCustom = isCustom;
+		}
+	}
+}
+
+namespace Hnc.Frame
+{
+	public partial class FrameEngine
+	{
+		public FrameEngine()
+		{
+			this.CommandManager = new CommandManager();
+			this.UxXmlLoader = new Hnc.Frame.Loader.UxXmlLoader();
+			this.ControlEngine = new HwpEngineWrapper.HwpControlEngine();
+			this.ControlEngine.CommandSource = this.CommandManager.GetCommand;
+		}
+	}
+}
+
+namespace Hnc.Controls.Views
+{
+	public partial interface IWorkspaceItemFactory
+	{
+		WorkspaceItem Create(string id);
+	}
+}
+
+namespace Hnc.Frame.Loader
+{
+	/// <summary>
+	/// Keeps the loaders registered for ux xml node names and the workspace item factory, and builds
+	/// a workspace item by id through that factory.
+	/// </summary>
+	public partial class UxXmlLoader
+	{
+		private readonly Dictionary<string, object> loaders = new Dictionary<string, object>();
+
+		public IWorkspaceItemFactory WorkspaceItemFactory { get; private set; }
+
+		public void Register(NodeType nodeType, string nodeName, object loader)
+		{
+			this.loaders[nodeType + ":" + nodeName] = loader;
+		}
+
+		public object GetLoader(NodeType nodeType, string nodeName)
+		{
+			object loader;
+			return this.loaders.TryGetValue(nodeType + ":" + nodeName, out loader) ? loader : null;
+		}
+
+		public void RegisterWorkspaceItemFactory(IWorkspaceItemFactory factory)
+		{
+			this.WorkspaceItemFactory = factory;
+		}
+
+		public WorkspaceItem CreateWorkspaceItem(string id)
+		{
+			return this.WorkspaceItemFactory == null ? null : this.WorkspaceItemFactory.Create(id);
+		}
+	}
+}

@@ -1,0 +1,237 @@
+// Stand-in for the vendor's Hnc.Controls.Manager namespace: plain members written from the program's callers; they keep what they are given and answer plainly.
+namespace Hnc.Controls.Manager
+{
+	public partial class ActorManager
+	{
+	}
+
+	public partial class ContextMenuManager
+	{
+		public virtual bool IsOpenedContextMenu(bool arg1)
+		{
+			return default;
+		}
+
+		public virtual dynamic LazyLoad(string arg1, bool arg2)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Views.ContextMenu Load(string arg1, bool arg2)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Views.ContextMenu Load(string arg1)
+		{
+			return default;
+		}
+
+		public virtual void Open(global::Hnc.Controls.Views.ContextMenu contextMenu, global::Hnc.Controls.Widgets.Widget parent, global::Hnc.Controls.Widgets.Widget parent2)
+		{
+		}
+
+		public virtual void Open(global::Hnc.Controls.Views.ContextMenu context_menu, object listResult, object listResult2)
+		{
+		}
+
+		public virtual void Open(string arg1, global::Hnc.Controls.Widgets.Widget widget, global::Hnc.Controls.Widgets.Widget arg3)
+		{
+		}
+
+		public virtual void RegisterFactory(global::Hnc.Office.Controls.Manager.ContextMenuFactory arg1)
+		{
+		}
+
+		public virtual void SetIsEnabled(object toolBoxPanel, bool arg2)
+		{
+		}
+	}
+
+	public partial class ImageManager
+	{
+		public virtual global::Hnc.Controls.Image GetImage(string arg1, object trans)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Image GetImage(object smallImage)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Image GetImage(string arg1)
+		{
+			return default;
+		}
+	}
+
+	public partial class PathManager
+	{
+		public virtual string AppConfigInfoPath { get; set; }
+
+		public virtual object AppDataRecentDir { get; set; }
+
+		public virtual string AppDataUserAppDir { get; set; }
+
+		public virtual string AppName { get; set; }
+
+		public virtual string CultureName { get; set; }
+
+		public static object DefaultUxXmlName { get; set; }
+
+		public virtual object DramezaDocsSubscriptionUrl { get; set; }
+
+		public static object ExeDir { get; set; }
+
+		public virtual string NetfficeServerUrl { get; set; }
+
+		public virtual object OfficeHoneyPotUrl { get; set; }
+
+		public virtual string SkinName { get; set; }
+
+		public virtual object SummaryAnythingServerUrl { get; set; }
+
+		public virtual object UxXmlName { get; set; }
+
+		public virtual string VersionName { get; set; }
+
+		public static string GetRealCultureName(string splashKeyString, global::Hnc.Controls.Widgets.ThemeInfo currentThemeInfo, string appName, string versionName)
+		{
+			return default;
+		}
+
+		public static object IsRtlCulture(string realCultureName)
+		{
+			return default;
+		}
+
+		public static object IsRtlCulture(object cultureName)
+		{
+			return default;
+		}
+	}
+
+	public partial class RecentManager : global::HwpEngineWrapper.HwpDlgRecentManager
+	{
+		public virtual void AddHistory(string arg1, string arg2, string arg3, object caption)
+		{
+		}
+
+		public virtual void AddHistory(string arg1, string arg2, string arg3, string arg4)
+		{
+		}
+
+		public virtual void AddRecentFileList(global::Hnc.Controls.Widgets.RecentFileData rfd)
+		{
+		}
+
+		public virtual void ClearFramePosition(string arg1)
+		{
+		}
+
+		public virtual void ClearRecentFileList()
+		{
+		}
+
+		public static bool GetFramePositionInfo(string appName, string versionName, ref global::System.Windows.Point position, ref global::System.Windows.Size size)
+		{
+			return default;
+		}
+
+		public virtual dynamic GetRecentFileListInfos(object arg1, object arg2)
+		{
+			return default;
+		}
+
+		public virtual dynamic GetRecentFileListInfos(string arg1, object arg2)
+		{
+			return default;
+		}
+
+		public virtual dynamic GetRecentFileListInfos(object arg1)
+		{
+			return default;
+		}
+
+		public virtual dynamic GetRecentFileListInfos(string appName)
+		{
+			return default;
+		}
+
+		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.RecentFileData> GetRecentFileListInfos()
+		{
+			return default;
+		}
+
+		public virtual global::System.Collections.Generic.List<string> GetSearchHistory(string arg1, string arg2, string arg3)
+		{
+			return default;
+		}
+
+		public virtual void RemoveHistory(string arg1, string arg2)
+		{
+		}
+
+		public virtual void SetFrameState(string arg1, global::System.Windows.WindowState windowState)
+		{
+		}
+	}
+
+	public partial class SkinManager
+	{
+		public static string AppSystemTheme { get; set; }
+
+		public static string DarkTheme { get; set; }
+
+		public virtual dynamic Dic { get; set; }
+
+		public static string DramezaTheme { get; set; }
+
+		public static string LightGrayTheme { get; set; }
+
+		public static global::Hnc.Controls.Manager.SkinManager.ThemeType GetAppSystemTheme()
+		{
+			return default;
+		}
+
+		public enum ThemeType
+		{
+			LightTheme = 0,
+		}
+	}
+
+	public partial class StringManager
+	{
+		public virtual string AppName { get; set; }
+
+		public virtual string GetFormatString(string arg1)
+		{
+			return default;
+		}
+
+		public virtual string GetFormatString(string arg1, global::Hnc.Controls.ContainerType arg2)
+		{
+			return default;
+		}
+
+		public string GetString(string resource, bool arg2)
+		{
+			return default;
+		}
+
+		public virtual string GetString(string arg1)
+		{
+			return default;
+		}
+
+		public virtual string GetString(string arg1, global::Hnc.Controls.ContainerType iNFOMESSAGEBOX, bool arg3)
+		{
+			return default;
+		}
+	}
+
+	public partial class UpdaterManager
+	{
+	}
+}

@@ -1,0 +1,1326 @@
+// Stand-in for the vendor's Hnc.Controls.Views namespace: plain members written from the program's callers; they keep what they are given and answer plainly.
+namespace Hnc.Controls.Views
+{
+	public partial class Agent
+	{
+	}
+
+	public partial class AppProxy
+	{
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual System.IntPtr GetCurrentFrameHandle()
+		{
+			return default;
+		}
+
+		public virtual bool Invoke(string method, ref global::HncParameterSetModule.HncParameterSet args, ref global::HncParameterSetModule.HncParameterSet result)
+		{
+			return default;
+		}
+
+		public virtual bool IsFrameHandle(System.IntPtr handle)
+		{
+			return default;
+		}
+
+		public virtual void SetAgent(global::Hnc.Controls.Views.Agent agent)
+		{
+		}
+	}
+
+	public partial class ChartDataDlg
+	{
+		public enum ChangeValueType
+		{
+		}
+	}
+
+	public partial class ContextMenu
+	{
+		public event System.EventHandler<global::System.Windows.RoutedEventArgs> Closed;
+
+		public virtual object CommandTarget { get; set; }
+
+		public virtual bool IsOpen { get; set; }
+
+		public virtual global::System.Windows.Controls.Primitives.PlacementMode Placement { get; set; }
+
+		public virtual dynamic PlacementTarget { get; set; }
+
+		public virtual bool StaysOpen { get; set; }
+
+		public virtual void CheckMenuItem(string arg1, bool arg2)
+		{
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual void EnableCommandItem(string arg1, bool clearCharStyle)
+		{
+		}
+
+		public virtual void EnableMenuItem(string arg1, bool arg2)
+		{
+		}
+
+		public virtual void EnableMenuItem(string arg1, object arg2)
+		{
+		}
+
+		public virtual object Find(string arg1, bool arg2)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Widgets.MenuItemBase FindMenuItem(string arg1)
+		{
+			return default;
+		}
+
+		public virtual void HideCommandItem(string arg1, bool arg2)
+		{
+		}
+
+		public virtual void HideMenuItem(string arg1, bool arg2)
+		{
+		}
+	}
+
+	public partial class Dialog
+	{
+		public Dialog()
+		{
+		}
+
+		public Dialog(global::Hnc.Controls.Engine engine, string arg2)
+		{
+		}
+
+		public virtual string Caption { get; set; }
+
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+
+		public virtual object Find(string arg1)
+		{
+			return default;
+		}
+
+		protected virtual void OnInitDialog()
+		{
+		}
+
+		protected virtual void OnOK()
+		{
+		}
+
+		public virtual dynamic ShowDialog()
+		{
+			return default;
+		}
+	}
+
+	public partial class DlgFactory
+	{
+		public DlgFactory()
+		{
+		}
+
+		public DlgFactory(global::Hnc.Controls.Engine controlEngine)
+		{
+		}
+
+		public virtual global::Hnc.Office.Dlg.ParameterSetDlg Create(string dlgName)
+		{
+			return default;
+		}
+	}
+
+	public partial class DocumentDiff
+	{
+		public DocumentDiff()
+		{
+		}
+
+		public DocumentDiff(global::Hnc.Controls.Engine controlEngine)
+		{
+		}
+
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> MergedDocHorizScrolling;
+
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> MergedDocVertScrolling;
+
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> OriginDocHorizScrolling;
+
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> OriginDocVertScrolling;
+
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> TargetDocHorizScrolling;
+
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> TargetDocVertScrolling;
+
+		public virtual global::Hwp.Dlg.HwpDef HwpDef { get; set; }
+
+		public virtual global::HwpEngineWrapper.HwpFrameDefine HwpFrameDefine { get; set; }
+
+		public virtual bool IsMerged { get; set; }
+
+		public virtual bool IsSyncScrolling { get; set; }
+
+		public virtual bool IsVertical { get; set; }
+
+		public virtual string MergedDocHeader { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ScrollBarInfo MergedDocHorizScrollBarInfo { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ScrollBarInfo MergedDocVertScrollBarInfo { get; set; }
+
+		public virtual string OriginDocHeader { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ScrollBarInfo OriginDocHorizScrollBarInfo { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ScrollBarInfo OriginDocVertScrollBarInfo { get; set; }
+
+		public virtual string TargetDocHeader { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ScrollBarInfo TargetDocHorizScrollBarInfo { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ScrollBarInfo TargetDocVertScrollBarInfo { get; set; }
+
+		protected virtual void Dispose(bool disposing)
+		{
+		}
+
+		public virtual void FitSplitedSize()
+		{
+		}
+
+		public virtual dynamic GetNativeImpl()
+		{
+			return default;
+		}
+
+		public virtual void SetMergedDocView(global::System.Windows.Controls.Grid mergeView)
+		{
+		}
+
+		public virtual void SetOriginDocView(global::System.Windows.Controls.Grid leftView)
+		{
+		}
+
+		public virtual void SetTargetDocView(global::System.Windows.Controls.Grid rightView)
+		{
+		}
+
+		public virtual void Update(int flag)
+		{
+		}
+	}
+
+	public partial class DocumentTab
+	{
+		public DocumentTab()
+		{
+		}
+
+		public DocumentTab(global::Hnc.Controls.Engine controlEngine)
+		{
+		}
+
+		public event System.EventHandler<global::System.Windows.RoutedEventArgs> Adding;
+
+		public event System.EventHandler<global::System.Windows.RoutedEventArgs> BottomDocPageDown;
+
+		public event System.EventHandler<global::System.Windows.RoutedEventArgs> BottomDocPageUp;
+
+		public event System.EventHandler<int> DocumentMenu;
+
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> HorzScrollbar1Scrolling;
+
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> HorzScrollbar2Scrolling;
+
+		public event System.EventHandler<global::Hnc.Controls.Views.TabSelectionChangedEventArgs> SelectionChanged;
+
+		public event System.EventHandler<global::System.Windows.RoutedEventArgs> TopDocPageDown;
+
+		public event System.EventHandler<global::System.Windows.RoutedEventArgs> TopDocPageUp;
+
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> VertScrollbar1Scrolling;
+
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> VertScrollbar2Scrolling;
+
+		public virtual dynamic AttrType { get; set; }
+
+		public virtual bool EnableTabArea { get; set; }
+
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual global::Hnc.Controls.Views.FrameWindow FrameWindow { get; set; }
+
+		public virtual bool HorizScrollBarVisibility { get; set; }
+
+		public virtual global::HwpAppModule.HwpNativeUtilFuncCaller HwpNativeUtilFuncCaller { get; set; }
+
+		public virtual dynamic MenuContextMenu1 { get; set; }
+
+		public virtual dynamic MenuContextMenu2 { get; set; }
+
+		public virtual int SelectedIndex { get; set; }
+
+		public virtual object SelectedItem { get; set; }
+
+		public virtual int TabCount { get; set; }
+
+		public virtual bool VertScrollBarVisibility { get; set; }
+
+		public virtual dynamic Visibility { get; set; }
+
+		public virtual void Add(global::Hnc.Controls.Views.DocumentTabItem tabItem, bool arg2)
+		{
+		}
+
+		protected virtual void Dispose(bool disposing)
+		{
+		}
+
+		public virtual global::Hnc.Controls.Views.DocumentTabItem GetAt(int i)
+		{
+			return default;
+		}
+
+		public virtual global::System.Windows.Controls.Primitives.ScrollBar GetHorizScrollBar(int arg1)
+		{
+			return default;
+		}
+
+		public virtual dynamic GetNativeImpl()
+		{
+			return default;
+		}
+
+		public virtual global::System.Windows.Controls.Primitives.ScrollBar GetVertScrollBar(int arg1)
+		{
+			return default;
+		}
+
+		public virtual void MergeColumn()
+		{
+		}
+
+		public virtual void MergeRow()
+		{
+		}
+
+		public virtual void Remove(global::Hnc.Controls.Views.DocumentTabItem tabItem)
+		{
+		}
+
+		public virtual void SelectItem(int arg1)
+		{
+		}
+
+		public virtual void SelectItem(object arg1)
+		{
+		}
+
+		public virtual void SetFocusedView()
+		{
+		}
+
+		public virtual void SetScrollBarToolTip(string arg1)
+		{
+		}
+
+		public virtual void SplitColumn(double arg1)
+		{
+		}
+
+		public virtual void SplitRow(double arg1)
+		{
+		}
+
+		public virtual void Update(int flag)
+		{
+		}
+
+		public enum HorzBar
+		{
+			Horz1 = 0,
+			Horz2 = 1,
+		}
+
+		public enum VertBar
+		{
+			Vert2 = 0,
+			Vert1 = 1,
+		}
+	}
+
+	public partial class DocumentTabItem
+	{
+		public DocumentTabItem()
+		{
+		}
+
+		public DocumentTabItem(global::Hnc.Controls.Engine controlEngine)
+		{
+		}
+
+		public event global::System.Windows.RoutedEventHandler Closing;
+
+		public event global::Hnc.Controls.Native.BoolEventHandler SplitStateChanged;
+
+		public virtual dynamic AttrType { get; set; }
+
+		public virtual string Caption { get; set; }
+
+		public virtual global::System.Windows.Media.SolidColorBrush CaptionColor { get; set; }
+
+		public virtual dynamic Dlg { get; set; }
+
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual bool IsColumnSplitted { get; set; }
+
+		public virtual bool IsRowSplitted { get; set; }
+
+		protected virtual void Dispose(bool disposing)
+		{
+		}
+
+		public virtual void EnableNativeViews(bool arg1)
+		{
+		}
+
+		public virtual void RemoveView(global::Hnc.Controls.Views.ViewPos viewPos)
+		{
+		}
+
+		public virtual void RemoveView(object leftTop)
+		{
+		}
+
+		public virtual void RemoveView(global::Hnc.Controls.Views.DocumentTabItem.ViewPos viewPos)
+		{
+		}
+
+		public virtual void SetFocusedView()
+		{
+		}
+
+		public virtual void SetView(global::Hnc.Controls.Views.ViewPos viewPos, global::System.Windows.FrameworkElement view)
+		{
+		}
+
+		public virtual void SetView(global::Hnc.Controls.Views.DocumentTabItem.ViewPos viewPos, global::System.Windows.FrameworkElement view)
+		{
+		}
+
+		public virtual void Update(int flag)
+		{
+		}
+
+		public enum ViewPos
+		{
+			LeftBottom = 0,
+			LeftTop = 1,
+			RightTop = 2,
+			RightBottom = 3,
+			RightUp = 4,
+			LeftUp = 5,
+			RightDown = 6,
+			LeftDown = 7,
+		}
+	}
+
+	public partial class FrameWindow
+	{
+		public event System.EventHandler Closed;
+
+		public event System.EventHandler<global::System.ComponentModel.CancelEventArgs> Closing;
+
+		public event System.EventHandler<global::System.Windows.RoutedEventArgs> DocumentClosing;
+
+		public event global::System.Windows.DependencyPropertyChangedEventHandler LauncherVisibilityChanged;
+
+		public event System.EventHandler Loaded;
+
+		public event System.EventHandler<global::Hnc.Controls.Widgets.MenuTabClosingEventArgs> MenuTabClosed;
+
+		public event System.EventHandler<global::Hnc.Controls.Views.WindowMessageEventArgs> WndProc;
+
+		public virtual string AppTitle { get; set; }
+
+		public virtual dynamic Dispatcher { get; set; }
+
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual dynamic FramePopup { get; set; }
+
+		public virtual object Id { get; set; }
+
+		public virtual bool IsActive { get; set; }
+
+		public virtual bool IsFullScreen { get; set; }
+
+		public virtual bool IsMnemonicMode { get; set; }
+
+		public virtual bool IsOleInPlace { get; set; }
+
+		public virtual bool IsOleInPlaceServer { get; set; }
+
+		public virtual string LastMenuTabId { get; set; }
+
+		public virtual dynamic Launcher { get; set; }
+
+		public virtual dynamic MenuBar { get; set; }
+
+		public virtual string SelectedMenuTabId { get; set; }
+
+		public virtual dynamic StatusBarPanel { get; set; }
+
+		public virtual dynamic TitleBar { get; set; }
+
+		public virtual bool ToolAreaExpanded { get; set; }
+
+		public virtual object ToolBoxPanel { get; set; }
+
+		public virtual dynamic View { get; set; }
+
+		public virtual global::System.Windows.WindowState WindowState { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.WorkspaceManager WorkspaceManager { get; set; }
+
+		public virtual void Activate()
+		{
+		}
+
+		public virtual void ActivateFrame()
+		{
+		}
+
+		public virtual void Close()
+		{
+		}
+
+		public virtual void CloseNotification()
+		{
+		}
+
+		public virtual void DeactivatePopupView()
+		{
+		}
+
+		public virtual void EnableMainMenuItem(string arg1, bool arg2)
+		{
+		}
+
+		public virtual dynamic GetNativeImpl()
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.AttrType.Visibility GetStatusBarVisibility()
+		{
+			return default;
+		}
+
+		public virtual System.IntPtr GetWindowHandle(bool arg1)
+		{
+			return default;
+		}
+
+		public virtual global::System.Windows.WindowState GetWindowState()
+		{
+			return default;
+		}
+
+		public virtual object ProcessShortCut(global::System.Windows.Input.KeyEventArgs e, global::Hnc.Controls.ShortCutMode shortcutMode, bool arg3)
+		{
+			return default;
+		}
+
+		public virtual void SelectMenuTab(string arg1, bool arg2, bool arg3)
+		{
+		}
+
+		public virtual void SelectMenuTab(object lastMenuTabId, bool arg2, bool arg3)
+		{
+		}
+
+		public virtual void SelectMenuTab(global::Hnc.Controls.Widgets.MainMenuItemStyle mainMenuItemStyle_Toolbox, bool arg2)
+		{
+		}
+
+		public virtual void Show()
+		{
+		}
+
+		public virtual void ShowMenuTabs(bool arg1, bool arg2)
+		{
+		}
+
+		public virtual void ShowMenuTabs(string[] arg1, bool arg2)
+		{
+		}
+
+		public virtual void ShowStatusBar(bool arg1)
+		{
+		}
+
+		public virtual void ShowToolBar(bool arg1)
+		{
+		}
+
+		public virtual void ShowToolBoxPanel(bool arg1)
+		{
+		}
+
+		public virtual void ToggleToolArea()
+		{
+		}
+
+		public virtual void ToggleWindowState()
+		{
+		}
+
+		public virtual void Update(int arg1)
+		{
+		}
+
+		public virtual void UpdateLayout()
+		{
+		}
+	}
+
+	public enum HNCOSDEM
+	{
+		hbCMDWRAPPERPARAM_BAR_VERT = 0,
+	}
+
+	[System.Flags]
+	public enum HwpActorFlag
+	{
+		NoErrorMessage = 0,
+	}
+
+	public partial class HwpDlgOfficeFramework : global::Hnc.Controls.Framework
+	{
+		public virtual dynamic ChatBotUtil { get; set; }
+
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual global::HwpAppModule.HwpNativeUtilFuncCaller HwpNativeUtilFuncCaller { get; set; }
+
+		public virtual bool SplashChanged { get; set; }
+
+		public virtual dynamic ErrorMessage(string showMessage, string title, object mB_OKCANCEL)
+		{
+			return default;
+		}
+
+		public virtual void ErrorMessageUsingKey(string arg1)
+		{
+		}
+
+		public virtual bool Execute(int actionId, global::HncParameterSetModule.HncParameterSet engineSet, global::System.Nullable<System.IntPtr> marker)
+		{
+			return default;
+		}
+
+		public virtual void ExecuteCommand(string commandName, string commandArgs)
+		{
+		}
+
+		public virtual bool GetDefault(int actionId, ref global::HncParameterSetModule.HncParameterSet engineSet, global::System.Nullable<System.IntPtr> marker)
+		{
+			return default;
+		}
+
+		public virtual void InfoMessageUsingKey(string arg1)
+		{
+		}
+
+		public virtual void InfoMessageUsingKey(string arg1, string arg2)
+		{
+		}
+
+		public virtual int InfoMessageUsingKey(string arg1, string arg2, int arg3)
+		{
+			return default;
+		}
+
+		public virtual bool IsKoKR()
+		{
+			return default;
+		}
+
+		public virtual bool IsOleServerMode()
+		{
+			return default;
+		}
+
+		public virtual bool IsOption(string arg1)
+		{
+			return default;
+		}
+
+		public virtual int Modify(int actionId, ref global::HncParameterSetModule.HncParameterSet engineSet, global::System.Nullable<System.IntPtr> marker)
+		{
+			return default;
+		}
+
+		protected virtual global::Hnc.Office.Dlg.ParameterSetDlg OnCreateDlg(string key, global::HncParameterSetModule.HncParameterSet set)
+		{
+			return default;
+		}
+
+		protected virtual bool OnVerifyOption(string key)
+		{
+			return default;
+		}
+
+		public virtual void PopupMenu(int arg1, int arg2, int arg3)
+		{
+		}
+
+		public virtual void PopupMenu(int arg1)
+		{
+		}
+
+		public virtual void PopupMenu(int arg1, int arg2, int arg3, int arg4, object arg5)
+		{
+		}
+
+		public virtual void RemoveAppSplashDelegate()
+		{
+		}
+
+		public virtual bool Run(int actionId, global::System.Nullable<System.IntPtr> marker)
+		{
+			return default;
+		}
+
+		public virtual void Update(int flag, bool isSend)
+		{
+		}
+
+		public virtual int WarningMessage(string error, string arg2, int arg3)
+		{
+			return default;
+		}
+
+		public virtual void WarningMessage(string error, string arg2)
+		{
+		}
+
+		public virtual int WarningMessage(object arg1, object appName, int arg3)
+		{
+			return default;
+		}
+
+		public virtual int WarningMessage(string arg1, string arg2, int mB_YESNO_WARNING, System.IntPtr arg4)
+		{
+			return default;
+		}
+
+		public virtual void WarningMessage(string arg1)
+		{
+		}
+
+		public virtual void WarningMessageUsingKey(string arg1)
+		{
+		}
+
+		public virtual int WarningMessageUsingKey(string arg1, string arg2)
+		{
+			return default;
+		}
+
+		public virtual int WarningMessageUsingKey(string arg1, string arg2, int arg3)
+		{
+			return default;
+		}
+	}
+
+	public partial class HwpFramePreviewViewCli
+	{
+		public virtual System.IntPtr Create(int width, int height, object frameProxy, object arg4)
+		{
+			return default;
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual bool DoPreview(bool arg1)
+		{
+			return default;
+		}
+
+		public virtual void EndPreview()
+		{
+		}
+
+		public virtual object GetAdditionalContextMenu()
+		{
+			return default;
+		}
+
+		public virtual void Init(global::HncParameterSetModule.HncParameterSet set, global::HwpAppModule.HwpAppViewProxy arg2, bool isMailMerge, object docProxy)
+		{
+		}
+
+		public virtual void OnHScroll(int command, int pos)
+		{
+		}
+
+		public virtual int OnMouseWheel(System.IntPtr wParam, System.IntPtr lParam)
+		{
+			return default;
+		}
+
+		public virtual void OnResized(int arg1, int arg2)
+		{
+		}
+
+		public virtual void OnVScroll(int command, int pos)
+		{
+		}
+
+		public virtual void SetFocus()
+		{
+		}
+
+		public virtual void SetViewSiteCli(global::System.Windows.Controls.Grid parentView)
+		{
+		}
+	}
+
+	public partial class HwpFrameProxy
+	{
+		public virtual bool CheckBlockMode()
+		{
+			return default;
+		}
+
+		public virtual bool CheckDefaultFormat(global::HwpAppModule.HwpAppDocProxy doc)
+		{
+			return default;
+		}
+
+		public virtual bool CheckTempPath(global::HwpAppModule.HwpAppDocProxy doc)
+		{
+			return default;
+		}
+
+		public virtual void Create(System.IntPtr arg1)
+		{
+		}
+
+		public virtual void DeleteAutoSaveFile(string sPathName, string title, object arg3)
+		{
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual bool DoAction(string commandName, string commandArgs)
+		{
+			return default;
+		}
+
+		public virtual bool DoPreviewAction(int actionId)
+		{
+			return default;
+		}
+
+		public virtual void DoPreviewAction(global::HwpEngineWrapper.HwpActionID setSelPreview_h)
+		{
+		}
+
+		public virtual bool DoVerbOleClient(int verbIndex)
+		{
+			return default;
+		}
+
+		public virtual string GetBatangFile()
+		{
+			return default;
+		}
+
+		public virtual void GetBibStyleInfo(global::System.Collections.Generic.IList<string> bibStyle)
+		{
+		}
+
+		public virtual void GetBlogAccountIndexInfo(ref uint curIndex, ref uint accountCount)
+		{
+		}
+
+		public virtual void GetBlogAccountName(ref string name, uint curIndex)
+		{
+		}
+
+		public virtual int GetCitationCount()
+		{
+			return default;
+		}
+
+		public virtual void GetCitationInfo(global::System.Collections.Generic.IList<string> citationList)
+		{
+		}
+
+		public virtual object GetCommCtrl()
+		{
+			return default;
+		}
+
+		public virtual object GetCommCtrl(System.IntPtr hwndParent)
+		{
+			return default;
+		}
+
+		public virtual int GetCurBibStyle()
+		{
+			return default;
+		}
+
+		public virtual global::HwpAppModule.HwpUIHelper GetUIHelper()
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Views.HwpUIImageManager GetUIImageManager()
+		{
+			return default;
+		}
+
+		public virtual bool IsChangedColorScheme(global::HncParameterSetModule.HncParameterSet colorScheme)
+		{
+			return default;
+		}
+
+		public virtual bool IsChartSelected()
+		{
+			return default;
+		}
+
+		public virtual bool IsDocumentLoading()
+		{
+			return default;
+		}
+
+		public virtual bool IsTrackChangeMode()
+		{
+			return default;
+		}
+
+		public virtual void LoadAutoSaveFiles()
+		{
+		}
+
+		public virtual void MakeAutoFillBtn(global::System.Collections.Generic.IList<global::System.Collections.Generic.KeyValuePair<int, string>> autoFillList, int nCount)
+		{
+		}
+
+		public virtual string MakeNewFileName()
+		{
+			return default;
+		}
+
+		public virtual int MakePrinterPaperListBtn(global::System.Collections.Generic.List<string> paperList)
+		{
+			return default;
+		}
+
+		public virtual void MakeTrackChangeAuthorBtn(global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<int, string>> list)
+		{
+		}
+
+		public virtual void NotifyDistanceWS(global::HwpEngineWrapper.HwpViewProxy viewProxy)
+		{
+		}
+
+		public virtual bool OnCloseProcess(global::HwpAppModule.HwpAppDocProxy doc)
+		{
+			return default;
+		}
+
+		public virtual void OnServiceFrameModeClosed()
+		{
+		}
+
+		public virtual bool OnTrackChangeAuthor(int id)
+		{
+			return default;
+		}
+
+		public virtual void PrintDocFromShell(string printerName, bool isDefaultSetting)
+		{
+		}
+
+		public virtual void PrintDocFromShellFootNote(string printerName, string titleFormat, string pageFormat, string footNote, bool isDefaultSetting)
+		{
+		}
+
+		public virtual void PrintPdfExFromShell(string outputPath)
+		{
+		}
+
+		public virtual void RegisterStartPluginActionModule()
+		{
+		}
+
+		public virtual void RegisterStartPluginWorkspaceModule()
+		{
+		}
+
+		public virtual bool SaveAsBlock(string savePath, string saveFormat)
+		{
+			return default;
+		}
+
+		public virtual bool SaveDocument(string savePath, string saveFormat, uint saveAttr)
+		{
+			return default;
+		}
+
+		public virtual bool SaveSameTime()
+		{
+			return default;
+		}
+
+		public virtual bool SaveSameTimeOnline()
+		{
+			return default;
+		}
+
+		public virtual void SaveState()
+		{
+		}
+
+		public virtual void SerializeViewState(global::HwpAppModule.IHwpAppViewCli arg1, bool isStoring)
+		{
+		}
+
+		public virtual void SetActiveView(global::HwpAppModule.IHwpAppViewCli cli)
+		{
+		}
+
+		public virtual bool SetBlogAccount(int index)
+		{
+			return default;
+		}
+
+		public virtual void SetFocusMainView()
+		{
+		}
+
+		public virtual void SetFrameAutomationSiteProxy(global::Hnc.Controls.Widgets.HwpFrameAutumationSiteProxy frameAutomationSiteProxy)
+		{
+		}
+
+		public virtual void SetPrintPaper(int selectedIndex)
+		{
+		}
+
+		public virtual void UpdateAction(object actionId, global::Hnc.Controls.Widgets.Combo combo)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, ref bool enable, ref bool check)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, ref bool isEnabled, ref int val, ref string txt)
+		{
+		}
+
+		public virtual void UpdateAction(int arg1, global::Hnc.Controls.Widgets.Label label)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, global::Hnc.Office.Controls.Widgets.FontNameCombo fontNameCombo)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, global::Hnc.Controls.Widgets.Combo arg2)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, global::Hnc.Controls.Widgets.SpinCombo arg2)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, global::Hnc.Controls.Widgets.Spin arg2)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, global::Hnc.Controls.Widgets.List arg2)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, global::Hnc.Controls.Widgets.ColorPicker colorPicker)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, global::Hnc.Controls.Widgets.ColorButton arg2)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, global::Hnc.Controls.Widgets.Slider arg2)
+		{
+		}
+
+		public virtual void UpdateAction(int actionId, global::Hnc.Controls.Widgets.Button but)
+		{
+		}
+
+		public virtual void UpdateAllWindows()
+		{
+		}
+
+		public virtual void UpdatePreviewAction(object actionId, ref bool enabled, ref bool isChecked)
+		{
+		}
+
+		public virtual void UpdatePreviewAction(int actionId, global::Hnc.Controls.Widgets.Button btn)
+		{
+		}
+
+		public virtual void UpdateToolboxData(ref int visibleTabFlags)
+		{
+		}
+	}
+
+	public partial class HwpUIImageManager
+	{
+		public virtual System.IntPtr GetDrawItem(string eqScript, int imageWidth, int imageHeight)
+		{
+			return default;
+		}
+
+		public virtual System.IntPtr GetDrawItem(int actionId, int arg2, int i, int arg4, int arg5, int arg6)
+		{
+			return default;
+		}
+
+		public virtual System.IntPtr GetFilePreviewImage(string filepath, int width, int height, ref int imageWidth, ref int imageHeight)
+		{
+			return default;
+		}
+
+		public virtual bool IsResetOwnerDraw(int ctrlId, int groupIndex, int itemIndex, int imageWidth, int imageHeight, int hash)
+		{
+			return default;
+		}
+	}
+
+	public partial interface ILivePreviewSite
+	{
+		bool IsPreviewEnabled { get; set; }
+	}
+
+	public partial interface IParameterSetConverter
+	{
+		dynamic ConvertDir { get; set; }
+
+		global::HncParameterSetModule.HncParameterSet ToDlgSet(global::HncParameterSetModule.HncParameterSet engineSet);
+
+		global::HncParameterSetModule.HncParameterSet ToEngineSet(object set);
+	}
+
+	public partial interface IView
+	{
+		global::Hnc.Foundation.Interface.AttrType.Visibility Visibility { get; set; }
+	}
+
+	public partial interface IWorkspaceItemFactory
+	{
+	}
+
+	public partial class LivePreviewData
+	{
+		public virtual dynamic Sender { get; set; }
+	}
+
+	public partial class OfficeContextMenuManager
+	{
+		public OfficeContextMenuManager()
+		{
+		}
+
+		public OfficeContextMenuManager(global::Hnc.Controls.Engine engine)
+		{
+		}
+
+		public virtual dynamic ContextMenuFlag { get; set; }
+
+		protected virtual void OnInit(global::System.Collections.Generic.IDictionary<int, string> menuMap)
+		{
+		}
+
+		protected virtual void OnModify(global::Hnc.Controls.Views.ContextMenu menu, int id, ulong style)
+		{
+		}
+	}
+
+	public partial class TabSelectionChangedEventArgs : System.EventArgs
+	{
+		public virtual object SelectedTabItem { get; set; }
+	}
+
+	public partial class View : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+	}
+
+	public partial class ViewEventArgs : System.EventArgs
+	{
+		public virtual dynamic AddedDatas { get; set; }
+	}
+
+	public partial class ViewPos
+	{
+		public static global::Hnc.Controls.Views.ViewPos LeftBottom { get; set; }
+
+		public static global::Hnc.Controls.Views.ViewPos LeftTop { get; set; }
+
+		public static global::Hnc.Controls.Views.ViewPos RightBottom { get; set; }
+
+		public static global::Hnc.Controls.Views.ViewPos RightTop { get; set; }
+	}
+
+	public partial class WindowMessageEventArgs : System.EventArgs
+	{
+		public virtual int Msg { get; set; }
+	}
+
+	public partial class WorkspaceItem
+	{
+		public WorkspaceItem()
+		{
+		}
+
+		public WorkspaceItem(global::Hnc.Controls.Engine controlEngine)
+		{
+		}
+
+		public event System.EventHandler Initialized;
+
+		public event System.EventHandler Loaded;
+
+		public event System.EventHandler LostFocus;
+
+		public event System.EventHandler ParentChanged;
+
+		public event System.EventHandler RequestOpened;
+
+		public event System.EventHandler VisibilityChanged;
+
+		public virtual dynamic ActionDef { get; set; }
+
+		public virtual dynamic AttrType { get; set; }
+
+		public virtual dynamic ButtonStyle { get; set; }
+
+		public virtual dynamic CommDefine { get; set; }
+
+		public virtual dynamic Consts { get; set; }
+
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual dynamic Flags { get; set; }
+
+		public virtual dynamic FormAttrType { get; set; }
+
+		public virtual dynamic FormObjEventType { get; set; }
+
+		public virtual dynamic HncOffice { get; set; }
+
+		public virtual global::HwpEngineWrapper.HwpActionHistoryCli HwpActionHistoryCli { get; set; }
+
+		public virtual dynamic HwpCommon { get; set; }
+
+		public virtual global::Hwp.Dlg.HwpDef HwpDef { get; set; }
+
+		public virtual global::HwpEngineWrapper.HwpEngineUtil HwpEngineUtil { get; set; }
+
+		public virtual dynamic HwpNavigationCli { get; set; }
+
+		public virtual bool IsDisabled { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual dynamic ItemType { get; set; }
+
+		public virtual dynamic MAIN { get; set; }
+
+		public virtual dynamic ScrollMask { get; set; }
+
+		public virtual dynamic SortType { get; set; }
+
+		public virtual dynamic UnitType { get; set; }
+
+		public virtual dynamic UnitTypeConverter { get; set; }
+
+		public virtual dynamic UpdateFlag { get; set; }
+
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+
+		public virtual global::Hnc.Foundation.Interface.AttrType.Visibility VisibilityStatus { get; set; }
+
+		public virtual dynamic Workspace { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.WorkspaceManager WorkspaceManager { get; set; }
+
+		protected virtual void Dispose(bool disposing)
+		{
+		}
+
+		public virtual global::Hnc.Controls.Views.IView Find(string arg1, bool arg2)
+		{
+			return default;
+		}
+
+		public virtual object Find(string arg1)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Views.IView Find(object tABDLG_OBJECT, bool arg2)
+		{
+			return default;
+		}
+
+		public virtual void NotifyClose()
+		{
+		}
+
+		public virtual void NotifySizeChanged()
+		{
+		}
+
+		public virtual bool OnBeforeShowVisibilityStatus()
+		{
+			return default;
+		}
+
+		public virtual void Update(int flag)
+		{
+		}
+
+		public virtual void Update()
+		{
+		}
+	}
+}

@@ -1,0 +1,2409 @@
+// Stand-in for the vendor's Hnc.Controls.Widgets namespace: plain members written from the program's callers; they keep what they are given and answer plainly.
+namespace Hnc.Controls.Widgets
+{
+	public partial class ActionHistoryUpdateInfo
+	{
+		public virtual int added { get; set; }
+
+		public virtual int flag { get; set; }
+	}
+
+	public enum ActionTableIndex
+	{
+		eActionTableIndex_configure_shape = 0,
+	}
+
+	public partial class AddonManagerDlg
+	{
+		public AddonManagerDlg()
+		{
+		}
+
+		public AddonManagerDlg(global::Hnc.Controls.Engine controlEngine)
+		{
+		}
+
+		public virtual void ShowDialog()
+		{
+		}
+	}
+
+	public partial class AttrItem
+	{
+		public virtual string Caption { get; set; }
+
+		public virtual double Data { get; set; }
+
+		public virtual dynamic DataType { get; set; }
+
+		public virtual string Group { get; set; }
+
+		public virtual bool IsDontCare { get; set; }
+
+		public virtual bool IsEventLock { get; set; }
+	}
+
+	public partial class AttributeGrid
+	{
+		public event global::System.Windows.RoutedEventHandler DlgRunnerClicked;
+
+		public event System.EventHandler<global::System.ComponentModel.PropertyChangedEventArgs> PropertyChanged;
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual bool IsGroup { get; set; }
+
+		public virtual bool Sort { get; set; }
+
+		public virtual void AddItem(global::Hnc.Controls.Widgets.AttrItem item2)
+		{
+		}
+
+		public virtual void Clear()
+		{
+		}
+
+		public virtual void SetNoList(object arg1)
+		{
+		}
+	}
+
+	public enum AutoShapeFormType
+	{
+		LINE_SHAPE = 0,
+	}
+
+	public partial class BindableTextBlock : global::System.Windows.Controls.TextBlock
+	{
+		public virtual global::System.Windows.HorizontalAlignment HorizontalAlignment { get; set; }
+
+		public virtual global::System.Collections.ObjectModel.ObservableCollection<global::System.Windows.Documents.Inline> InlineList { get; set; }
+
+		public virtual global::System.Windows.TextWrapping TextWrapping { get; set; }
+	}
+
+	public enum BrushImageTileType
+	{
+		hbitNone = 0,
+		hbitRect = 1,
+		hbitFlipHorizontal = 2,
+		hbitFlipVertical = 3,
+		hbitFlipAll = 4,
+	}
+
+	public enum BrushType
+	{
+		IMAGE_BRUSH = 0,
+		PICTURE_FRAME_BRUSH = 1,
+	}
+
+	public partial class Button : global::Hnc.Controls.Widgets.MenuItemBase
+	{
+		public Button()
+		{
+		}
+
+		public Button(object engine)
+		{
+		}
+
+		public event System.EventHandler Commanding;
+
+		public event System.EventHandler SubmenuOpend;
+
+		public virtual bool BorderVisibility { get; set; }
+
+		public virtual dynamic ButtonStyle { get; set; }
+
+		public virtual string Caption { get; set; }
+
+		public virtual dynamic Children { get; set; }
+
+		public virtual global::Hnc.Controls.ContainerType ContainerType { get; set; }
+
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual global::System.Windows.Media.Color FontColor { get; set; }
+
+		public virtual int FontSize { get; set; }
+
+		public virtual string Id { get; set; }
+
+		public virtual global::Hnc.Controls.Image Image { get; set; }
+
+		public virtual dynamic Impl { get; set; }
+
+		public virtual bool IsChecked { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual bool IsSupportMnemonic { get; set; }
+
+		public virtual int MaxWidth { get; set; }
+
+		public virtual string Mnemonic { get; set; }
+
+		public virtual object Tag { get; set; }
+
+		public virtual string ToolTip { get; set; }
+
+		public virtual dynamic Visibility { get; set; }
+
+		public virtual void Add(object arg1, string arg2, object arg3, object arg4)
+		{
+		}
+
+		public virtual void Add(object arg1, string arg2, object arg3, string arg4)
+		{
+		}
+
+		public virtual void Add(global::Hnc.Controls.Widgets.Separator arg1, string arg2)
+		{
+		}
+
+		public virtual void Clear()
+		{
+		}
+
+		public static global::Hnc.Controls.Widgets.Button Create(global::Hnc.Controls.Engine engine)
+		{
+			return default;
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual object Find(string arg1, bool arg2)
+		{
+			return default;
+		}
+
+		public virtual void Focus()
+		{
+		}
+
+		public virtual dynamic GetNativeImpl()
+		{
+			return default;
+		}
+
+		public virtual void Insert(int index, global::Hnc.Controls.Widgets.MenuItemBase item, string arg3)
+		{
+		}
+
+		public virtual void RemoveAt(int i)
+		{
+		}
+
+		public virtual void ResetHeightMeasure()
+		{
+		}
+
+		public virtual void Update()
+		{
+		}
+	}
+
+	public partial class Check : global::Hnc.Controls.Widgets.Widget
+	{
+		public event System.EventHandler Commanding;
+
+		public virtual string Id { get; set; }
+
+		public virtual bool? IsChecked { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+	}
+
+	public partial class ColorButton : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual global::Hnc.Controls.Widgets.ColorInfo ColorInfo { get; set; }
+
+		public virtual string Id { get; set; }
+
+		public virtual bool IsChecked { get; set; }
+
+		public virtual bool IsEventLock { get; set; }
+	}
+
+	public enum ColorEffectType
+	{
+		Alpha = 0,
+	}
+
+	public partial class ColorInfo
+	{
+		public ColorInfo()
+		{
+		}
+
+		public ColorInfo(global::System.Windows.Media.Color arg1, object arg2, object arg3, object arg4)
+		{
+		}
+
+		public ColorInfo(object colorInfo)
+		{
+		}
+
+		public ColorInfo(object dARK2, object arg2, object arg3, object arg4)
+		{
+		}
+
+		public virtual object Argb { get; set; }
+
+		public virtual dynamic ColorEffect { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ColorScheme ColorSchemeRef { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ColorSchemeStyle ColorSchemeStyle { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ColorInfoType Type { get; set; }
+	}
+
+	public enum ColorInfoType
+	{
+		Scheme = 0,
+		COLOR_SCHEME = 1,
+	}
+
+	public enum ColorPickWorkspaceIndex
+	{
+		TAB_HATCHFILLPROP = 0,
+		TAB_GRADATIONFILLPROP = 1,
+		TAB_TEXTURETILLPROP = 2,
+	}
+
+	public partial class ColorPicker : global::Hnc.Controls.Widgets.Widget
+	{
+		public event System.EventHandler CurrentColorChanged;
+
+		public virtual global::Hnc.Controls.Widgets.ColorScheme ColorScheme { get; set; }
+
+		public virtual dynamic CommandRef { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ColorInfo CurrentColor { get; set; }
+
+		public virtual string Id { get; set; }
+
+		public virtual dynamic Parent { get; set; }
+
+		public virtual object RecentColors { get; set; }
+
+		public virtual void SetDefaultPaletteColors(global::Hnc.Controls.Widgets.ColorInfo[] scheme, object arg2)
+		{
+		}
+	}
+
+	public partial class ColorScheme
+	{
+		public virtual global::HncParameterSetModule.HncParameterSet ToColorSchemeParameterSet()
+		{
+			return default;
+		}
+	}
+
+	public enum ColorSchemeStyle
+	{
+		DARK2 = 0,
+		BRIGHT2 = 1,
+		DARK1 = 2,
+		BRIGHT1 = 3,
+		ACCENT1 = 4,
+		ACCENT2 = 5,
+		ACCENT3 = 6,
+		ACCENT4 = 7,
+		ACCENT5 = 8,
+		ACCENT6 = 9,
+	}
+
+	public partial class Combo : global::Hnc.Controls.Widgets.Widget
+	{
+		public event global::System.EventHandler Commanding;
+
+		public event System.EventHandler DropDownClosed;
+
+		public event System.EventHandler DropDownOpened;
+
+		public event System.EventHandler EditGotFocused;
+
+		public event System.EventHandler PreviewKeyDown;
+
+		public event System.EventHandler SelectionChanged;
+
+		public virtual dynamic BindTag { get; set; }
+
+		public virtual object CommandRef { get; set; }
+
+		public virtual int Count { get; set; }
+
+		public virtual string EditingText { get; set; }
+
+		public virtual dynamic EmptyText { get; set; }
+
+		public virtual bool HasCategory { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual int ItemsCount { get; set; }
+
+		public virtual int SelectedIndex { get; set; }
+
+		public virtual string Text { get; set; }
+
+		public virtual void Add(global::Hnc.Controls.Data arg1)
+		{
+		}
+
+		public virtual void AddItem(global::Hnc.Controls.Data data)
+		{
+		}
+
+		public virtual void Clear()
+		{
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual int FindString(string name)
+		{
+			return default;
+		}
+
+		public virtual void Focus()
+		{
+		}
+
+		public virtual dynamic GetItemAt(int i)
+		{
+			return default;
+		}
+
+		public virtual object GetItemData(object selectedIndex)
+		{
+			return default;
+		}
+
+		public virtual object GetItemData(int i)
+		{
+			return default;
+		}
+
+		public virtual int GetItemIndex(object arg1)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Data GetSelectedItem()
+		{
+			return default;
+		}
+
+		public virtual void Insert(int arg1, global::Hnc.Controls.Data arg2)
+		{
+		}
+
+		public virtual void InsertItem(int arg1, global::Hnc.Controls.Data item)
+		{
+		}
+
+		public virtual void RemoveAll()
+		{
+		}
+
+		public virtual void RemoveAt(int i)
+		{
+		}
+
+		public virtual void RemoveItemAt(int arg1)
+		{
+		}
+
+		public virtual void SelectAll()
+		{
+		}
+	}
+
+	public partial class ComboData
+	{
+		public ComboData()
+		{
+		}
+
+		public ComboData(global::Hnc.Controls.DataSource ds, int arg2)
+		{
+		}
+
+		public virtual double SelectedIndex { get; set; }
+	}
+
+	public partial class CommonWindowListDlg
+	{
+		public CommonWindowListDlg()
+		{
+		}
+
+		public CommonWindowListDlg(global::Hnc.Controls.Engine engine, string arg2)
+		{
+		}
+
+		public virtual dynamic list { get; set; }
+
+		public virtual dynamic windowList { get; set; }
+
+		public virtual void Dispose()
+		{
+		}
+
+		protected virtual global::Hnc.Controls.Widgets.WindowList GetWindowList()
+		{
+			return default;
+		}
+
+		protected virtual void OnOK()
+		{
+		}
+
+		public virtual void ShowDialog()
+		{
+		}
+	}
+
+	public partial class CompatManager
+	{
+		public virtual dynamic CHAR_FONT_ID_INDEX { get; set; }
+
+		public virtual dynamic HwpParamtemId { get; set; }
+
+		public virtual dynamic LINE_SPACE_TYPE { get; set; }
+
+		public virtual void AddFrame(object frameWindow, string compatMode)
+		{
+		}
+
+		public virtual bool IsCompat(string compatOption, global::Hnc.Controls.Widgets.Widget widget)
+		{
+			return default;
+		}
+	}
+
+	public enum Connectionline
+	{
+		ELBOW_TYPE = 0,
+		NO_ARROW_CORNER_LINE_TYPE = 1,
+		ONE_WAY_CORNER_LINE_TYPE = 2,
+		STRAIGHT_TYPE = 3,
+		NO_ARROW_LINE_TYPE = 4,
+		ONE_WAY_LINE_TYPE = 5,
+		CURVE_TYPE = 6,
+		NO_ARROW_CURVE_LINE_TYPE = 7,
+		ONE_WAY_CURVE_LINE_TYPE = 8,
+	}
+
+	public partial class Constants
+	{
+		public static int HWP_DGN_BSEL_conntype_broken_line { get; set; }
+
+		public static int HWP_DGN_BSEL_conntype_curved_line { get; set; }
+
+		public static int HWP_DGN_BSEL_conntype_line { get; set; }
+	}
+
+	public partial class ControlDef
+	{
+		public static object MaxRecentColor { get; set; }
+	}
+
+	public enum ControlEngine
+	{
+		Framework = 0,
+		ShowMessageBoxUsingKey = 1,
+	}
+
+	public partial class ControlWrapper
+	{
+		public static dynamic Create(global::Hnc.Controls.Engine engine, global::System.Windows.Controls.TextBlock arg2)
+		{
+			return default;
+		}
+	}
+
+	public enum CreateDocumentViewFlag
+	{
+		CDVF_EXTRA = 0,
+	}
+
+	public enum DIALOG_TYPE
+	{
+		SAVE = 0,
+	}
+
+	public partial class DialogButton
+	{
+		public virtual dynamic Caption { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+	}
+
+	[System.Flags]
+	public enum DicCtrlViewStyle
+	{
+		Reference = 0,
+		Derivative = 1 << 0,
+		ExamSentence = 1 << 1,
+		Idiom = 1 << 2,
+		Meaning = 1 << 3,
+		ChangeType = 1 << 4,
+		None = 1 << 5,
+		HncDicView_Derivative = 1 << 6,
+		HncDicView_Reference = 1 << 7,
+	}
+
+	public partial class Edit
+	{
+		public event System.EventHandler<global::System.Windows.RoutedEventArgs> GotFocus;
+
+		public event global::System.Windows.Input.KeyEventHandler KeyDown;
+
+		public event global::System.Windows.RoutedEventHandler LostFocus;
+
+		public event System.EventHandler<global::System.Windows.Controls.TextChangedEventArgs> TextChanged;
+
+		public virtual int Height { get; set; }
+
+		public virtual string Id { get; set; }
+
+		public virtual bool IsEditable { get; set; }
+
+		public virtual bool IsVisible { get; set; }
+
+		public virtual int MaxLength { get; set; }
+
+		public virtual string Text { get; set; }
+
+		public virtual int Width { get; set; }
+
+		public static global::Hnc.Controls.Widgets.Edit Create(global::Hnc.Controls.Engine engine)
+		{
+			return default;
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual object GetNativeImpl()
+		{
+			return default;
+		}
+
+		public virtual void SelectAll()
+		{
+		}
+	}
+
+	public enum EditExt
+	{
+		Instance = 0,
+		Start = 1,
+	}
+
+	public enum EnumChartErrorBarType
+	{
+		CHART_ERRORBAR_TYPE_OF_CUSTOM = 0,
+	}
+
+	[System.Flags]
+	public enum FileOpenMode
+	{
+		Show = 0,
+		Asltd = 1 << 0,
+	}
+
+	public partial class FormAttrItem
+	{
+		public virtual bool enable { get; set; }
+
+		public virtual int type { get; set; }
+
+		public virtual double val { get; set; }
+	}
+
+	public partial class FrameworkInputPaneHandler
+	{
+	}
+
+	public partial class GradationSlider : global::Hnc.Controls.Widgets.Widget
+	{
+		public event System.EventHandler<global::System.Windows.RoutedEventArgs> SelectionChanged;
+
+		public virtual int MaxGradientStops { get; set; }
+
+		public virtual int MinGradientStops { get; set; }
+
+		public virtual void AddGradientStop()
+		{
+		}
+
+		public virtual global::Hnc.Controls.Widgets.GradientStopData[] GetGradientStops()
+		{
+			return default;
+		}
+
+		public virtual int GetSelectedGradientStopIndex()
+		{
+			return default;
+		}
+
+		public virtual void RemoveGradientStop()
+		{
+		}
+
+		public virtual void SetGradientStopsData(global::Hnc.Controls.Widgets.GradientStopData[] gradientStopsData)
+		{
+		}
+
+		public virtual void SetSelectedGradientStopIndex(object selectedIndex)
+		{
+		}
+	}
+
+	public partial class GradientStopData
+	{
+		public GradientStopData()
+		{
+		}
+
+		public GradientStopData(global::Hnc.Controls.Widgets.ColorInfo colorInfo, float pos)
+		{
+		}
+
+		public virtual float Alpha { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.ColorInfo ColorInfo { get; set; }
+
+		public virtual int Offset { get; set; }
+	}
+
+	public enum GradientStyle
+	{
+		LINEAR = 0,
+		RADIA = 1,
+		SQUARE = 2,
+		PATH = 3,
+	}
+
+	public enum GroupType
+	{
+		Sample = 0,
+		User = 1,
+	}
+
+	public partial class HncActionManager
+	{
+		public virtual void DoAction(int arg1)
+		{
+		}
+
+		public static global::Hnc.Controls.Widgets.HncActionManager GetInstance()
+		{
+			return default;
+		}
+
+		public virtual bool IsEnabledAction(int arg1)
+		{
+			return default;
+		}
+	}
+
+	public partial class HncToolsConnectionDlg
+	{
+		public HncToolsConnectionDlg()
+		{
+		}
+
+		public HncToolsConnectionDlg(global::Hnc.Controls.Engine controlEngine, object frameEngine, object appName)
+		{
+		}
+
+		public HncToolsConnectionDlg(global::Hnc.Controls.Engine controlEngine, object frameEngine, string appName)
+		{
+		}
+
+		public virtual object QRCodeType { get; set; }
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual void ShowDialog()
+		{
+		}
+	}
+
+	public partial class HncToolsQRCodeDlg
+	{
+		public HncToolsQRCodeDlg()
+		{
+		}
+
+		public HncToolsQRCodeDlg(global::Hnc.Controls.Engine controlEngine, object frameEngine, object qRCodeType, string appName)
+		{
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual void ShowDialog()
+		{
+		}
+	}
+
+	public partial class HwpBookmarkManagerCli
+	{
+		public virtual bool DeleteBookmark(string szName)
+		{
+			return default;
+		}
+
+		public virtual bool FindBookmark(string szName)
+		{
+			return default;
+		}
+
+		public virtual void GetBookmarkName(int i, ref string szName)
+		{
+		}
+
+		public virtual void GetBookmarkType(int i, ref int nType)
+		{
+		}
+
+		public virtual int GetCount()
+		{
+			return default;
+		}
+
+		public virtual bool GetDefaultBookmarkInfo(ref string str, ref int strSize)
+		{
+			return default;
+		}
+
+		public virtual bool InsertBookmark(string szName)
+		{
+			return default;
+		}
+
+		public virtual bool IsValidData()
+		{
+			return default;
+		}
+
+		public virtual bool MoveCursor(string szName, bool arg2)
+		{
+			return default;
+		}
+
+		public virtual void RenameBookmark(string szNewName, string oldName)
+		{
+		}
+
+		public virtual void SetBookmarkListenerCli(global::Hnc.Controls.Views.WorkspaceItem bookmarkWS)
+		{
+		}
+
+		public virtual void SetValidData(bool arg1)
+		{
+		}
+	}
+
+	public partial class HwpEditorFrameManager
+	{
+		public virtual int Count { get; set; }
+
+		public virtual object Current { get; set; }
+
+		public static global::Hnc.Controls.Widgets.HwpEditorFrameManager Instance { get; set; }
+
+		public virtual object CreateFrame(global::System.Enum mode, bool arg2, bool arg3)
+		{
+			return default;
+		}
+
+		public virtual void RemoveFrame(object arg1)
+		{
+		}
+	}
+
+	public partial class HwpFormObjectManagerCli
+	{
+		public virtual void AddSite(global::Hnc.Controls.Views.WorkspaceItem arg1)
+		{
+		}
+
+		public virtual System.IntPtr EnumFormObject()
+		{
+			return default;
+		}
+
+		public virtual void GetSelCharShape(ref global::HncParameterSetModule.HncParameterSet pset)
+		{
+		}
+
+		public virtual int GetSelCommonLevel()
+		{
+			return default;
+		}
+
+		public virtual int GetSelCount()
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Widgets.IHwpFormObjectCli GetSelObject(int i)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Widgets.IHwpFormObjectCli NextFormObject(ref System.IntPtr item)
+		{
+			return default;
+		}
+
+		public virtual void RemoveSite(global::Hnc.Controls.Views.WorkspaceItem arg1)
+		{
+		}
+
+		public virtual bool SelectFormObject(string name)
+		{
+			return default;
+		}
+	}
+
+	public partial class HwpFrameAutumationSiteProxy
+	{
+		public HwpFrameAutumationSiteProxy()
+		{
+		}
+
+		public HwpFrameAutumationSiteProxy(object arg1)
+		{
+		}
+	}
+
+	public partial class HwpMarker
+	{
+		public virtual int ApplyStyle(bool arg1, int arg2)
+		{
+			return default;
+		}
+
+		public virtual void CancelSelection()
+		{
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual global::HncParameterSetModule.HncParameterSet GetCharShapeProperties()
+		{
+			return default;
+		}
+
+		public virtual global::HncParameterSetModule.HncParameterSet GetParaShapeProperties()
+		{
+			return default;
+		}
+
+		public virtual uint GetPrintPageNumber()
+		{
+			return default;
+		}
+
+		public virtual int GetStyle()
+		{
+			return default;
+		}
+
+		public virtual bool InsertText(string text)
+		{
+			return default;
+		}
+	}
+
+	public partial class HwpMetatagCli
+	{
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual bool InitMetaTag()
+		{
+			return default;
+		}
+
+		public virtual bool InvokeToNative(string arg1, ref global::HncParameterSetModule.HncParameterSet hps_in, ref global::HncParameterSetModule.HncParameterSet hps_out)
+		{
+			return default;
+		}
+
+		public virtual bool NextMetaTagString(ref string strText, global::Hnc.Controls.Widgets.MetaTagInfoCli metatagInfo)
+		{
+			return default;
+		}
+	}
+
+	public partial class HwpOwnerDrawingInfo
+	{
+		public HwpOwnerDrawingInfo()
+		{
+		}
+
+		public HwpOwnerDrawingInfo(int i, global::Hnc.Controls.Data data, object arg3)
+		{
+		}
+
+		public virtual global::Hnc.Controls.Data Data { get; set; }
+	}
+
+	public partial class HwpStyleManagerCli
+	{
+		public virtual string GetStyleName(int selectedIndex)
+		{
+			return default;
+		}
+
+		public virtual bool Order(bool arg1, int selectedIndex, int arg3)
+		{
+			return default;
+		}
+	}
+
+	public partial class HwpViewCli
+	{
+		public virtual global::Hnc.Controls.Widgets.HwpMarker GetMarker()
+		{
+			return default;
+		}
+	}
+
+	[System.Flags]
+	public enum HwpWheelKeyState
+	{
+		MK_CONTROL = 0,
+	}
+
+	public partial class HwpXmlInstanceManagerCli
+	{
+		public virtual void FillTreeItems(ref global::Hnc.Controls.Widgets.TreeView treeview)
+		{
+		}
+
+		public virtual int GetSelectedItemId()
+		{
+			return default;
+		}
+
+		public virtual bool IsValidData()
+		{
+			return default;
+		}
+
+		public virtual bool IsValidPos()
+		{
+			return default;
+		}
+
+		public virtual void SelectItem(int arg1)
+		{
+		}
+
+		public virtual void SetSelectedItemId(int arg1)
+		{
+		}
+
+		public virtual void SetValidData(bool arg1)
+		{
+		}
+
+		public virtual void SetValidPos(bool arg1)
+		{
+		}
+	}
+
+	public partial class HwpXmlSchemaProcessorCli
+	{
+		public virtual int GetSelectedItemId()
+		{
+			return default;
+		}
+
+		public virtual bool IsValidData()
+		{
+			return default;
+		}
+
+		public virtual bool IsValidPos()
+		{
+			return default;
+		}
+
+		public virtual void SelectItem(int arg1, ref global::Hnc.Controls.Widgets.AttributeGrid attrGrid, global::Hnc.Controls.Engine controlEngine)
+		{
+		}
+
+		public virtual void SetAttributeItem(ref global::Hnc.Controls.Widgets.AttrItem attrItem)
+		{
+		}
+
+		public virtual void SetSelectedItemId(int arg1)
+		{
+		}
+
+		public virtual void SetValidData(bool arg1)
+		{
+		}
+
+		public virtual void SetValidPos(bool arg1)
+		{
+		}
+
+		public virtual void TraverseSchemaToCreateTree(ref global::Hnc.Controls.Widgets.TreeView treeview)
+		{
+		}
+	}
+
+	public partial interface IActionManagerCli
+	{
+	}
+
+	public partial interface ICheckable
+	{
+		bool? IsChecked { get; set; }
+
+		bool IsEnabled { get; set; }
+	}
+
+	public partial interface IEventLocker
+	{
+	}
+
+	public partial interface IFrameworkInputPane
+	{
+		void AdviseWithHWND(System.IntPtr arg1, global::Hnc.Controls.Widgets.FrameworkInputPaneHandler handler, out int dwTouchKeyboardCookie);
+
+		void Unadvise(int dwTouchKeyboardCookie);
+	}
+
+	public partial interface IHncCheckable
+	{
+		bool IsChecked { get; set; }
+	}
+
+	public partial interface IHwpActionHistorySiteCli
+	{
+	}
+
+	public partial interface IHwpFormObjectCli
+	{
+		System.IntPtr EnumAttribute();
+
+		string GetAttrBaseName();
+
+		string GetAttrName();
+
+		bool GetAttrValueItem(string attrName, ref global::Hnc.Controls.Widgets.FormAttrItem formAttrItem);
+
+		bool GetEnumTypeDescArray(int arg1, global::Hnc.Controls.DataSource ds);
+
+		bool NextAttribute(ref System.IntPtr item, ref string attrName, ref int attrValType, int commonLevel);
+
+		bool SetAttrCharShape(global::HncParameterSetModule.HncParameterSet arg1);
+
+		bool SetAttrValueItem(string attrName, global::Hnc.Controls.Widgets.FormAttrItem formAttrItem);
+	}
+
+	public partial interface IHwpFormObjectManagerSiteCli
+	{
+	}
+
+	public partial interface IHwpFrameManagerUISiteCli
+	{
+	}
+
+	public partial interface IHwpFrameProxy
+	{
+	}
+
+	public partial interface IHwpTranslateUpdaterCli
+	{
+	}
+
+	public partial interface IMultiSelectEditable
+	{
+		int ExecuteIndex { get; set; }
+
+		string Id { get; set; }
+
+		int SelectedIndex { get; set; }
+	}
+
+	public partial interface INumberEditable
+	{
+		bool IsDontCare { get; set; }
+
+		bool IsEnabled { get; set; }
+
+		double Value { get; set; }
+	}
+
+	public partial interface IOfficeFrameworkSiteCli
+	{
+	}
+
+	public partial interface IProgressEngineSite
+	{
+		int Id { get; set; }
+
+		void Cancel();
+
+		void Complete(System.IntPtr param);
+
+		bool IsSupportCancel();
+
+		System.IntPtr Run();
+	}
+
+	public partial interface ISelectEditable
+	{
+		string Id { get; set; }
+
+		bool IsEnabled { get; set; }
+
+		int SelectedIndex { get; set; }
+
+		global::Hnc.Controls.Data GetItemAt(object selectedIndex);
+
+		global::Hnc.Controls.Data GetItemAt(int itemIndex);
+	}
+
+	public partial interface ISelectable
+	{
+		int SelectedIndex { get; set; }
+	}
+
+	public partial interface ITextEditable
+	{
+		bool IsEnabled { get; set; }
+
+		string Text { get; set; }
+	}
+
+	public partial interface ITextable
+	{
+		string Text { get; set; }
+	}
+
+	public partial interface IWidgetCollection
+	{
+		System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
+	}
+
+	public enum ImageCategory
+	{
+		Trans = 0,
+	}
+
+	public partial class InsertSymbolDlg
+	{
+		public InsertSymbolDlg()
+		{
+		}
+
+		public InsertSymbolDlg(global::Hnc.Controls.Engine controlEngine)
+		{
+		}
+
+		public virtual global::HncParameterSetModule.HncParameterSet Set { get; set; }
+
+		public virtual bool ShowDialog()
+		{
+			return default;
+		}
+	}
+
+	public partial class InternalAddin
+	{
+		public static void HncDownloadInternalAddin(string arg1)
+		{
+		}
+
+		public static bool HncExistInternalAddin(string path)
+		{
+			return default;
+		}
+	}
+
+	public partial class Label : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual string Caption { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual global::Hnc.Foundation.Interface.AttrType.Visibility Visibility { get; set; }
+
+		public static dynamic Create(global::Hnc.Controls.Engine engine)
+		{
+			return default;
+		}
+	}
+
+	public partial class LabelImpl
+	{
+		public virtual string Caption { get; set; }
+
+		public virtual void Dispose()
+		{
+		}
+	}
+
+	public partial class LauncherPanel
+	{
+		public LauncherPanel()
+		{
+		}
+
+		public LauncherPanel(global::Hnc.Controls.Engine engine, string arg2)
+		{
+		}
+
+		public virtual global::HwpEngineWrapper.CoordinateUtil CoordinateUtil { get; set; }
+
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual dynamic EventUtil { get; set; }
+
+		public virtual dynamic ImageCategory { get; set; }
+
+		protected virtual void Dispose(bool disposing)
+		{
+		}
+
+		public virtual object Find(string arg1, bool arg2)
+		{
+			return default;
+		}
+
+		protected virtual void OnLoaded()
+		{
+		}
+
+		protected virtual void OninitPanel()
+		{
+		}
+	}
+
+	public enum LayoutViewZoomType
+	{
+		Page = 0,
+		ZoomColumn = 1,
+		ZoomWidth = 2,
+		Zoom = 3,
+	}
+
+	public partial class List : global::Hnc.Controls.Widgets.Widget
+	{
+		public event global::System.EventHandler Commanding;
+
+		public event System.EventHandler ExecuteContextMenu;
+
+		public event System.EventHandler ItemClick;
+
+		public event System.EventHandler<global::System.Windows.Input.KeyEventArgs> KeyDown;
+
+		public virtual int ActualWidth { get; set; }
+
+		public virtual int ColCount { get; set; }
+
+		public virtual global::Hnc.Controls.ContainerType ContainerType { get; set; }
+
+		public virtual int Count { get; set; }
+
+		public virtual int ExecuteIndex { get; set; }
+
+		public virtual string Id { get; set; }
+
+		public virtual bool IsAllowSelectionWithRightButton { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual bool IsFixColCount { get; set; }
+
+		public virtual int ItemsCount { get; set; }
+
+		public virtual global::Hnc.Controls.DataSource ItemsSource { get; set; }
+
+		public virtual int MaxHeight { get; set; }
+
+		public virtual int MaxWidth { get; set; }
+
+		public virtual int RowCount { get; set; }
+
+		public virtual int SelectedIndex { get; set; }
+
+		public virtual global::System.Collections.Generic.IList<int> SelectedIndexes { get; set; }
+
+		public virtual dynamic SelectedItem { get; set; }
+
+		public virtual global::System.Collections.Generic.IList<global::Hnc.Controls.Data> SelectedItems { get; set; }
+
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+
+		public virtual void AddItem(global::Hnc.Controls.Data arg1)
+		{
+		}
+
+		public virtual void AddItem(object arg1)
+		{
+		}
+
+		public virtual void AddItem(global::Hnc.Controls.RecentData arg1)
+		{
+		}
+
+		public virtual void Clear()
+		{
+		}
+
+		public virtual void Focus()
+		{
+		}
+
+		public virtual int GetFirstItemIndex(string categoryName)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Data GetItemAt(int i)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Data GetItemAt(object executeIndex)
+		{
+			return default;
+		}
+
+		public virtual void InsertItem(int arg1, global::Hnc.Controls.Data item)
+		{
+		}
+
+		public virtual void RemoveAll()
+		{
+		}
+
+		public virtual void SetItemsSource(global::Hnc.Controls.DataSource data_source)
+		{
+		}
+
+		public virtual void SetNoList(object arg1)
+		{
+		}
+	}
+
+	public partial class ListView : global::Hnc.Controls.Widgets.Widget
+	{
+		public event global::System.EventHandler Commanding;
+
+		public event global::System.Windows.RoutedEventHandler HeaderClicked;
+
+		public event global::System.Windows.RoutedEventHandler ItemClicked;
+
+		public event global::System.Windows.RoutedEventHandler ItemDbClicked;
+
+		public event global::System.Windows.Input.KeyEventHandler KeyDown;
+
+		public event global::System.Windows.Input.MouseButtonEventHandler MouseRightButtonUp;
+
+		public virtual dynamic Header { get; set; }
+
+		public virtual bool IsEventLock { get; set; }
+
+		public virtual int ItemHeight { get; set; }
+
+		public virtual int RowCount { get; set; }
+
+		public virtual double ScrollViewVerticalOffset { get; set; }
+
+		public virtual int SelectedIndex { get; set; }
+
+		public virtual global::System.Collections.Generic.IList<int> SelectedIndexes { get; set; }
+
+		public virtual bool SupportSort { get; set; }
+
+		public virtual global::System.Data.DataTable dataTable { get; set; }
+
+		public virtual void Clear()
+		{
+		}
+
+		public virtual void Focus()
+		{
+		}
+
+		public virtual object GetItem(int i, int arg2)
+		{
+			return default;
+		}
+
+		public virtual void RemoveRow(int selIndex)
+		{
+		}
+
+		public virtual void SetItem(object arg1, int i, int arg3)
+		{
+		}
+
+		public virtual void SetItem(string strContentText, int i, int arg3)
+		{
+		}
+
+		public virtual void SetItemFocus(object arg1)
+		{
+		}
+
+		public virtual void SetNoList(string sNoData)
+		{
+		}
+
+		public virtual void SetNoList(object arg1, object arg2)
+		{
+		}
+
+		public virtual void Update(int arg1)
+		{
+		}
+	}
+
+	public partial class ListViewHeaderData
+	{
+		public virtual string BindingName { get; set; }
+
+		public virtual global::System.ComponentModel.ListSortDirection SortDirection { get; set; }
+	}
+
+	public partial class MainMenuItem : global::Hnc.Controls.Widgets.MenuItemBase
+	{
+		public virtual global::Hnc.Controls.Widgets.MainMenuItemStyle ItemStyle { get; set; }
+
+		public virtual string ToolBoxId { get; set; }
+	}
+
+	public enum MainMenuItemStyle
+	{
+		MainMenuItemStyle_HwpChartDesign = 0,
+		MainMenuItemStyle_HwpChartDesignRainbow = 1,
+		MainMenuItemStyle_Toolbox = 2,
+	}
+
+	public partial class MenuItemBase : global::Hnc.Controls.Widgets.Widget
+	{
+		public event System.EventHandler Commanding;
+
+		public event System.EventHandler SubmenuOpend;
+
+		public virtual string Caption { get; set; }
+
+		public virtual dynamic CommandRef { get; set; }
+
+		public virtual string Id { get; set; }
+
+		public virtual bool IsChecked { get; set; }
+
+		public virtual int Tag { get; set; }
+
+		public virtual void Add(global::Hnc.Controls.Widgets.Widget separator)
+		{
+		}
+
+		public virtual global::Hnc.Controls.Widgets.MenuItemBase Add(string caption, string empty)
+		{
+			return default;
+		}
+
+		public virtual void Add(string caption, object name)
+		{
+		}
+
+		public virtual void Add(global::Hnc.Controls.Widgets.Button button_all)
+		{
+		}
+
+		public virtual void Add(global::Hnc.Controls.Widgets.Separator sep)
+		{
+		}
+
+		public virtual void Add(global::Hnc.Controls.Widgets.Button reviewerAll, string arg2)
+		{
+		}
+
+		public virtual void Add(global::Hnc.Controls.Widgets.Separator sep, string arg2)
+		{
+		}
+
+		public virtual void Clear()
+		{
+		}
+
+		public virtual object Find(string arg1)
+		{
+			return default;
+		}
+
+		public virtual int FindIndex(global::Hnc.Controls.Widgets.MenuItemBase menuItemBase)
+		{
+			return default;
+		}
+
+		public virtual int FindIndex(global::Hnc.Controls.Widgets.Separator defaultAccountStart)
+		{
+			return default;
+		}
+
+		public virtual int FindIndexById(string arg1)
+		{
+			return default;
+		}
+
+		public virtual void Insert(int arg1, global::Hnc.Controls.Widgets.Separator searator, string arg3)
+		{
+		}
+
+		public virtual void Insert(int arg1, global::Hnc.Controls.Widgets.Button button, string arg3)
+		{
+		}
+
+		public virtual void Insert(int startIdx, global::Hnc.Controls.Widgets.Button btn)
+		{
+		}
+
+		public virtual void Insert(int startIdx, global::Hnc.Controls.Widgets.Button btnDefaultAccount, object nameBlogAccountSetting)
+		{
+		}
+
+		public virtual void RemoveAt(int arg1)
+		{
+		}
+	}
+
+	public partial class MenuTabClosingEventArgs : System.EventArgs
+	{
+		public virtual dynamic ClosingMenuTabIds { get; set; }
+	}
+
+	public partial class MetaTagInfoCli
+	{
+		public virtual uint GetInstID()
+		{
+			return default;
+		}
+
+		public virtual string GetTagType()
+		{
+			return default;
+		}
+	}
+
+	public enum ModifyFlag
+	{
+		MenuRecentFiles = 0,
+	}
+
+	public partial class MsgConst
+	{
+		public static object WM_MOUSEWHEEL { get; set; }
+	}
+
+	public partial class NumberFormatControlSet
+	{
+		public virtual global::Hnc.Controls.Widgets.Check checkFormatLink { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Check checkUnitComma { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Combo comboCategory { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Combo comboCountry { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Label comboCountry_Label { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Combo comboPreset { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Label comboPreset_Label { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Combo comboSymbol { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Label comboSymbol_Label { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Edit editDecimalPlace { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Label editDecimalPlace_Label { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Edit editFormatCode { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.List listNegativeNumber { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.Label listNegativeNumber_Label { get; set; }
+	}
+
+	public enum ObjectPropertyPageIndex
+	{
+		OPTION = 0,
+		EFFECT = 1,
+		STYLE = 2,
+	}
+
+	public partial class OcrManager
+	{
+		public static global::Hnc.Controls.Widgets.OcrManager Instance { get; set; }
+
+		public virtual bool ExcuteHocr(global::Hnc.Controls.Engine controlEngine, object toHwp, string arg3)
+		{
+			return default;
+		}
+
+		public virtual bool ImportTextFromBitmap(global::Hnc.Controls.Engine controlEngine, System.IntPtr currentBitmap)
+		{
+			return default;
+		}
+	}
+
+	public partial class OfficeControlEngine : global::Hnc.Controls.Engine
+	{
+		public virtual dynamic CultureFontManager { get; set; }
+
+		public virtual dynamic FontListInfoManager { get; set; }
+
+		public virtual global::Hnc.Controls.HncSpaceConfigManager HncSpaceConfigManager { get; set; }
+	}
+
+	public partial class OfficeEditExtSite
+	{
+		public OfficeEditExtSite()
+		{
+		}
+
+		public OfficeEditExtSite(object controlEngine)
+		{
+		}
+	}
+
+	public partial class OwnerDrawingInfo : global::Hnc.Controls.Widgets.HwpOwnerDrawingInfo
+	{
+		public OwnerDrawingInfo()
+		{
+		}
+
+		public OwnerDrawingInfo(int groupIndex, global::Hnc.Controls.Data data)
+		{
+		}
+
+		public virtual global::Hnc.Controls.Data Data { get; set; }
+
+		public virtual int GroupIndex { get; set; }
+	}
+
+	public partial class ParameterSetConverter : global::Hnc.Controls.Views.IParameterSetConverter
+	{
+		public ParameterSetConverter()
+		{
+		}
+
+		public ParameterSetConverter(int arg1, int arg2)
+		{
+		}
+
+		public virtual void Add(int arg1, int arg2, int arg3, int arg4, bool arg5, object both)
+		{
+		}
+	}
+
+	public enum PenBrushType
+	{
+		IMAGE = 0,
+		PICTURE = 1,
+	}
+
+	public partial class Radio : global::Hnc.Controls.Widgets.Widget
+	{
+		public event System.EventHandler Commanding;
+
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual string Id { get; set; }
+
+		public virtual bool IsChecked { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio> GetSiblings()
+		{
+			return default;
+		}
+	}
+
+	public partial class RecentFileData
+	{
+		public virtual string AppName { get; set; }
+
+		public virtual string PathName { get; set; }
+	}
+
+	public partial class RecentFileList : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual dynamic CurrentFileInfo { get; set; }
+
+		public virtual string CurrentWebFilePath { get; set; }
+
+		public virtual dynamic SelectedData { get; set; }
+
+		public virtual void Load()
+		{
+		}
+	}
+
+	public enum RecolorType
+	{
+		NONE = 0,
+		GRAY_SCALE_RECOLOR = 1,
+		BLACK_AND_WHITE_RECOLOR = 2,
+		WATERMARK_RECOLOR = 3,
+	}
+
+	public partial class Registry
+	{
+		public virtual object GetValue(object talkafeInstalled)
+		{
+			return default;
+		}
+
+		public virtual bool IsValid()
+		{
+			return default;
+		}
+	}
+
+	public enum Result
+	{
+		Ok = 0,
+	}
+
+	public partial class RichEdit
+	{
+		public virtual bool BorderVisibility { get; set; }
+
+		public virtual dynamic Document { get; set; }
+
+		public virtual int FontSize { get; set; }
+
+		public virtual bool IsDocumentEnabled { get; set; }
+
+		public virtual global::System.Windows.Thickness Margin { get; set; }
+
+		public virtual int MinWidth { get; set; }
+
+		public virtual int Width { get; set; }
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual dynamic GetNativeImpl()
+		{
+			return default;
+		}
+
+		public virtual void SetContextMenu(object arg1)
+		{
+		}
+	}
+
+	public partial class RightCaptionButton : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual string Caption { get; set; }
+
+		public virtual bool IsChecked { get; set; }
+
+		public virtual string RightCaption { get; set; }
+	}
+
+	public partial class RowCol : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual object ColCount { get; set; }
+
+		public virtual object RowCount { get; set; }
+	}
+
+	public partial class RunExt : global::System.Windows.Documents.Run
+	{
+		public RunExt()
+		{
+		}
+
+		public RunExt(string title)
+		{
+		}
+
+		public virtual bool IsDeepColor { get; set; }
+
+		public virtual bool IsHilighted { get; set; }
+	}
+
+	public partial class ScrollBar
+	{
+		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> Scroll;
+
+		public virtual object GetNativeImpl()
+		{
+			return default;
+		}
+	}
+
+	public partial class ScrollBarInfo
+	{
+		public virtual int Maximum { get; set; }
+
+		public virtual double Minimum { get; set; }
+
+		public virtual int Value { get; set; }
+
+		public virtual object ViewportSize { get; set; }
+	}
+
+	public partial class Separator : global::Hnc.Controls.Widgets.Widget
+	{
+		public Separator()
+		{
+		}
+
+		public Separator(object controlEngine)
+		{
+		}
+
+		public virtual string Caption { get; set; }
+
+		public virtual bool IsExpanderStyle { get; set; }
+
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+
+		public static global::Hnc.Controls.Widgets.Separator Create(global::Hnc.Controls.Engine engine, bool arg2)
+		{
+			return default;
+		}
+	}
+
+	public enum ShadowType
+	{
+		OUTER = 0,
+		INNER = 1,
+		PERSPECTIVE = 2,
+	}
+
+	public enum ShapeBrushType
+	{
+		LINE = 0,
+		IMAGE = 1,
+		PICTURE = 2,
+	}
+
+	public partial class Slider : global::Hnc.Controls.Widgets.Widget
+	{
+		public event System.EventHandler Commanding;
+
+		public virtual int Cur { get; set; }
+
+		public virtual bool IsDontCare { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual double Value { get; set; }
+	}
+
+	public partial class Spin : global::Hnc.Controls.Widgets.Widget
+	{
+		public event System.EventHandler Commanding;
+
+		public virtual int BaseUnit { get; set; }
+
+		public virtual object CommandRef { get; set; }
+
+		public virtual bool IsDontCare { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual double Max { get; set; }
+
+		public virtual double Min { get; set; }
+
+		public virtual dynamic Unit { get; set; }
+
+		public virtual double Value { get; set; }
+	}
+
+	public partial class SpinCombo : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual int BaseUnit { get; set; }
+
+		public virtual object CommandRef { get; set; }
+
+		public virtual bool IsDontCare { get; set; }
+
+		public virtual int ItemsCount { get; set; }
+
+		public virtual object Max { get; set; }
+
+		public virtual object Min { get; set; }
+
+		public virtual global::Hnc.Controls.UnitType Unit { get; set; }
+
+		public virtual double Value { get; set; }
+	}
+
+	public enum StyleMessageBox
+	{
+		YES_NO = 0,
+		YES = 1,
+	}
+
+	public partial class Symbol : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual global::Hnc.Office.Dlg.SymbolItems Items { get; set; }
+
+		public virtual int SelectedIndex { get; set; }
+	}
+
+	public partial class Tab : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual dynamic Children { get; set; }
+
+		public virtual int SelectedIndex { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.TabItem SelectedTabItem { get; set; }
+
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+
+		public virtual object Find(string arg1, bool arg2)
+		{
+			return default;
+		}
+	}
+
+	public partial class TabItem
+	{
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+
+		public virtual object Find(string arg1)
+		{
+			return default;
+		}
+
+		public virtual object Find(string zoneId, bool arg2)
+		{
+			return default;
+		}
+	}
+
+	public partial class ThemeInfo
+	{
+		public virtual object UxXmlName { get; set; }
+
+		public static global::Hnc.Controls.Widgets.ThemeInfo CreateThemeInfo(string appName, string versionName)
+		{
+			return default;
+		}
+	}
+
+	public partial class ToolBoxGallery
+	{
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+
+		public virtual object Find(string arg1, bool arg2)
+		{
+			return default;
+		}
+	}
+
+	public partial class TouchKeyboardManager
+	{
+		public virtual object FrameworkInputPane { get; set; }
+
+		public static global::Hnc.Controls.Widgets.TouchKeyboardManager GetInstance()
+		{
+			return default;
+		}
+	}
+
+	public partial class TranslateData
+	{
+		public virtual int itemId { get; set; }
+
+		public virtual int status { get; set; }
+
+		public virtual string strTranslatedText { get; set; }
+	}
+
+	public partial class TreeAgent : global::Hnc.Controls.Widgets.Widget
+	{
+		public event global::System.EventHandler Commanding;
+
+		public virtual global::Hnc.Controls.Widgets.TreeView TreeView { get; set; }
+	}
+
+	public partial class TreeView : global::Hnc.Controls.Widgets.Widget
+	{
+		public event global::System.EventHandler Commanding;
+
+		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.TreeViewItem> Children { get; set; }
+
+		public virtual bool IsEventLock { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.TreeViewItem SelectedItem { get; set; }
+
+		public virtual void AddItem(global::Hnc.Controls.Widgets.TreeViewItem item)
+		{
+		}
+
+		public virtual void Expand(global::Hnc.Controls.Widgets.TreeViewItem item)
+		{
+		}
+
+		public virtual void ExpandAll(bool arg1)
+		{
+		}
+
+		public virtual int GetItemIndexOfSibling(global::Hnc.Controls.Widgets.TreeViewItem insertedItem)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Widgets.TreeViewItem GetNextItem(global::Hnc.Controls.Widgets.TreeViewItem curItem)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Widgets.TreeViewItem GetNextSiblingItem(global::Hnc.Controls.Widgets.TreeViewItem curItem)
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Widgets.TreeViewItem GetRootItem()
+		{
+			return default;
+		}
+
+		public virtual void GetVisibleItemText(object arg1, ref string str)
+		{
+		}
+
+		public virtual void InsertItem(int insertedIndex, global::Hnc.Controls.Widgets.TreeViewItem item)
+		{
+		}
+
+		public virtual void RemoveAllItem()
+		{
+		}
+
+		public virtual void RemoveItem(global::Hnc.Controls.Widgets.TreeViewItem parentItem, bool arg2)
+		{
+		}
+
+		public virtual void SelectItem(global::Hnc.Controls.Widgets.TreeViewItem curItem)
+		{
+		}
+
+		public virtual void SetNoList(object arg1)
+		{
+		}
+	}
+
+	public partial class TreeViewItem
+	{
+		public TreeViewItem()
+		{
+		}
+
+		public TreeViewItem(object engine)
+		{
+		}
+
+		public virtual string Caption { get; set; }
+
+		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TreeViewItem> Children { get; set; }
+
+		public virtual global::Hnc.Controls.Image Image { get; set; }
+
+		public virtual bool IsSelected { get; set; }
+
+		public virtual dynamic SelectedImage { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.TreeViewItemStyle Style { get; set; }
+
+		public virtual int Tag { get; set; }
+
+		public virtual void AddItem(global::Hnc.Controls.Widgets.TreeViewItem item, bool arg2, bool arg3, bool arg4)
+		{
+		}
+
+		public virtual global::Hnc.Controls.Widgets.TreeViewItem GetChildItem()
+		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Widgets.TreeViewItem GetParent()
+		{
+			return default;
+		}
+
+		public virtual void InsertItem(int insertedIndex, global::Hnc.Controls.Widgets.TreeViewItem item)
+		{
+		}
+
+		public virtual void RemoveAllChildItem()
+		{
+		}
+	}
+
+	public enum TreeViewItemStyle
+	{
+		UsedImage = 0,
+	}
+
+	public partial class UndoRedo : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual int SelectedIndex { get; set; }
+
+		public virtual void AddItem(string title)
+		{
+		}
+
+		public virtual dynamic GetImpl()
+		{
+			return default;
+		}
+	}
+
+	public partial class UsabilityDataDlg
+	{
+		public UsabilityDataDlg()
+		{
+		}
+
+		public UsabilityDataDlg(global::Hnc.Controls.Engine engine)
+		{
+		}
+
+		public virtual bool ShowDialog()
+		{
+			return default;
+		}
+	}
+
+	public partial class UserData
+	{
+		public UserData()
+		{
+		}
+
+		public UserData(string value, global::HncParameterSetModule.HncParameterSet pset)
+		{
+		}
+
+		public virtual global::HncParameterSetModule.HncParameterSet Set { get; set; }
+	}
+
+	public enum VCConnectStatusType
+	{
+		F_CON = 0,
+		Server_DIS = 1,
+		NO_SERVER = 2,
+	}
+
+	public partial class VWidcDef
+	{
+		public static string BlogAccountSettingId { get; set; }
+
+		public static int StrBlogItemBegin { get; set; }
+	}
+
+	public delegate void ViewEventHandler();
+
+	public partial class WAssetDef
+	{
+		public static string NameBlogAccountSetting { get; set; }
+	}
+
+	public partial class Widget
+	{
+		public Widget()
+		{
+		}
+
+		public Widget(global::Hnc.Controls.Engine controlEngine)
+		{
+		}
+
+		public virtual object AutomationInfo { get; set; }
+
+		public virtual dynamic CommandRef { get; set; }
+
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
+
+		public virtual int Height { get; set; }
+
+		public virtual string Id { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+
+		public virtual dynamic Parent { get; set; }
+
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+
+		public virtual int Width { get; set; }
+
+		protected virtual void Dispose(bool disposing)
+		{
+		}
+
+		public virtual global::Hnc.Controls.Views.IView Find(string id, bool descendant)
+		{
+			return default;
+		}
+
+		public virtual global::System.Windows.FrameworkElement GetNativeImpl()
+		{
+			return default;
+		}
+
+		public virtual void Update(int flag)
+		{
+		}
+	}
+
+	public partial class WidgetAutomationInfo
+	{
+		public virtual object Aid { get; set; }
+	}
+
+	public enum WinMsg
+	{
+		WM_ERASEBKGND = 0,
+		WM_SETFOCUS = 1,
+	}
+
+	public partial class WindowList : global::Hnc.Controls.Widgets.Widget
+	{
+		public WindowList()
+		{
+		}
+
+		public WindowList(global::Hnc.Controls.Engine engine)
+		{
+		}
+
+		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.WindowListItem> Children { get; set; }
+
+		public virtual string SelectedId { get; set; }
+
+		public virtual void Clear()
+		{
+		}
+
+		public virtual void SetWindowList(string pathname, string caption, bool isSelected, bool arg4, bool arg5)
+		{
+		}
+
+		public virtual void SetWindowList(string pathname, object arg2, bool arg3, bool arg4, bool arg5)
+		{
+		}
+
+		public virtual void SetWindowList(object arg1, object caption, bool arg3, bool arg4)
+		{
+		}
+
+		public virtual void SetWindowList(object arg1, object caption, bool arg3, bool arg4, bool arg5)
+		{
+		}
+	}
+
+	public partial class WindowListItem
+	{
+		public virtual string Caption { get; set; }
+
+		public virtual string Id { get; set; }
+
+		public virtual bool IsEnabled { get; set; }
+	}
+
+	public partial class WorkspaceManager
+	{
+		public event System.EventHandler<global::System.Windows.Input.MouseEventArgs> EdgeDrag;
+
+		public event System.EventHandler<global::System.Windows.Input.MouseEventArgs> EdgeDragEnd;
+
+		public event System.EventHandler<global::System.Windows.Input.MouseEventArgs> EdgeDragStart;
+
+		public event global::System.EventHandler LoadChildrenCompleted;
+
+		public virtual bool IsValid { get; set; }
+
+		public object frameWindow { get; set; }
+
+		public virtual void CloseAllWorkspaces()
+		{
+		}
+
+		public virtual object Find(string arg1, bool arg2)
+		{
+			return default;
+		}
+
+		public virtual object Find(string arg1)
+		{
+			return default;
+		}
+
+		public virtual bool IsOpenWorkspaceItem()
+		{
+			return default;
+		}
+
+		public virtual void OpenSavedWorkspace()
+		{
+		}
+
+		public virtual void SaveOpeningWorkspacesId()
+		{
+		}
+
+		public virtual void Update(int flag)
+		{
+		}
+	}
+
+	public partial class Zone : global::Hnc.Controls.Widgets.Widget
+	{
+		public virtual string Caption { get; set; }
+
+		public virtual bool IsExpanded { get; set; }
+
+		public virtual object Find(string detailTabId, bool arg2)
+		{
+			return default;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for the vendor's Hnc.Office.Controls namespace: plain members written from the program's callers; they keep what they are given and answer plainly.
+namespace Hnc.Office.Controls
+{
+	public partial class LoaderRegister
+	{
+		public static void Register(object arg1)
+		{
+		}
+	}
+}

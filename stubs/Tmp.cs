@@ -1,0 +1,1 @@
+namespace Hnc.Controls.Native { public class ScrollBarImpl : System.Windows.Controls.Primitives.ScrollBar { } }
