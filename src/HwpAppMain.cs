@@ -14,7 +14,6 @@ using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Native;
-using Hnc.Controls.Util;
 using Hnc.Controls.Manager;
 
 using Hnc.Frame;

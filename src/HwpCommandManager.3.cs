@@ -9,7 +9,6 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Manager;
 using Hnc.Office.Controls.Manager;
 using HwpEngineWrapper;
-using ActionIds = HwpEngineWrapper.IAction.ActionIds;
 #endregion
 
 namespace Hwp

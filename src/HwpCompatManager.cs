@@ -53,7 +53,7 @@ namespace Hwp
                 HncParameterSet parameterSet = marker.GetParaShapeProperties();
                 if (parameterSet.ItemExist((int)HwpParamtemId.LINE_SPACE_TYPE))
                 {
-                    int nLinespaceType = parameterSet.GetUInt((int)HwpParamtemId.LINE_SPACE_TYPE);
+                    int nLinespaceType = (int)parameterSet.GetUInt((int)HwpParamtemId.LINE_SPACE_TYPE);
                     if (nLinespaceType == (int)LINE_SPACE_TYPE.Lseprop)
                     {
                         return false;
@@ -65,7 +65,7 @@ namespace Hwp
                 HncParameterSet parameterSet = marker.GetParaShapeProperties();
                 if (parameterSet.ItemExist((int)HwpParamtemId.LINE_SPACE_TYPE))
                 {
-                    int lst = parameterSet.GetUInt((int)HwpParamtemId.LINE_SPACE_TYPE);
+                    int lst = (int)parameterSet.GetUInt((int)HwpParamtemId.LINE_SPACE_TYPE);
                     if (lst == (int)LINE_SPACE_TYPE.Lspercent)
                     {
                         return false;

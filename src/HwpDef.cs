@@ -1,5 +1,8 @@
 namespace Hwp.Dlg
 {
+	/// <summary>
+	/// Engine actions that are not executable during a preview command.
+	/// </summary>
 	public enum ActionID
 	{
 		ACTIONID_PASTE = 0,
@@ -10,48 +13,53 @@ namespace Hwp.Dlg
 		ACTIONID_DRAWING_UNGROUP = 5,
 	}
 
-	public partial class ComposeCharsDlgLoader
+	/// <summary>
+	/// Loader of the "ComposeCharsDlgPreview" ux xml node, registered by the frame engine; it keeps the
+	/// engine whose views it builds.
+	/// </summary>
+	internal class ComposeCharsDlgLoader
 	{
-		public ComposeCharsDlgLoader()
+		public ComposeCharsDlgLoader(HwpFrameEngine engine)
 		{
+			this.Engine = engine;
 		}
 
-		public ComposeCharsDlgLoader(global::Hwp.HwpFrameEngine arg1)
-		{
-		}
+		public HwpFrameEngine Engine { get; private set; }
 	}
 
-	public partial class HwpDef
+	/// <summary>
+	/// The frame's own definitions: engine item and set ids, product information ids and the enums
+	/// that frames, views and actors share.
+	/// </summary>
+	public static class HwpDef
 	{
-		public static int HI_FilePath { get; set; }
+		// Item ids of the document information sets.
+		public const int HI_FilePath = 1;
+		public const int HI_ParaHead = 2;
+		public const int HI_ParaShape = 3;
+		public const int HI_Target = 4;
+		public const int HI_Version = 5;
 
-		public static int HI_ParaHead { get; set; }
+		// Set id of the "save as another format" file set.
+		public const int SID_FileOtherSave = 1;
 
-		public static int HI_ParaShape { get; set; }
+		// Ids of the product information the engine answers for the about box.
+		public const int PRODUCT_INFO_FULLNAME = 0;
+		public const int PRODUCT_INFO_SHORTNAME = 1;
+		public const int PRODUCT_INFO_VERSION = 2;
+		public const int PRODUCT_INFO_COMPNAY_NAME = 3;
+		public const int PRODUCT_INFO_COPYRIGHT = 4;
+		public const int PRODUCT_INFO_FOOTER_TEXT = 5;
+		public const int PRODUCT_INFO_HWND_PID = 6;
 
-		public static long HI_Target { get; set; }
+		// How many recently used numberings are kept.
+		public const int MaxRecentNumberingCount = 10;
 
-		public static long HI_Version { get; set; }
-
-		public static int MaxRecentNumberingCount { get; set; }
-
-		public static int PRODUCT_INFO_COMPNAY_NAME { get; set; }
-
-		public static int PRODUCT_INFO_COPYRIGHT { get; set; }
-
-		public static int PRODUCT_INFO_FOOTER_TEXT { get; set; }
-
-		public static int PRODUCT_INFO_FULLNAME { get; set; }
-
-		public static int PRODUCT_INFO_HWND_PID { get; set; }
-
-		public static int PRODUCT_INFO_SHORTNAME { get; set; }
-
-		public static int PRODUCT_INFO_VERSION { get; set; }
-
-		public static long SID_FileOtherSave { get; set; }
-
-		public virtual dynamic ScrollBarFlag { get; set; }
+		public enum ScrollBarFlag
+		{
+			Horizontal = 0,
+			Vertical = 1,
+		}
 
 		public enum ActionPhaseParam
 		{
@@ -211,6 +219,7 @@ namespace Hwp.Dlg
 		{
 			FilePath = 0,
 			Attr = 1,
+			Format = 2,
 		}
 
 		public enum HwpProperty
@@ -240,9 +249,9 @@ namespace Hwp.Dlg
 			Hz = 1,
 		}
 
-		public partial class HwpSmartTagNotify
+		public enum HwpSmartTagNotify
 		{
-			public static global::Hwp.Dlg.HwpDef.HwpSmartTagNotify eFreeSmartTag { get; set; }
+			eFreeSmartTag = 0,
 		}
 
 		public enum HwpViewState

@@ -1,16 +1,25 @@
 namespace Hwp
 {
+	/// <summary>
+	/// Property pages of the chart object property dialog; the data editing container comes first.
+	/// </summary>
 	public enum ChartShapePropertyType
 	{
 		DataEditContainer = 0,
 	}
 
+	/// <summary>
+	/// Open flags that the frame passes with a document path.
+	/// </summary>
 	public enum OleOpenType
 	{
-		OLE_OPEN_TEMPLATE = 0,
+		OLE_OPEN_TEMPLATE = 1,
 	}
 
-	public partial class ParameterItemId
+	/// <summary>
+	/// Item ids of the engine parameter sets that the actors fill, grouped by set.
+	/// </summary>
+	public static class ParameterItemId
 	{
 		public enum Basic
 		{
@@ -22,13 +31,6 @@ namespace Hwp
 		{
 			ConnecType = 0,
 			LineWidth = 1,
-		}
-	}
-
-	public partial class Resources
-	{
-		public partial class Resource
-		{
 		}
 	}
 }

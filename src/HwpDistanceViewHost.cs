@@ -224,7 +224,7 @@ namespace Hwp
                 return;
             }
 
-            int ratio = paramset.GetUInt((uint)ParameterID.view_zoom);
+            int ratio = (int)paramset.GetUInt((uint)ParameterID.view_zoom);
             if (shrink)
             {
                 ratio -= 2;

@@ -16,6 +16,7 @@ using Hnc.Controls.Views;
 using HncParameterSetModule;
 using Hnc.Controls;
 using Hnc.Controls.Manager;
+using TouchKeyboard;
 using System.Diagnostics;
 using static HncBaseModule.ExplorerStyleFileDlg;
 using System.Text;
@@ -2510,7 +2511,7 @@ namespace Hwp
             {
                 return null;
             }
-            return FrameWindow.StatusBarPanel.Find(id, true /* recursive */);
+            return FrameWindow.StatusBarPanel.Find(id, true /* recursive */) as View;
                     
         }
         

@@ -87,6 +87,19 @@ namespace Hwp
                 return false;
             }
             
+            // The program's own parts are handed to the framework before its loaders and menus:
+            // commands are created through HwpCommandFactory and given their action ids by
+            // HwpCommandManager; each command's <Name>Actor and <Name>Updater are found through
+            // the program's factories.
+            CommandManager.RegisterFactory(new HwpCommandFactory());
+            CommandManager.RegisterAppCommandManager(new HwpCommandManager());
+            this.ControlEngine.ActorManager.RegisterFactory(new Hwp.Actor.HwpActorFactory());
+            this.ControlEngine.UpdaterManager.RegisterFactory(new Hwp.Updater.HwpUpdaterFactory());
+            this.ControlEngine.Framework = new HwpOfficeFramework();
+            this.ControlEngine.ContextMenuManager = new HwpContextMenuManager(this.ControlEngine);
+            this.ControlEngine.RecentManager = new HwpRecentManager();
+            this.ControlEngine.CompatManager = new HwpCompatManager();
+
             // These loaders must be registered before any ux xml view that uses these node names
             // is loaded, or those nodes cannot be built.
             UxXmlLoader.Register(UxXmlLoader.NodeType.View, "XButton", new XButtonLoader(this));

@@ -42,6 +42,12 @@ namespace Hwp
 				case "IDC_WS_XmlScheme":
 					ws = new XmlSchemeWS();
 					break;
+				case "IDC_WS_Navigation":
+					ws = new NavigationWS();
+					break;
+				case "IDC_WS_MetaTag":
+					ws = new MetaTagWS();
+					break;
 				case "IDC_WS_Bookmark":
 					ws = new BookmarkWS();
 					break;

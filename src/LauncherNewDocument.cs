@@ -14,6 +14,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Hnc.Util;
 using System.Windows.Interop;
+using static Hwp.Updater.HwpOwnerDrawUpdater;
 using System.Windows.Threading;
 using Hnc.Controls.Manager;
 using Hnc.Controls.AttrType;

@@ -679,7 +679,7 @@ namespace Hwp
             arg.SetItemArray((int)ID.Arg_1, array);
             if (hwpMetatagViewCli.InvokeToNative("GetAllMetatagContentTexts", ref arg, ref res))
             {
-                int count = res.GetUInt((int)ID.Result_1);
+                int count = (int)res.GetUInt((int)ID.Result_1);
                 HncParameterArray ids = res.GetItemArray((int)ID.Result_2);
                 HncParameterArray contents = res.GetItemArray((int)ID.Result_3);
                 for (int i = 0; i < metatagView.RowCount; i++)

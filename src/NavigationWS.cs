@@ -925,11 +925,11 @@ namespace Hwp {
             string caption = HwpApp.ControlEngine.StringManager.GetString("IDS_Results");
             if (ResultSet.GetItemCount() > 0) {
                 int focus_index = ListResult.SelectedIndex;
-                int count = ResultSet.GetUInt((int)HncOffice.NavigationCommandParamType.ResultCount);
+                int count = (int)ResultSet.GetUInt((int)HncOffice.NavigationCommandParamType.ResultCount);
                 int reached_max = ResultSet.GetInt((int)HncOffice.NavigationCommandParamType.MaxResultReached);
 
                 if (focus_index < 0) {
-                    focus_index = ResultSet.GetUInt((int)HncOffice.NavigationCommandParamType.FocusIndex);
+                    focus_index = (int)ResultSet.GetUInt((int)HncOffice.NavigationCommandParamType.FocusIndex);
                 }
 
                 if (count > 0 && focus_index < count) {
@@ -951,7 +951,7 @@ namespace Hwp {
             int count = 0;
 
             if (ResultSet.GetItemCount() > 0) {
-                int result_count = ResultSet.GetUInt((int)HncOffice.NavigationCommandParamType.ResultCount);
+                int result_count = (int)ResultSet.GetUInt((int)HncOffice.NavigationCommandParamType.ResultCount);
                 string keyword = ResultSet.GetString((int)HncOffice.NavigationCommandParamType.Keyword);
 
                 if (result_count > 0) {

@@ -1,60 +1,28 @@
 namespace Hwp.O2Common
 {
-	public partial class ParameterId
+	/// <summary>
+	/// Item ids of the engine parameter sets that the frame fills itself.
+	/// </summary>
+	public static class ParameterId
 	{
-		public static global::Hwp.O2Common.ParameterId EffectGlow { get; set; }
-
-		public static global::Hwp.O2Common.ParameterId EffectReflection { get; set; }
-
-		public static global::Hwp.O2Common.ParameterId EffectShadow { get; set; }
-
-		public static global::Hwp.O2Common.ParameterId EffectSoftEdge { get; set; }
-
-		public static object pitBrushColorSet { get; set; }
-
-		public static object pitBrushGradationRotate { get; set; }
-
-		public static object pitBrushImageAlign { get; set; }
-
-		public static object pitBrushImageEffectSet { get; set; }
-
-		public static object pitBrushImageOffsetHoriz { get; set; }
-
-		public static object pitBrushImageOffsetVert { get; set; }
-
-		public static object pitBrushImageParameterSet { get; set; }
-
-		public static object pitBrushImageRatioHoriz { get; set; }
-
-		public static object pitBrushImageRatioVert { get; set; }
-
-		public static object pitBrushImageRotateWithShapeFlag { get; set; }
-
-		public static object pitBrushImageStretchType { get; set; }
-
-		public static object pitBrushImageTileType { get; set; }
-
-		public static object pitBrushParam { get; set; }
-
-		public static object pitOffsetHoriz { get; set; }
-
-		public static object pitOffsetVert { get; set; }
-
-		public static object pitScaleHoriz { get; set; }
-
-		public static object pitScaleVert { get; set; }
-
-		public static object pitTransparency { get; set; }
-
-		public enum FilterType
+		/// <summary>
+		/// Items of the file filter action's parameter set (HwpFrameUtil.GetFilters).
+		/// </summary>
+		public static class FilterType
 		{
-			Force = 0,
-			Force_SubValue = 1,
-			HideFilter = 2,
-			Filter = 3,
-			FormatList = 4,
-			HCF_HWP_BODY = 5,
-			Other = 6,
+			public const int Force = 1;
+			public const int HideFilter = 2;
+			public const int Filter = 3;
+			public const int FormatList = 4;
+
+			/// <summary>
+			/// Values of the Force item: the filters for inserting into the body, or all others.
+			/// </summary>
+			public enum Force_SubValue
+			{
+				Other = 0,
+				HCF_HWP_BODY = 1,
+			}
 		}
 	}
 }

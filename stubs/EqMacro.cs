@@ -3,7 +3,7 @@ namespace EqMacro
 {
 	public partial class EqMacroManager
 	{
-		public static global::EqMacro.EqMacroManager Instance { get; set; }
+		public static global::EqMacro.EqMacroManager Instance { get; } = new global::EqMacro.EqMacroManager();
 
 		public virtual bool IsDirty { get; set; }
 

@@ -18,12 +18,4 @@ namespace Hnc.Controls.AttrType
 		Collapse = 12,
 		ATTR_COLLAPSED = 13,
 	}
-
-	public partial class Visibility_Hide
-	{
-	}
-
-	public partial class Visibility_Show
-	{
-	}
 }

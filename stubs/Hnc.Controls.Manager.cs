@@ -12,7 +12,7 @@ namespace Hnc.Controls.Manager
 			return default;
 		}
 
-		public virtual dynamic LazyLoad(string arg1, bool arg2)
+		public virtual global::Hnc.Controls.Views.ContextMenu LazyLoad(string arg1, bool arg2)
 		{
 			return default;
 		}
@@ -31,10 +31,6 @@ namespace Hnc.Controls.Manager
 		{
 		}
 
-		public virtual void Open(global::Hnc.Controls.Views.ContextMenu context_menu, object listResult, object listResult2)
-		{
-		}
-
 		public virtual void Open(string arg1, global::Hnc.Controls.Widgets.Widget widget, global::Hnc.Controls.Widgets.Widget arg3)
 		{
 		}
@@ -48,14 +44,26 @@ namespace Hnc.Controls.Manager
 		}
 	}
 
-	public partial class ImageManager
+	public partial class DlgManager
 	{
-		public virtual global::Hnc.Controls.Image GetImage(string arg1, object trans)
+		public virtual void ClearModal()
 		{
-			return default;
 		}
 
-		public virtual global::Hnc.Controls.Image GetImage(object smallImage)
+		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Views.Dialog> GetShowModelessList()
+		{
+			return new global::System.Collections.Generic.List<global::Hnc.Controls.Views.Dialog>();
+		}
+
+		public virtual global::Hnc.Controls.Views.Dialog RegisterModeless(global::Hnc.Controls.Views.Dialog dialog)
+		{
+			return dialog;
+		}
+	}
+
+	public partial class ImageManager
+	{
+		public virtual global::Hnc.Controls.Image GetImage(string imageName, global::Hnc.Controls.Widgets.ImageCategory category)
 		{
 			return default;
 		}
@@ -66,11 +74,23 @@ namespace Hnc.Controls.Manager
 		}
 	}
 
+	public partial class LogManager
+	{
+		public virtual bool IsEnableUsabilityLog()
+		{
+			return default;
+		}
+
+		public virtual void SaveExceptionLog(global::System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
+		{
+		}
+	}
+
 	public partial class PathManager
 	{
 		public virtual string AppConfigInfoPath { get; set; }
 
-		public virtual object AppDataRecentDir { get; set; }
+		public virtual string AppDataRecentDir { get; set; }
 
 		public virtual string AppDataUserAppDir { get; set; }
 
@@ -78,21 +98,21 @@ namespace Hnc.Controls.Manager
 
 		public virtual string CultureName { get; set; }
 
-		public static object DefaultUxXmlName { get; set; }
+		public static string DefaultUxXmlName { get; set; }
 
-		public virtual object DramezaDocsSubscriptionUrl { get; set; }
+		public virtual string DramezaDocsSubscriptionUrl { get; set; }
 
-		public static object ExeDir { get; set; }
+		public static string ExeDir { get; set; }
 
 		public virtual string NetfficeServerUrl { get; set; }
 
-		public virtual object OfficeHoneyPotUrl { get; set; }
+		public virtual string OfficeHoneyPotUrl { get; set; }
 
 		public virtual string SkinName { get; set; }
 
-		public virtual object SummaryAnythingServerUrl { get; set; }
+		public virtual string SummaryAnythingServerUrl { get; set; }
 
-		public virtual object UxXmlName { get; set; }
+		public virtual string UxXmlName { get; set; }
 
 		public virtual string VersionName { get; set; }
 
@@ -101,23 +121,14 @@ namespace Hnc.Controls.Manager
 			return default;
 		}
 
-		public static object IsRtlCulture(string realCultureName)
-		{
-			return default;
-		}
-
-		public static object IsRtlCulture(object cultureName)
+		public static bool IsRtlCulture(string cultureName)
 		{
 			return default;
 		}
 	}
 
-	public partial class RecentManager : global::HwpEngineWrapper.HwpDlgRecentManager
+	public partial class RecentManager
 	{
-		public virtual void AddHistory(string arg1, string arg2, string arg3, object caption)
-		{
-		}
-
 		public virtual void AddHistory(string arg1, string arg2, string arg3, string arg4)
 		{
 		}
@@ -139,29 +150,24 @@ namespace Hnc.Controls.Manager
 			return default;
 		}
 
-		public virtual dynamic GetRecentFileListInfos(object arg1, object arg2)
+		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.RecentFileData> GetRecentFileListInfos(string appName, string versionName)
 		{
-			return default;
+			return new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.RecentFileData>();
 		}
 
-		public virtual dynamic GetRecentFileListInfos(string arg1, object arg2)
+		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.RecentFileData> GetRecentFileListInfos(string appName)
 		{
-			return default;
-		}
-
-		public virtual dynamic GetRecentFileListInfos(object arg1)
-		{
-			return default;
-		}
-
-		public virtual dynamic GetRecentFileListInfos(string appName)
-		{
-			return default;
+			return new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.RecentFileData>();
 		}
 
 		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.RecentFileData> GetRecentFileListInfos()
 		{
-			return default;
+			return new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.RecentFileData>();
+		}
+
+		public virtual global::System.Collections.Generic.List<string> GetRecentSymbols(string appName)
+		{
+			return new global::System.Collections.Generic.List<string>();
 		}
 
 		public virtual global::System.Collections.Generic.List<string> GetSearchHistory(string arg1, string arg2, string arg3)
@@ -184,7 +190,7 @@ namespace Hnc.Controls.Manager
 
 		public static string DarkTheme { get; set; }
 
-		public virtual dynamic Dic { get; set; }
+		public virtual global::System.Windows.ResourceDictionary Dic { get; set; }
 
 		public static string DramezaTheme { get; set; }
 
@@ -198,6 +204,14 @@ namespace Hnc.Controls.Manager
 		public enum ThemeType
 		{
 			LightTheme = 0,
+		}
+	}
+
+	public partial class SmartTagManager
+	{
+		public virtual bool IsValidScroll()
+		{
+			return default;
 		}
 	}
 
@@ -233,5 +247,15 @@ namespace Hnc.Controls.Manager
 
 	public partial class UpdaterManager
 	{
+	}
+	public partial class VfsManager
+	{
+		public virtual void CloseFile(string pathName)
+		{
+		}
+
+		public virtual void UploadFile(string pathName)
+		{
+		}
 	}
 }

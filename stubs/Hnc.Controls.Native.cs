@@ -1,17 +1,17 @@
 // Stand-in for the vendor's Hnc.Controls.Native namespace: plain members written from the program's callers; they keep what they are given and answer plainly.
 namespace Hnc.Controls.Native
 {
-	public delegate void BoolEventHandler();
+	public delegate void BoolEventHandler(object sender, bool e);
 
 	public partial class CaptureWindowImpl
 	{
-		public static global::Hnc.Controls.Image GetImage(global::System.Windows.Window arg1, object engine)
+		public static global::Hnc.Controls.Image GetImage(global::System.Windows.Window window, global::Hnc.Controls.Engine engine)
 		{
 			return default;
 		}
 	}
 
-	public partial class FrameWindowImpl
+	public partial class FrameWindowImpl : global::System.Windows.Window
 	{
 	}
 
@@ -31,7 +31,7 @@ namespace Hnc.Controls.Native
 		{
 		}
 
-		public static void DestroyWindow(object arg1)
+		public static void DestroyWindow(System.IntPtr hWnd)
 		{
 		}
 
@@ -53,7 +53,7 @@ namespace Hnc.Controls.Native
 		{
 		}
 
-		public static bool IsWindow(object arg1)
+		public static bool IsWindow(System.IntPtr hWnd)
 		{
 			return default;
 		}
@@ -70,11 +70,11 @@ namespace Hnc.Controls.Native
 		{
 		}
 
-		public static void SetParent(object arg1, System.IntPtr hWnd)
+		public static void SetParent(System.IntPtr hWndChild, System.IntPtr hWndNewParent)
 		{
 		}
 
-		public static void ShellExecute(System.IntPtr arg1, string arg2, object summaryAnythingServerUrl, object arg4, object arg5, object sW_SHOWNORMAL)
+		public static void ShellExecute(System.IntPtr hwnd, string operation, string file, string parameters, string directory, global::Hnc.Controls.Native.NativeMethods.ShowCommands showCommand)
 		{
 		}
 
@@ -93,7 +93,7 @@ namespace Hnc.Controls.Native
 
 		public enum ShowCommands
 		{
-			SW_SHOWNORMAL = 0,
+			SW_SHOWNORMAL = 1,
 		}
 	}
 
@@ -102,6 +102,11 @@ namespace Hnc.Controls.Native
 		public int x { get; set; }
 
 		public int y { get; set; }
+
+		public static explicit operator global::System.Drawing.Point(global::Hnc.Controls.Native.POINT point)
+		{
+			return new global::System.Drawing.Point(point.x, point.y);
+		}
 	}
 
 	public partial struct RECT
@@ -116,6 +121,9 @@ namespace Hnc.Controls.Native
 	}
 
 	public partial class WhichPage
+	{
+	}
+	public partial class ScrollBarImpl : global::System.Windows.Controls.Primitives.ScrollBar
 	{
 	}
 }

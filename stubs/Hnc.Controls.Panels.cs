@@ -1,41 +1,24 @@
 // Stand-in for the vendor's Hnc.Controls.Panels namespace: plain members written from the program's callers; they keep what they are given and answer plainly.
 namespace Hnc.Controls.Panels
 {
-	public partial class Grid : global::Hnc.Controls.Widgets.Widget
+	public partial class Grid : global::Hnc.Controls.Panels.Panel
 	{
-		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
-
-		public virtual void Add(global::Hnc.Controls.Widgets.Widget distanceView, int arg2, int arg3, int arg4, int arg5, int arg6)
+		public virtual void Add(global::Hnc.Controls.Widgets.Widget widget, int row, int column, int rowSpan, int columnSpan, int flags)
 		{
 		}
 
-		public virtual void Add(global::Hnc.Controls.Widgets.ScrollBar vertScrollbar, int arg2, int arg3, int arg4, int arg5, int arg6)
+		public virtual void Detach(global::Hnc.Controls.Widgets.Widget widget)
 		{
 		}
 
-		public virtual void Detach(global::Hnc.Controls.Widgets.ScrollBar vertScrollbar)
-		{
-		}
-
-		public virtual void Remove(global::Hnc.Controls.Widgets.Widget distanceView)
+		public virtual void Remove(global::Hnc.Controls.Widgets.Widget widget)
 		{
 		}
 	}
 
-	public partial class Linear : global::Hnc.Controls.Widgets.Widget
+	public partial class Linear : global::Hnc.Controls.Panels.Panel
 	{
-		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
-
-		public virtual bool IsEnabled { get; set; }
-
-		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
-
-		public virtual object Find(string arg1, bool arg2)
-		{
-			return default;
-		}
-
-		public virtual object Find(string arg1)
+		public virtual global::Hnc.Controls.Views.IView Find(string id)
 		{
 			return default;
 		}
@@ -48,5 +31,6 @@ namespace Hnc.Controls.Panels
 
 	public partial class Panel : global::Hnc.Controls.Widgets.Widget
 	{
+		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
 	}
 }

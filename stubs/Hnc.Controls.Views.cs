@@ -38,9 +38,9 @@ namespace Hnc.Controls.Views
 		}
 	}
 
-	public partial class ContextMenu
+	public partial class ContextMenu : global::Hnc.Controls.Views.View
 	{
-		public event System.EventHandler<global::System.Windows.RoutedEventArgs> Closed;
+		public event global::System.Windows.RoutedEventHandler Closed;
 
 		public virtual object CommandTarget { get; set; }
 
@@ -48,7 +48,7 @@ namespace Hnc.Controls.Views
 
 		public virtual global::System.Windows.Controls.Primitives.PlacementMode Placement { get; set; }
 
-		public virtual dynamic PlacementTarget { get; set; }
+		public virtual global::System.Windows.UIElement PlacementTarget { get; set; }
 
 		public virtual bool StaysOpen { get; set; }
 
@@ -68,15 +68,6 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual void EnableMenuItem(string arg1, object arg2)
-		{
-		}
-
-		public virtual object Find(string arg1, bool arg2)
-		{
-			return default;
-		}
-
 		public virtual global::Hnc.Controls.Widgets.MenuItemBase FindMenuItem(string arg1)
 		{
 			return default;
@@ -93,12 +84,9 @@ namespace Hnc.Controls.Views
 
 	public partial class Dialog
 	{
-		public Dialog()
+		public Dialog(global::Hnc.Controls.Engine engine, string uxXmlPath)
 		{
-		}
-
-		public Dialog(global::Hnc.Controls.Engine engine, string arg2)
-		{
+			this.Engine = engine;
 		}
 
 		public virtual string Caption { get; set; }
@@ -107,7 +95,7 @@ namespace Hnc.Controls.Views
 
 		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
-		public virtual object Find(string arg1)
+		public virtual global::Hnc.Controls.Views.IView Find(string id)
 		{
 			return default;
 		}
@@ -120,7 +108,7 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual dynamic ShowDialog()
+		public virtual global::System.Nullable<bool> ShowDialog()
 		{
 			return default;
 		}
@@ -128,10 +116,6 @@ namespace Hnc.Controls.Views
 
 	public partial class DlgFactory
 	{
-		public DlgFactory()
-		{
-		}
-
 		public DlgFactory(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -144,10 +128,6 @@ namespace Hnc.Controls.Views
 
 	public partial class DocumentDiff
 	{
-		public DocumentDiff()
-		{
-		}
-
 		public DocumentDiff(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -163,10 +143,6 @@ namespace Hnc.Controls.Views
 		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> TargetDocHorizScrolling;
 
 		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> TargetDocVertScrolling;
-
-		public virtual global::Hwp.Dlg.HwpDef HwpDef { get; set; }
-
-		public virtual global::HwpEngineWrapper.HwpFrameDefine HwpFrameDefine { get; set; }
 
 		public virtual bool IsMerged { get; set; }
 
@@ -192,6 +168,11 @@ namespace Hnc.Controls.Views
 
 		public virtual global::Hnc.Controls.Widgets.ScrollBarInfo TargetDocVertScrollBarInfo { get; set; }
 
+		public void Dispose()
+		{
+			Dispose(true);
+		}
+
 		protected virtual void Dispose(bool disposing)
 		{
 		}
@@ -200,7 +181,7 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual dynamic GetNativeImpl()
+		public virtual global::System.Windows.FrameworkElement GetNativeImpl()
 		{
 			return default;
 		}
@@ -224,10 +205,6 @@ namespace Hnc.Controls.Views
 
 	public partial class DocumentTab
 	{
-		public DocumentTab()
-		{
-		}
-
 		public DocumentTab(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -254,21 +231,15 @@ namespace Hnc.Controls.Views
 
 		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> VertScrollbar2Scrolling;
 
-		public virtual dynamic AttrType { get; set; }
-
 		public virtual bool EnableTabArea { get; set; }
 
 		public virtual global::Hnc.Controls.Engine Engine { get; set; }
 
-		public virtual global::Hnc.Controls.Views.FrameWindow FrameWindow { get; set; }
-
 		public virtual bool HorizScrollBarVisibility { get; set; }
 
-		public virtual global::HwpAppModule.HwpNativeUtilFuncCaller HwpNativeUtilFuncCaller { get; set; }
+		public virtual global::Hnc.Controls.Views.ContextMenu MenuContextMenu1 { get; set; }
 
-		public virtual dynamic MenuContextMenu1 { get; set; }
-
-		public virtual dynamic MenuContextMenu2 { get; set; }
+		public virtual global::Hnc.Controls.Views.ContextMenu MenuContextMenu2 { get; set; }
 
 		public virtual int SelectedIndex { get; set; }
 
@@ -278,10 +249,15 @@ namespace Hnc.Controls.Views
 
 		public virtual bool VertScrollBarVisibility { get; set; }
 
-		public virtual dynamic Visibility { get; set; }
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
 		public virtual void Add(global::Hnc.Controls.Views.DocumentTabItem tabItem, bool arg2)
 		{
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
 		}
 
 		protected virtual void Dispose(bool disposing)
@@ -298,7 +274,7 @@ namespace Hnc.Controls.Views
 			return default;
 		}
 
-		public virtual dynamic GetNativeImpl()
+		public virtual global::System.Windows.FrameworkElement GetNativeImpl()
 		{
 			return default;
 		}
@@ -321,10 +297,6 @@ namespace Hnc.Controls.Views
 		}
 
 		public virtual void SelectItem(int arg1)
-		{
-		}
-
-		public virtual void SelectItem(object arg1)
 		{
 		}
 
@@ -363,10 +335,6 @@ namespace Hnc.Controls.Views
 
 	public partial class DocumentTabItem
 	{
-		public DocumentTabItem()
-		{
-		}
-
 		public DocumentTabItem(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -375,19 +343,22 @@ namespace Hnc.Controls.Views
 
 		public event global::Hnc.Controls.Native.BoolEventHandler SplitStateChanged;
 
-		public virtual dynamic AttrType { get; set; }
-
 		public virtual string Caption { get; set; }
 
 		public virtual global::System.Windows.Media.SolidColorBrush CaptionColor { get; set; }
-
-		public virtual dynamic Dlg { get; set; }
 
 		public virtual global::Hnc.Controls.Engine Engine { get; set; }
 
 		public virtual bool IsColumnSplitted { get; set; }
 
 		public virtual bool IsRowSplitted { get; set; }
+
+		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+
+		public void Dispose()
+		{
+			Dispose(true);
+		}
 
 		protected virtual void Dispose(bool disposing)
 		{
@@ -397,23 +368,11 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual void RemoveView(global::Hnc.Controls.Views.ViewPos viewPos)
-		{
-		}
-
-		public virtual void RemoveView(object leftTop)
-		{
-		}
-
 		public virtual void RemoveView(global::Hnc.Controls.Views.DocumentTabItem.ViewPos viewPos)
 		{
 		}
 
 		public virtual void SetFocusedView()
-		{
-		}
-
-		public virtual void SetView(global::Hnc.Controls.Views.ViewPos viewPos, global::System.Windows.FrameworkElement view)
 		{
 		}
 
@@ -438,8 +397,21 @@ namespace Hnc.Controls.Views
 		}
 	}
 
-	public partial class FrameWindow
+	public partial class FrameWindow : global::Hnc.Controls.Views.View
 	{
+		public enum UpdatePriority
+		{
+			Immediately = 0,
+			Normal = 1,
+			High = 2,
+			SYNC_NOW = 3,
+			HIGH = 4,
+			Max = 5,
+			Low = 6,
+			Immediate = 7,
+			FRAME1 = 8,
+		}
+
 		public event System.EventHandler Closed;
 
 		public event System.EventHandler<global::System.ComponentModel.CancelEventArgs> Closing;
@@ -456,13 +428,9 @@ namespace Hnc.Controls.Views
 
 		public virtual string AppTitle { get; set; }
 
-		public virtual dynamic Dispatcher { get; set; }
+		public virtual global::System.Windows.Threading.Dispatcher Dispatcher { get; set; }
 
-		public virtual global::Hnc.Controls.Engine Engine { get; set; }
-
-		public virtual dynamic FramePopup { get; set; }
-
-		public virtual object Id { get; set; }
+		public virtual global::System.Windows.Controls.Primitives.Popup FramePopup { get; set; }
 
 		public virtual bool IsActive { get; set; }
 
@@ -476,21 +444,23 @@ namespace Hnc.Controls.Views
 
 		public virtual string LastMenuTabId { get; set; }
 
-		public virtual dynamic Launcher { get; set; }
+		public virtual global::Hnc.Controls.Views.Launcher Launcher { get; set; }
 
-		public virtual dynamic MenuBar { get; set; }
+		public virtual global::Hnc.Controls.Views.MenuBar MenuBar { get; set; }
 
 		public virtual string SelectedMenuTabId { get; set; }
 
-		public virtual dynamic StatusBarPanel { get; set; }
+		public virtual global::Hnc.Controls.Views.StatusBarPanel StatusBarPanel { get; set; }
 
-		public virtual dynamic TitleBar { get; set; }
+		public virtual global::Hnc.Controls.Views.TitleBar TitleBar { get; set; }
 
 		public virtual bool ToolAreaExpanded { get; set; }
 
-		public virtual object ToolBoxPanel { get; set; }
+		public virtual global::Hnc.Controls.Widgets.Widget ToolBoxPanel { get; set; }
 
-		public virtual dynamic View { get; set; }
+		public virtual global::Hnc.Controls.Widgets.Widget CurrentToolBox { get; set; }
+
+		public virtual global::System.Windows.FrameworkElement View { get; set; }
 
 		public virtual global::System.Windows.WindowState WindowState { get; set; }
 
@@ -520,11 +490,6 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual dynamic GetNativeImpl()
-		{
-			return default;
-		}
-
 		public virtual global::Hnc.Controls.AttrType.Visibility GetStatusBarVisibility()
 		{
 			return default;
@@ -546,10 +511,6 @@ namespace Hnc.Controls.Views
 		}
 
 		public virtual void SelectMenuTab(string arg1, bool arg2, bool arg3)
-		{
-		}
-
-		public virtual void SelectMenuTab(object lastMenuTabId, bool arg2, bool arg3)
 		{
 		}
 
@@ -589,13 +550,75 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual void Update(int arg1)
-		{
-		}
-
 		public virtual void UpdateLayout()
 		{
 		}
+	}
+
+	public partial class Launcher : global::Hnc.Controls.Views.View
+	{
+		public event System.EventHandler Closed;
+
+		public virtual bool IsAppLoading { get; set; }
+
+		public virtual void CategoryFocus(string category)
+		{
+		}
+
+		public virtual void Close()
+		{
+		}
+
+		public virtual bool ContainBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType)
+		{
+			return default;
+		}
+
+		public virtual bool IsShow()
+		{
+			return default;
+		}
+
+		public virtual void SetBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType)
+		{
+		}
+
+		public virtual void SetBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType, global::Hnc.Controls.Widgets.Widget panel)
+		{
+		}
+
+		public virtual void Show(string category, bool isAppLoading)
+		{
+		}
+	}
+
+	public partial class MenuBar : global::Hnc.Controls.Views.View
+	{
+		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
+
+		public virtual bool CloseDocVisibility { get; set; }
+
+		public virtual bool FoldVisibility { get; set; }
+
+		public virtual bool SearchVisibility { get; set; }
+
+		public virtual void OpenLastOpendMenu()
+		{
+		}
+	}
+
+	public partial class StatusBarPanel : global::Hnc.Controls.Views.View
+	{
+		public virtual string CurrentStatusBarId { get; set; }
+
+		public virtual void LoadCurrent()
+		{
+		}
+	}
+
+	public partial class TitleBar : global::Hnc.Controls.Views.View
+	{
+		public virtual string Caption { get; set; }
 	}
 
 	public enum HNCOSDEM
@@ -603,26 +626,11 @@ namespace Hnc.Controls.Views
 		hbCMDWRAPPERPARAM_BAR_VERT = 0,
 	}
 
-	[System.Flags]
-	public enum HwpActorFlag
-	{
-		NoErrorMessage = 0,
-	}
-
 	public partial class HwpDlgOfficeFramework : global::Hnc.Controls.Framework
 	{
-		public virtual dynamic ChatBotUtil { get; set; }
-
 		public virtual global::Hnc.Controls.Engine Engine { get; set; }
 
-		public virtual global::HwpAppModule.HwpNativeUtilFuncCaller HwpNativeUtilFuncCaller { get; set; }
-
 		public virtual bool SplashChanged { get; set; }
-
-		public virtual dynamic ErrorMessage(string showMessage, string title, object mB_OKCANCEL)
-		{
-			return default;
-		}
 
 		public virtual void ErrorMessageUsingKey(string arg1)
 		{
@@ -633,17 +641,9 @@ namespace Hnc.Controls.Views
 			return default;
 		}
 
-		public virtual void ExecuteCommand(string commandName, string commandArgs)
-		{
-		}
-
 		public virtual bool GetDefault(int actionId, ref global::HncParameterSetModule.HncParameterSet engineSet, global::System.Nullable<System.IntPtr> marker)
 		{
 			return default;
-		}
-
-		public virtual void InfoMessageUsingKey(string arg1)
-		{
 		}
 
 		public virtual void InfoMessageUsingKey(string arg1, string arg2)
@@ -656,16 +656,6 @@ namespace Hnc.Controls.Views
 		}
 
 		public virtual bool IsKoKR()
-		{
-			return default;
-		}
-
-		public virtual bool IsOleServerMode()
-		{
-			return default;
-		}
-
-		public virtual bool IsOption(string arg1)
 		{
 			return default;
 		}
@@ -686,14 +676,6 @@ namespace Hnc.Controls.Views
 		}
 
 		public virtual void PopupMenu(int arg1, int arg2, int arg3)
-		{
-		}
-
-		public virtual void PopupMenu(int arg1)
-		{
-		}
-
-		public virtual void PopupMenu(int arg1, int arg2, int arg3, int arg4, object arg5)
 		{
 		}
 
@@ -719,24 +701,6 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual int WarningMessage(object arg1, object appName, int arg3)
-		{
-			return default;
-		}
-
-		public virtual int WarningMessage(string arg1, string arg2, int mB_YESNO_WARNING, System.IntPtr arg4)
-		{
-			return default;
-		}
-
-		public virtual void WarningMessage(string arg1)
-		{
-		}
-
-		public virtual void WarningMessageUsingKey(string arg1)
-		{
-		}
-
 		public virtual int WarningMessageUsingKey(string arg1, string arg2)
 		{
 			return default;
@@ -750,7 +714,7 @@ namespace Hnc.Controls.Views
 
 	public partial class HwpFramePreviewViewCli
 	{
-		public virtual System.IntPtr Create(int width, int height, object frameProxy, object arg4)
+		public virtual System.IntPtr Create(int width, int height, global::Hnc.Controls.Views.HwpFrameProxy frameProxy, System.IntPtr hwndParent)
 		{
 			return default;
 		}
@@ -773,7 +737,7 @@ namespace Hnc.Controls.Views
 			return default;
 		}
 
-		public virtual void Init(global::HncParameterSetModule.HncParameterSet set, global::HwpAppModule.HwpAppViewProxy arg2, bool isMailMerge, object docProxy)
+		public virtual void Init(global::HncParameterSetModule.HncParameterSet set, global::HwpAppModule.HwpAppViewProxy appView, bool isMailMerge, global::HwpEngineWrapper.HwpDocProxy docProxy)
 		{
 		}
 
@@ -840,10 +804,6 @@ namespace Hnc.Controls.Views
 		public virtual bool DoPreviewAction(int actionId)
 		{
 			return default;
-		}
-
-		public virtual void DoPreviewAction(global::HwpEngineWrapper.HwpActionID setSelPreview_h)
-		{
 		}
 
 		public virtual bool DoVerbOleClient(int verbIndex)
@@ -1031,10 +991,6 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual void UpdateAction(object actionId, global::Hnc.Controls.Widgets.Combo combo)
-		{
-		}
-
 		public virtual void UpdateAction(int actionId, ref bool enable, ref bool check)
 		{
 		}
@@ -1087,7 +1043,7 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual void UpdatePreviewAction(object actionId, ref bool enabled, ref bool isChecked)
+		public virtual void UpdatePreviewAction(int actionId, ref bool enabled, ref bool isChecked)
 		{
 		}
 
@@ -1128,18 +1084,9 @@ namespace Hnc.Controls.Views
 		bool IsPreviewEnabled { get; set; }
 	}
 
-	public partial interface IParameterSetConverter
-	{
-		dynamic ConvertDir { get; set; }
-
-		global::HncParameterSetModule.HncParameterSet ToDlgSet(global::HncParameterSetModule.HncParameterSet engineSet);
-
-		global::HncParameterSetModule.HncParameterSet ToEngineSet(object set);
-	}
-
 	public partial interface IView
 	{
-		global::Hnc.Foundation.Interface.AttrType.Visibility Visibility { get; set; }
+		global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 	}
 
 	public partial interface IWorkspaceItemFactory
@@ -1148,20 +1095,14 @@ namespace Hnc.Controls.Views
 
 	public partial class LivePreviewData
 	{
-		public virtual dynamic Sender { get; set; }
+		public virtual global::Hnc.Controls.Widgets.Widget Sender { get; set; }
 	}
 
-	public partial class OfficeContextMenuManager
+	public partial class OfficeContextMenuManager : global::Hnc.Controls.Manager.ContextMenuManager
 	{
-		public OfficeContextMenuManager()
-		{
-		}
-
 		public OfficeContextMenuManager(global::Hnc.Controls.Engine engine)
 		{
 		}
-
-		public virtual dynamic ContextMenuFlag { get; set; }
 
 		protected virtual void OnInit(global::System.Collections.Generic.IDictionary<int, string> menuMap)
 		{
@@ -1169,6 +1110,59 @@ namespace Hnc.Controls.Views
 
 		protected virtual void OnModify(global::Hnc.Controls.Views.ContextMenu menu, int id, ulong style)
 		{
+		}
+
+		public enum ContextMenuFlag
+		{
+			BODY_BLOCK = 0,
+			CAPTION = 1,
+			CELL_BLOCK = 2,
+			CHART_AREA_MENU = 3,
+			CHART_AXIS_MENU = 4,
+			CHART_AXIS_TITLE_MENU = 5,
+			CHART_BACK_WALL_MENU = 6,
+			CHART_DATA_LABEL_MENU = 7,
+			CHART_DOWNBAR_MENU = 8,
+			CHART_DROPLINE_MENU = 9,
+			CHART_ERRORBAR_MENU = 10,
+			CHART_FLOOR_MENU = 11,
+			CHART_GRID_MENU = 12,
+			CHART_HILOWLINE_MENU = 13,
+			CHART_LEGEND_MENU = 14,
+			CHART_LINE_MENU = 15,
+			CHART_PANEL_MENU = 16,
+			CHART_SERIESLINE_MENU = 17,
+			CHART_SERIES_MENU = 18,
+			CHART_SIDE_WALL_MENU = 19,
+			CHART_TITLE_MENU = 20,
+			CHART_TRENDLINE_LABEL_MENU = 21,
+			CHART_TRENDLINE_MENU = 22,
+			CHART_UPBAR_MENU = 23,
+			CHART_WALL_MENU = 24,
+			DISTANCE_VIEW = 25,
+			DRAWING_OBJECT = 26,
+			DRAWING_OBJECTS = 27,
+			EDIT_BODY = 28,
+			EDIT_MISCELLANEOUS_FRAMES = 29,
+			FIELD = 30,
+			HEADER_FOOTER = 31,
+			MASTER_PAGE = 32,
+			MEMO = 33,
+			NOTES = 34,
+			OLD_CHART_AREA_MENU = 35,
+			PICTURE = 36,
+			PICTURES = 37,
+			PRESENT = 38,
+			PRESENT_FREEDRAW = 39,
+			PREVIEW = 40,
+			PREVIEW_STATUS_BAR = 41,
+			RULER_MENU = 42,
+			STATUS_BAR = 43,
+			TABLE = 44,
+			TEXTBOX = 45,
+			TRANSLATE_ACCOUNT = 46,
+			XML_INSTANCE = 47,
+			XML_SCHEMA = 48,
 		}
 	}
 
@@ -1179,25 +1173,11 @@ namespace Hnc.Controls.Views
 
 	public partial class View : global::Hnc.Controls.Widgets.Widget
 	{
-		public virtual global::Hnc.Controls.Engine Engine { get; set; }
-
-		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 	}
 
 	public partial class ViewEventArgs : System.EventArgs
 	{
-		public virtual dynamic AddedDatas { get; set; }
-	}
-
-	public partial class ViewPos
-	{
-		public static global::Hnc.Controls.Views.ViewPos LeftBottom { get; set; }
-
-		public static global::Hnc.Controls.Views.ViewPos LeftTop { get; set; }
-
-		public static global::Hnc.Controls.Views.ViewPos RightBottom { get; set; }
-
-		public static global::Hnc.Controls.Views.ViewPos RightTop { get; set; }
+		public virtual global::System.Collections.Generic.List<object> AddedDatas { get; set; }
 	}
 
 	public partial class WindowMessageEventArgs : System.EventArgs
@@ -1205,12 +1185,13 @@ namespace Hnc.Controls.Views
 		public virtual int Msg { get; set; }
 	}
 
+	public partial class Workspace : global::Hnc.Controls.Views.View
+	{
+		public virtual bool Floating { get; set; }
+	}
+
 	public partial class WorkspaceItem
 	{
-		public WorkspaceItem()
-		{
-		}
-
 		public WorkspaceItem(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -1229,10 +1210,6 @@ namespace Hnc.Controls.Views
 
 		public virtual dynamic ActionDef { get; set; }
 
-		public virtual dynamic AttrType { get; set; }
-
-		public virtual dynamic ButtonStyle { get; set; }
-
 		public virtual dynamic CommDefine { get; set; }
 
 		public virtual dynamic Consts { get; set; }
@@ -1247,13 +1224,7 @@ namespace Hnc.Controls.Views
 
 		public virtual dynamic HncOffice { get; set; }
 
-		public virtual global::HwpEngineWrapper.HwpActionHistoryCli HwpActionHistoryCli { get; set; }
-
 		public virtual dynamic HwpCommon { get; set; }
-
-		public virtual global::Hwp.Dlg.HwpDef HwpDef { get; set; }
-
-		public virtual global::HwpEngineWrapper.HwpEngineUtil HwpEngineUtil { get; set; }
 
 		public virtual dynamic HwpNavigationCli { get; set; }
 
@@ -1261,15 +1232,11 @@ namespace Hnc.Controls.Views
 
 		public virtual bool IsEnabled { get; set; }
 
-		public virtual dynamic ItemType { get; set; }
-
 		public virtual dynamic MAIN { get; set; }
 
 		public virtual dynamic ScrollMask { get; set; }
 
 		public virtual dynamic SortType { get; set; }
-
-		public virtual dynamic UnitType { get; set; }
 
 		public virtual dynamic UnitTypeConverter { get; set; }
 
@@ -1277,9 +1244,9 @@ namespace Hnc.Controls.Views
 
 		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
-		public virtual global::Hnc.Foundation.Interface.AttrType.Visibility VisibilityStatus { get; set; }
+		public virtual global::Hnc.Controls.AttrType.Visibility VisibilityStatus { get; set; }
 
-		public virtual dynamic Workspace { get; set; }
+		public virtual global::Hnc.Controls.Views.Workspace Workspace { get; set; }
 
 		public virtual global::Hnc.Controls.Widgets.WorkspaceManager WorkspaceManager { get; set; }
 
@@ -1292,12 +1259,7 @@ namespace Hnc.Controls.Views
 			return default;
 		}
 
-		public virtual object Find(string arg1)
-		{
-			return default;
-		}
-
-		public virtual global::Hnc.Controls.Views.IView Find(object tABDLG_OBJECT, bool arg2)
+		public virtual global::Hnc.Controls.Views.IView Find(string id)
 		{
 			return default;
 		}

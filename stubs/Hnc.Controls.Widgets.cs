@@ -5,7 +5,7 @@ namespace Hnc.Controls.Widgets
 	{
 		public virtual int added { get; set; }
 
-		public virtual int flag { get; set; }
+		public virtual uint flag { get; set; }
 	}
 
 	public enum ActionTableIndex
@@ -15,10 +15,6 @@ namespace Hnc.Controls.Widgets
 
 	public partial class AddonManagerDlg
 	{
-		public AddonManagerDlg()
-		{
-		}
-
 		public AddonManagerDlg(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -32,9 +28,9 @@ namespace Hnc.Controls.Widgets
 	{
 		public virtual string Caption { get; set; }
 
-		public virtual double Data { get; set; }
+		public virtual object Data { get; set; }
 
-		public virtual dynamic DataType { get; set; }
+		public virtual global::Hnc.Controls.Widgets.ItemType DataType { get; set; }
 
 		public virtual string Group { get; set; }
 
@@ -47,7 +43,7 @@ namespace Hnc.Controls.Widgets
 	{
 		public event global::System.Windows.RoutedEventHandler DlgRunnerClicked;
 
-		public event System.EventHandler<global::System.ComponentModel.PropertyChangedEventArgs> PropertyChanged;
+		public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		public virtual bool IsEnabled { get; set; }
 
@@ -63,7 +59,7 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual void SetNoList(object arg1)
+		public virtual void SetNoList(string arg1)
 		{
 		}
 	}
@@ -99,43 +95,26 @@ namespace Hnc.Controls.Widgets
 
 	public partial class Button : global::Hnc.Controls.Widgets.MenuItemBase
 	{
-		public Button()
+		public Button(global::Hnc.Controls.Engine engine)
+			: base(engine)
 		{
 		}
-
-		public Button(object engine)
-		{
-		}
-
-		public event System.EventHandler Commanding;
-
-		public event System.EventHandler SubmenuOpend;
 
 		public virtual bool BorderVisibility { get; set; }
 
-		public virtual dynamic ButtonStyle { get; set; }
+		public virtual global::Hnc.Controls.Widgets.ButtonStyle ButtonStyle { get; set; }
 
-		public virtual string Caption { get; set; }
-
-		public virtual dynamic Children { get; set; }
+		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
 
 		public virtual global::Hnc.Controls.ContainerType ContainerType { get; set; }
-
-		public virtual global::Hnc.Controls.Engine Engine { get; set; }
 
 		public virtual global::System.Windows.Media.Color FontColor { get; set; }
 
 		public virtual int FontSize { get; set; }
 
-		public virtual string Id { get; set; }
-
 		public virtual global::Hnc.Controls.Image Image { get; set; }
 
-		public virtual dynamic Impl { get; set; }
-
-		public virtual bool IsChecked { get; set; }
-
-		public virtual bool IsEnabled { get; set; }
+		public virtual global::System.Windows.FrameworkElement Impl { get; set; }
 
 		public virtual bool IsSupportMnemonic { get; set; }
 
@@ -143,25 +122,9 @@ namespace Hnc.Controls.Widgets
 
 		public virtual string Mnemonic { get; set; }
 
-		public virtual object Tag { get; set; }
-
 		public virtual string ToolTip { get; set; }
 
-		public virtual dynamic Visibility { get; set; }
-
-		public virtual void Add(object arg1, string arg2, object arg3, object arg4)
-		{
-		}
-
-		public virtual void Add(object arg1, string arg2, object arg3, string arg4)
-		{
-		}
-
-		public virtual void Add(global::Hnc.Controls.Widgets.Separator arg1, string arg2)
-		{
-		}
-
-		public virtual void Clear()
+		public virtual void Add(string caption, string name, object arg3, string mnemonic)
 		{
 		}
 
@@ -170,29 +133,7 @@ namespace Hnc.Controls.Widgets
 			return default;
 		}
 
-		public virtual void Dispose()
-		{
-		}
-
-		public virtual object Find(string arg1, bool arg2)
-		{
-			return default;
-		}
-
 		public virtual void Focus()
-		{
-		}
-
-		public virtual dynamic GetNativeImpl()
-		{
-			return default;
-		}
-
-		public virtual void Insert(int index, global::Hnc.Controls.Widgets.MenuItemBase item, string arg3)
-		{
-		}
-
-		public virtual void RemoveAt(int i)
 		{
 		}
 
@@ -205,24 +146,22 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
+	public enum ButtonStyle
+	{
+		Default = 0,
+		Checked = 1,
+	}
+
 	public partial class Check : global::Hnc.Controls.Widgets.Widget
 	{
 		public event System.EventHandler Commanding;
 
-		public virtual string Id { get; set; }
-
 		public virtual bool? IsChecked { get; set; }
-
-		public virtual bool IsEnabled { get; set; }
-
-		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 	}
 
 	public partial class ColorButton : global::Hnc.Controls.Widgets.Widget
 	{
 		public virtual global::Hnc.Controls.Widgets.ColorInfo ColorInfo { get; set; }
-
-		public virtual string Id { get; set; }
 
 		public virtual bool IsChecked { get; set; }
 
@@ -236,25 +175,27 @@ namespace Hnc.Controls.Widgets
 
 	public partial class ColorInfo
 	{
-		public ColorInfo()
+		public ColorInfo(global::System.Windows.Media.Color color, object arg2, object arg3, object arg4)
 		{
 		}
 
-		public ColorInfo(global::System.Windows.Media.Color arg1, object arg2, object arg3, object arg4)
+		public ColorInfo(global::Hnc.Controls.Widgets.ColorSchemeStyle colorSchemeStyle, object arg2, object arg3, object arg4)
 		{
+			this.ColorSchemeStyle = colorSchemeStyle;
 		}
 
-		public ColorInfo(object colorInfo)
+		public ColorInfo(global::Hnc.Controls.Widgets.ColorInfo colorInfo)
 		{
-		}
-
-		public ColorInfo(object dARK2, object arg2, object arg3, object arg4)
-		{
+			this.Argb = colorInfo.Argb;
+			this.ColorEffect = colorInfo.ColorEffect == null ? null : new global::System.Collections.Generic.Dictionary<global::Hnc.Controls.Widgets.ColorEffectType, double>(colorInfo.ColorEffect);
+			this.ColorSchemeRef = colorInfo.ColorSchemeRef;
+			this.ColorSchemeStyle = colorInfo.ColorSchemeStyle;
+			this.Type = colorInfo.Type;
 		}
 
 		public virtual object Argb { get; set; }
 
-		public virtual dynamic ColorEffect { get; set; }
+		public virtual global::System.Collections.Generic.Dictionary<global::Hnc.Controls.Widgets.ColorEffectType, double> ColorEffect { get; set; }
 
 		public virtual global::Hnc.Controls.Widgets.ColorScheme ColorSchemeRef { get; set; }
 
@@ -282,13 +223,7 @@ namespace Hnc.Controls.Widgets
 
 		public virtual global::Hnc.Controls.Widgets.ColorScheme ColorScheme { get; set; }
 
-		public virtual dynamic CommandRef { get; set; }
-
 		public virtual global::Hnc.Controls.Widgets.ColorInfo CurrentColor { get; set; }
-
-		public virtual string Id { get; set; }
-
-		public virtual dynamic Parent { get; set; }
 
 		public virtual object RecentColors { get; set; }
 
@@ -329,23 +264,19 @@ namespace Hnc.Controls.Widgets
 
 		public event System.EventHandler EditGotFocused;
 
-		public event System.EventHandler PreviewKeyDown;
+		public event global::System.Windows.Input.KeyEventHandler PreviewKeyDown;
 
 		public event System.EventHandler SelectionChanged;
 
-		public virtual dynamic BindTag { get; set; }
-
-		public virtual object CommandRef { get; set; }
+		public virtual object BindTag { get; set; }
 
 		public virtual int Count { get; set; }
 
 		public virtual string EditingText { get; set; }
 
-		public virtual dynamic EmptyText { get; set; }
+		public virtual string EmptyText { get; set; }
 
 		public virtual bool HasCategory { get; set; }
-
-		public virtual bool IsEnabled { get; set; }
 
 		public virtual int ItemsCount { get; set; }
 
@@ -365,10 +296,6 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual void Dispose()
-		{
-		}
-
 		public virtual int FindString(string name)
 		{
 			return default;
@@ -378,12 +305,7 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual dynamic GetItemAt(int i)
-		{
-			return default;
-		}
-
-		public virtual object GetItemData(object selectedIndex)
+		public virtual global::Hnc.Controls.Data GetItemAt(int i)
 		{
 			return default;
 		}
@@ -393,7 +315,7 @@ namespace Hnc.Controls.Widgets
 			return default;
 		}
 
-		public virtual int GetItemIndex(object arg1)
+		public virtual int GetItemIndex(string arg1)
 		{
 			return default;
 		}
@@ -423,6 +345,10 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
+		public virtual void Select(int start, int length)
+		{
+		}
+
 		public virtual void SelectAll()
 		{
 		}
@@ -430,30 +356,26 @@ namespace Hnc.Controls.Widgets
 
 	public partial class ComboData
 	{
-		public ComboData()
+		public ComboData(global::Hnc.Controls.DataSource ds, int selectedIndex)
 		{
+			this.SelectedIndex = selectedIndex;
 		}
 
-		public ComboData(global::Hnc.Controls.DataSource ds, int arg2)
-		{
-		}
-
-		public virtual double SelectedIndex { get; set; }
+		public virtual int SelectedIndex { get; set; }
 	}
 
 	public partial class CommonWindowListDlg
 	{
-		public CommonWindowListDlg()
-		{
-		}
-
 		public CommonWindowListDlg(global::Hnc.Controls.Engine engine, string arg2)
 		{
+			this.Engine = engine;
 		}
 
-		public virtual dynamic list { get; set; }
+		public virtual global::Hnc.Controls.Engine Engine { get; set; }
 
-		public virtual dynamic windowList { get; set; }
+		public virtual global::Hnc.Controls.Widgets.List list { get; set; }
+
+		public virtual global::Hnc.Controls.Widgets.WindowList windowList { get; set; }
 
 		public virtual void Dispose()
 		{
@@ -475,13 +397,28 @@ namespace Hnc.Controls.Widgets
 
 	public partial class CompatManager
 	{
-		public virtual dynamic CHAR_FONT_ID_INDEX { get; set; }
+		public enum CHAR_FONT_ID_INDEX
+		{
+			LAT = 0,
+			JAN = 1,
+			SYM = 2,
+			USR = 3,
+			MAX = 4,
+		}
 
-		public virtual dynamic HwpParamtemId { get; set; }
+		public enum HwpParamtemId
+		{
+			LINE_SPACE_TYPE = 0,
+			FONT_ID = 1,
+		}
 
-		public virtual dynamic LINE_SPACE_TYPE { get; set; }
+		public enum LINE_SPACE_TYPE
+		{
+			Lspercent = 0,
+			Lseprop = 1,
+		}
 
-		public virtual void AddFrame(object frameWindow, string compatMode)
+		public virtual void AddFrame(global::Hnc.Controls.Views.FrameWindow frameWindow, string compatMode)
 		{
 		}
 
@@ -515,18 +452,12 @@ namespace Hnc.Controls.Widgets
 
 	public partial class ControlDef
 	{
-		public static object MaxRecentColor { get; set; }
+		public static int MaxRecentColor { get; set; }
 	}
 
-	public enum ControlEngine
+	public partial class ControlWrapper : global::Hnc.Controls.Widgets.Widget
 	{
-		Framework = 0,
-		ShowMessageBoxUsingKey = 1,
-	}
-
-	public partial class ControlWrapper
-	{
-		public static dynamic Create(global::Hnc.Controls.Engine engine, global::System.Windows.Controls.TextBlock arg2)
+		public static global::Hnc.Controls.Widgets.ControlWrapper Create(global::Hnc.Controls.Engine engine, global::System.Windows.Controls.TextBlock arg2)
 		{
 			return default;
 		}
@@ -537,14 +468,16 @@ namespace Hnc.Controls.Widgets
 		CDVF_EXTRA = 0,
 	}
 
-	public enum DIALOG_TYPE
+	public partial class CultureFontManager
 	{
-		SAVE = 0,
+		public virtual void SetPrivateFontToFrame()
+		{
+		}
 	}
 
 	public partial class DialogButton
 	{
-		public virtual dynamic Caption { get; set; }
+		public virtual string Caption { get; set; }
 
 		public virtual bool IsEnabled { get; set; }
 	}
@@ -552,18 +485,18 @@ namespace Hnc.Controls.Widgets
 	[System.Flags]
 	public enum DicCtrlViewStyle
 	{
-		Reference = 0,
-		Derivative = 1 << 0,
-		ExamSentence = 1 << 1,
-		Idiom = 1 << 2,
-		Meaning = 1 << 3,
-		ChangeType = 1 << 4,
-		None = 1 << 5,
+		None = 0,
+		Reference = 1 << 0,
+		Derivative = 1 << 1,
+		ExamSentence = 1 << 2,
+		Idiom = 1 << 3,
+		Meaning = 1 << 4,
+		ChangeType = 1 << 5,
 		HncDicView_Derivative = 1 << 6,
 		HncDicView_Reference = 1 << 7,
 	}
 
-	public partial class Edit
+	public partial class Edit : global::Hnc.Controls.Widgets.Widget
 	{
 		public event System.EventHandler<global::System.Windows.RoutedEventArgs> GotFocus;
 
@@ -573,10 +506,6 @@ namespace Hnc.Controls.Widgets
 
 		public event System.EventHandler<global::System.Windows.Controls.TextChangedEventArgs> TextChanged;
 
-		public virtual int Height { get; set; }
-
-		public virtual string Id { get; set; }
-
 		public virtual bool IsEditable { get; set; }
 
 		public virtual bool IsVisible { get; set; }
@@ -585,20 +514,13 @@ namespace Hnc.Controls.Widgets
 
 		public virtual string Text { get; set; }
 
-		public virtual int Width { get; set; }
-
 		public static global::Hnc.Controls.Widgets.Edit Create(global::Hnc.Controls.Engine engine)
 		{
 			return default;
 		}
 
-		public virtual void Dispose()
+		public virtual void Select(int start, int length)
 		{
-		}
-
-		public virtual object GetNativeImpl()
-		{
-			return default;
 		}
 
 		public virtual void SelectAll()
@@ -606,15 +528,26 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
-	public enum EditExt
+	public partial class EditExt
 	{
-		Instance = 0,
-		Start = 1,
+		public static global::Hnc.Controls.Widgets.EditExt Instance { get; set; }
+
+		public virtual void Start(global::Hnc.Controls.Engine controlEngine, global::Hnc.Controls.Widgets.OfficeEditExtSite site)
+		{
+		}
 	}
 
 	public enum EnumChartErrorBarType
 	{
 		CHART_ERRORBAR_TYPE_OF_CUSTOM = 0,
+	}
+
+	public static partial class EventUtil
+	{
+		public static string GetEventName(global::System.EventArgs e)
+		{
+			return default;
+		}
 	}
 
 	[System.Flags]
@@ -624,17 +557,18 @@ namespace Hnc.Controls.Widgets
 		Asltd = 1 << 0,
 	}
 
+	public partial class FontListInfoManager
+	{
+		public virtual bool IsUsedTopFonts { get; set; }
+	}
+
 	public partial class FormAttrItem
 	{
 		public virtual bool enable { get; set; }
 
 		public virtual int type { get; set; }
 
-		public virtual double val { get; set; }
-	}
-
-	public partial class FrameworkInputPaneHandler
-	{
+		public virtual object val { get; set; }
 	}
 
 	public partial class GradationSlider : global::Hnc.Controls.Widgets.Widget
@@ -667,26 +601,24 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual void SetSelectedGradientStopIndex(object selectedIndex)
+		public virtual void SetSelectedGradientStopIndex(int selectedIndex)
 		{
 		}
 	}
 
 	public partial class GradientStopData
 	{
-		public GradientStopData()
-		{
-		}
-
 		public GradientStopData(global::Hnc.Controls.Widgets.ColorInfo colorInfo, float pos)
 		{
+			this.ColorInfo = colorInfo;
+			this.Offset = pos;
 		}
 
 		public virtual float Alpha { get; set; }
 
 		public virtual global::Hnc.Controls.Widgets.ColorInfo ColorInfo { get; set; }
 
-		public virtual int Offset { get; set; }
+		public virtual double Offset { get; set; }
 	}
 
 	public enum GradientStyle
@@ -722,15 +654,7 @@ namespace Hnc.Controls.Widgets
 
 	public partial class HncToolsConnectionDlg
 	{
-		public HncToolsConnectionDlg()
-		{
-		}
-
-		public HncToolsConnectionDlg(global::Hnc.Controls.Engine controlEngine, object frameEngine, object appName)
-		{
-		}
-
-		public HncToolsConnectionDlg(global::Hnc.Controls.Engine controlEngine, object frameEngine, string appName)
+		public HncToolsConnectionDlg(global::Hnc.Controls.Engine controlEngine, global::Hnc.Frame.FrameEngine frameEngine, string appName)
 		{
 		}
 
@@ -740,18 +664,15 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual void ShowDialog()
+		public virtual bool? ShowDialog()
 		{
+			return default;
 		}
 	}
 
 	public partial class HncToolsQRCodeDlg
 	{
-		public HncToolsQRCodeDlg()
-		{
-		}
-
-		public HncToolsQRCodeDlg(global::Hnc.Controls.Engine controlEngine, object frameEngine, object qRCodeType, string appName)
+		public HncToolsQRCodeDlg(global::Hnc.Controls.Engine controlEngine, global::Hnc.Frame.FrameEngine frameEngine, object qRCodeType, string appName)
 		{
 		}
 
@@ -822,24 +743,6 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
-	public partial class HwpEditorFrameManager
-	{
-		public virtual int Count { get; set; }
-
-		public virtual object Current { get; set; }
-
-		public static global::Hnc.Controls.Widgets.HwpEditorFrameManager Instance { get; set; }
-
-		public virtual object CreateFrame(global::System.Enum mode, bool arg2, bool arg3)
-		{
-			return default;
-		}
-
-		public virtual void RemoveFrame(object arg1)
-		{
-		}
-	}
-
 	public partial class HwpFormObjectManagerCli
 	{
 		public virtual void AddSite(global::Hnc.Controls.Views.WorkspaceItem arg1)
@@ -887,11 +790,7 @@ namespace Hnc.Controls.Widgets
 
 	public partial class HwpFrameAutumationSiteProxy
 	{
-		public HwpFrameAutumationSiteProxy()
-		{
-		}
-
-		public HwpFrameAutumationSiteProxy(object arg1)
+		public HwpFrameAutumationSiteProxy(global::HncOfficeModule.IFrameAutomationSiteCli arg1)
 		{
 		}
 	}
@@ -959,19 +858,6 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
-	public partial class HwpOwnerDrawingInfo
-	{
-		public HwpOwnerDrawingInfo()
-		{
-		}
-
-		public HwpOwnerDrawingInfo(int i, global::Hnc.Controls.Data data, object arg3)
-		{
-		}
-
-		public virtual global::Hnc.Controls.Data Data { get; set; }
-	}
-
 	public partial class HwpStyleManagerCli
 	{
 		public virtual string GetStyleName(int selectedIndex)
@@ -985,18 +871,10 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
-	public partial class HwpViewCli
-	{
-		public virtual global::Hnc.Controls.Widgets.HwpMarker GetMarker()
-		{
-			return default;
-		}
-	}
-
 	[System.Flags]
 	public enum HwpWheelKeyState
 	{
-		MK_CONTROL = 0,
+		MK_CONTROL = 0x0008,
 	}
 
 	public partial class HwpXmlInstanceManagerCli
@@ -1094,16 +972,9 @@ namespace Hnc.Controls.Widgets
 	{
 	}
 
-	public partial interface IFrameworkInputPane
-	{
-		void AdviseWithHWND(System.IntPtr arg1, global::Hnc.Controls.Widgets.FrameworkInputPaneHandler handler, out int dwTouchKeyboardCookie);
-
-		void Unadvise(int dwTouchKeyboardCookie);
-	}
-
 	public partial interface IHncCheckable
 	{
-		bool IsChecked { get; set; }
+		bool? IsChecked { get; set; }
 	}
 
 	public partial interface IHwpActionHistorySiteCli
@@ -1145,13 +1016,9 @@ namespace Hnc.Controls.Widgets
 	{
 	}
 
-	public partial interface IMultiSelectEditable
+	public partial interface IMultiSelectEditable : global::Hnc.Controls.Widgets.ISelectEditable
 	{
 		int ExecuteIndex { get; set; }
-
-		string Id { get; set; }
-
-		int SelectedIndex { get; set; }
 	}
 
 	public partial interface INumberEditable
@@ -1188,8 +1055,6 @@ namespace Hnc.Controls.Widgets
 
 		int SelectedIndex { get; set; }
 
-		global::Hnc.Controls.Data GetItemAt(object selectedIndex);
-
 		global::Hnc.Controls.Data GetItemAt(int itemIndex);
 	}
 
@@ -1218,14 +1083,11 @@ namespace Hnc.Controls.Widgets
 	public enum ImageCategory
 	{
 		Trans = 0,
+		None = 1,
 	}
 
 	public partial class InsertSymbolDlg
 	{
-		public InsertSymbolDlg()
-		{
-		}
-
 		public InsertSymbolDlg(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -1250,15 +1112,22 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
+	public enum ItemType
+	{
+		INT = 0,
+		CHAR = 1,
+		UINT = 2,
+		BOOL = 3,
+		REAL = 4,
+		COMBO = 5,
+		CUSTOM = 6,
+	}
+
 	public partial class Label : global::Hnc.Controls.Widgets.Widget
 	{
 		public virtual string Caption { get; set; }
 
-		public virtual bool IsEnabled { get; set; }
-
-		public virtual global::Hnc.Foundation.Interface.AttrType.Visibility Visibility { get; set; }
-
-		public static dynamic Create(global::Hnc.Controls.Engine engine)
+		public static global::Hnc.Controls.Widgets.Label Create(global::Hnc.Controls.Engine engine)
 		{
 			return default;
 		}
@@ -1273,31 +1142,11 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
-	public partial class LauncherPanel
+	public partial class LauncherPanel : global::Hnc.Controls.Widgets.Widget
 	{
-		public LauncherPanel()
-		{
-		}
-
 		public LauncherPanel(global::Hnc.Controls.Engine engine, string arg2)
+			: base(engine)
 		{
-		}
-
-		public virtual global::HwpEngineWrapper.CoordinateUtil CoordinateUtil { get; set; }
-
-		public virtual global::Hnc.Controls.Engine Engine { get; set; }
-
-		public virtual dynamic EventUtil { get; set; }
-
-		public virtual dynamic ImageCategory { get; set; }
-
-		protected virtual void Dispose(bool disposing)
-		{
-		}
-
-		public virtual object Find(string arg1, bool arg2)
-		{
-			return default;
 		}
 
 		protected virtual void OnLoaded()
@@ -1337,11 +1186,7 @@ namespace Hnc.Controls.Widgets
 
 		public virtual int ExecuteIndex { get; set; }
 
-		public virtual string Id { get; set; }
-
 		public virtual bool IsAllowSelectionWithRightButton { get; set; }
-
-		public virtual bool IsEnabled { get; set; }
 
 		public virtual bool IsFixColCount { get; set; }
 
@@ -1359,21 +1204,15 @@ namespace Hnc.Controls.Widgets
 
 		public virtual global::System.Collections.Generic.IList<int> SelectedIndexes { get; set; }
 
-		public virtual dynamic SelectedItem { get; set; }
+		public virtual global::Hnc.Controls.Data SelectedItem { get; set; }
 
 		public virtual global::System.Collections.Generic.IList<global::Hnc.Controls.Data> SelectedItems { get; set; }
-
-		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
 		public virtual void AddItem(global::Hnc.Controls.Data arg1)
 		{
 		}
 
 		public virtual void AddItem(object arg1)
-		{
-		}
-
-		public virtual void AddItem(global::Hnc.Controls.RecentData arg1)
 		{
 		}
 
@@ -1395,11 +1234,6 @@ namespace Hnc.Controls.Widgets
 			return default;
 		}
 
-		public virtual global::Hnc.Controls.Data GetItemAt(object executeIndex)
-		{
-			return default;
-		}
-
 		public virtual void InsertItem(int arg1, global::Hnc.Controls.Data item)
 		{
 		}
@@ -1412,7 +1246,7 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual void SetNoList(object arg1)
+		public virtual void SetNoList(string arg1)
 		{
 		}
 	}
@@ -1431,7 +1265,7 @@ namespace Hnc.Controls.Widgets
 
 		public event global::System.Windows.Input.MouseButtonEventHandler MouseRightButtonUp;
 
-		public virtual dynamic Header { get; set; }
+		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.ListViewHeaderData> Header { get; set; }
 
 		public virtual bool IsEventLock { get; set; }
 
@@ -1466,15 +1300,11 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual void SetItem(object arg1, int i, int arg3)
-		{
-		}
-
 		public virtual void SetItem(string strContentText, int i, int arg3)
 		{
 		}
 
-		public virtual void SetItemFocus(object arg1)
+		public virtual void SetItemFocus(int arg1)
 		{
 		}
 
@@ -1482,11 +1312,7 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual void SetNoList(object arg1, object arg2)
-		{
-		}
-
-		public virtual void Update(int arg1)
+		public virtual void SetNoList(string arg1, object arg2)
 		{
 		}
 	}
@@ -1495,7 +1321,7 @@ namespace Hnc.Controls.Widgets
 	{
 		public virtual string BindingName { get; set; }
 
-		public virtual global::System.ComponentModel.ListSortDirection SortDirection { get; set; }
+		public virtual global::System.ComponentModel.ListSortDirection? SortDirection { get; set; }
 	}
 
 	public partial class MainMenuItem : global::Hnc.Controls.Widgets.MenuItemBase
@@ -1514,64 +1340,43 @@ namespace Hnc.Controls.Widgets
 
 	public partial class MenuItemBase : global::Hnc.Controls.Widgets.Widget
 	{
+		public MenuItemBase()
+		{
+		}
+
+		public MenuItemBase(global::Hnc.Controls.Engine engine)
+			: base(engine)
+		{
+		}
+
 		public event System.EventHandler Commanding;
 
 		public event System.EventHandler SubmenuOpend;
 
 		public virtual string Caption { get; set; }
 
-		public virtual dynamic CommandRef { get; set; }
-
-		public virtual string Id { get; set; }
-
 		public virtual bool IsChecked { get; set; }
 
-		public virtual int Tag { get; set; }
+		public virtual object Tag { get; set; }
 
-		public virtual void Add(global::Hnc.Controls.Widgets.Widget separator)
+		public virtual void Add(global::Hnc.Controls.Widgets.Widget item)
 		{
 		}
 
-		public virtual global::Hnc.Controls.Widgets.MenuItemBase Add(string caption, string empty)
+		public virtual void Add(global::Hnc.Controls.Widgets.Widget item, string arg2)
+		{
+		}
+
+		public virtual global::Hnc.Controls.Widgets.MenuItemBase Add(string caption, string name)
 		{
 			return default;
-		}
-
-		public virtual void Add(string caption, object name)
-		{
-		}
-
-		public virtual void Add(global::Hnc.Controls.Widgets.Button button_all)
-		{
-		}
-
-		public virtual void Add(global::Hnc.Controls.Widgets.Separator sep)
-		{
-		}
-
-		public virtual void Add(global::Hnc.Controls.Widgets.Button reviewerAll, string arg2)
-		{
-		}
-
-		public virtual void Add(global::Hnc.Controls.Widgets.Separator sep, string arg2)
-		{
 		}
 
 		public virtual void Clear()
 		{
 		}
 
-		public virtual object Find(string arg1)
-		{
-			return default;
-		}
-
-		public virtual int FindIndex(global::Hnc.Controls.Widgets.MenuItemBase menuItemBase)
-		{
-			return default;
-		}
-
-		public virtual int FindIndex(global::Hnc.Controls.Widgets.Separator defaultAccountStart)
+		public virtual int FindIndex(global::Hnc.Controls.Widgets.Widget item)
 		{
 			return default;
 		}
@@ -1581,30 +1386,22 @@ namespace Hnc.Controls.Widgets
 			return default;
 		}
 
-		public virtual void Insert(int arg1, global::Hnc.Controls.Widgets.Separator searator, string arg3)
+		public virtual void Insert(int index, global::Hnc.Controls.Widgets.Widget item)
 		{
 		}
 
-		public virtual void Insert(int arg1, global::Hnc.Controls.Widgets.Button button, string arg3)
+		public virtual void Insert(int index, global::Hnc.Controls.Widgets.Widget item, string arg3)
 		{
 		}
 
-		public virtual void Insert(int startIdx, global::Hnc.Controls.Widgets.Button btn)
-		{
-		}
-
-		public virtual void Insert(int startIdx, global::Hnc.Controls.Widgets.Button btnDefaultAccount, object nameBlogAccountSetting)
-		{
-		}
-
-		public virtual void RemoveAt(int arg1)
+		public virtual void RemoveAt(int index)
 		{
 		}
 	}
 
 	public partial class MenuTabClosingEventArgs : System.EventArgs
 	{
-		public virtual dynamic ClosingMenuTabIds { get; set; }
+		public virtual System.Collections.Generic.List<string> ClosingMenuTabIds { get; set; }
 	}
 
 	public partial class MetaTagInfoCli
@@ -1620,14 +1417,14 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
-	public enum ModifyFlag
+	public partial class ModifyFlag
 	{
-		MenuRecentFiles = 0,
+		public const int MenuRecentFiles = 0;
 	}
 
 	public partial class MsgConst
 	{
-		public static object WM_MOUSEWHEEL { get; set; }
+		public const int WM_MOUSEWHEEL = 0x020A;
 	}
 
 	public partial class NumberFormatControlSet
@@ -1672,7 +1469,7 @@ namespace Hnc.Controls.Widgets
 	{
 		public static global::Hnc.Controls.Widgets.OcrManager Instance { get; set; }
 
-		public virtual bool ExcuteHocr(global::Hnc.Controls.Engine controlEngine, object toHwp, string arg3)
+		public virtual bool ExcuteHocr(global::Hnc.Controls.Engine controlEngine, global::Hnc.Office.Dlg.OcrConversionSettingsDlg.Type type, string arg3)
 		{
 			return default;
 		}
@@ -1685,32 +1482,26 @@ namespace Hnc.Controls.Widgets
 
 	public partial class OfficeControlEngine : global::Hnc.Controls.Engine
 	{
-		public virtual dynamic CultureFontManager { get; set; }
+		public virtual global::Hnc.Controls.Widgets.CultureFontManager CultureFontManager { get; set; }
 
-		public virtual dynamic FontListInfoManager { get; set; }
+		public virtual global::Hnc.Controls.Widgets.FontListInfoManager FontListInfoManager { get; set; }
 
 		public virtual global::Hnc.Controls.HncSpaceConfigManager HncSpaceConfigManager { get; set; }
 	}
 
 	public partial class OfficeEditExtSite
 	{
-		public OfficeEditExtSite()
-		{
-		}
-
-		public OfficeEditExtSite(object controlEngine)
+		public OfficeEditExtSite(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
 	}
 
-	public partial class OwnerDrawingInfo : global::Hnc.Controls.Widgets.HwpOwnerDrawingInfo
+	public partial class OwnerDrawingInfo
 	{
-		public OwnerDrawingInfo()
-		{
-		}
-
 		public OwnerDrawingInfo(int groupIndex, global::Hnc.Controls.Data data)
 		{
+			this.GroupIndex = groupIndex;
+			this.Data = data;
 		}
 
 		public virtual global::Hnc.Controls.Data Data { get; set; }
@@ -1718,18 +1509,29 @@ namespace Hnc.Controls.Widgets
 		public virtual int GroupIndex { get; set; }
 	}
 
-	public partial class ParameterSetConverter : global::Hnc.Controls.Views.IParameterSetConverter
+	public partial class ParameterSetConverter : global::Hnc.Office.Dlg.IParameterSetConverter
 	{
-		public ParameterSetConverter()
+		public enum ConvertDir
 		{
+			Both = 0,
 		}
 
 		public ParameterSetConverter(int arg1, int arg2)
 		{
 		}
 
-		public virtual void Add(int arg1, int arg2, int arg3, int arg4, bool arg5, object both)
+		public virtual void Add(int arg1, int arg2, int arg3, int arg4, bool arg5, global::Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir dir)
 		{
+		}
+
+		public virtual global::HncParameterSetModule.HncParameterSet ToDlgSet(global::HncParameterSetModule.HncParameterSet engineSet)
+		{
+			return engineSet;
+		}
+
+		public virtual global::HncParameterSetModule.HncParameterSet ToEngineSet(global::HncParameterSetModule.HncParameterSet dlgSet)
+		{
+			return dlgSet;
 		}
 	}
 
@@ -1743,13 +1545,7 @@ namespace Hnc.Controls.Widgets
 	{
 		public event System.EventHandler Commanding;
 
-		public virtual global::Hnc.Controls.Engine Engine { get; set; }
-
-		public virtual string Id { get; set; }
-
 		public virtual bool IsChecked { get; set; }
-
-		public virtual bool IsEnabled { get; set; }
 
 		public virtual global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio> GetSiblings()
 		{
@@ -1757,20 +1553,33 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
+	public partial class Progress : global::Hnc.Controls.Widgets.Widget
+	{
+		public event global::System.Windows.RoutedEventHandler ValueChanged;
+
+		public virtual int Cur { get; set; }
+
+		public virtual int Max { get; set; }
+
+		public virtual int Min { get; set; }
+	}
+
 	public partial class RecentFileData
 	{
 		public virtual string AppName { get; set; }
+
+		public virtual bool IsNetffice { get; set; }
 
 		public virtual string PathName { get; set; }
 	}
 
 	public partial class RecentFileList : global::Hnc.Controls.Widgets.Widget
 	{
-		public virtual dynamic CurrentFileInfo { get; set; }
+		public virtual global::System.IO.FileInfo CurrentFileInfo { get; set; }
 
 		public virtual string CurrentWebFilePath { get; set; }
 
-		public virtual dynamic SelectedData { get; set; }
+		public virtual global::Hnc.Controls.Widgets.RecentFileData SelectedData { get; set; }
 
 		public virtual void Load()
 		{
@@ -1787,7 +1596,7 @@ namespace Hnc.Controls.Widgets
 
 	public partial class Registry
 	{
-		public virtual object GetValue(object talkafeInstalled)
+		public virtual object GetValue(string name)
 		{
 			return default;
 		}
@@ -1803,11 +1612,11 @@ namespace Hnc.Controls.Widgets
 		Ok = 0,
 	}
 
-	public partial class RichEdit
+	public partial class RichEdit : global::Hnc.Controls.Widgets.Widget
 	{
 		public virtual bool BorderVisibility { get; set; }
 
-		public virtual dynamic Document { get; set; }
+		public virtual global::System.Windows.Documents.FlowDocument Document { get; set; }
 
 		public virtual int FontSize { get; set; }
 
@@ -1816,17 +1625,6 @@ namespace Hnc.Controls.Widgets
 		public virtual global::System.Windows.Thickness Margin { get; set; }
 
 		public virtual int MinWidth { get; set; }
-
-		public virtual int Width { get; set; }
-
-		public virtual void Dispose()
-		{
-		}
-
-		public virtual dynamic GetNativeImpl()
-		{
-			return default;
-		}
 
 		public virtual void SetContextMenu(object arg1)
 		{
@@ -1844,18 +1642,15 @@ namespace Hnc.Controls.Widgets
 
 	public partial class RowCol : global::Hnc.Controls.Widgets.Widget
 	{
-		public virtual object ColCount { get; set; }
+		public virtual int ColCount { get; set; }
 
-		public virtual object RowCount { get; set; }
+		public virtual int RowCount { get; set; }
 	}
 
 	public partial class RunExt : global::System.Windows.Documents.Run
 	{
-		public RunExt()
-		{
-		}
-
 		public RunExt(string title)
+			: base(title)
 		{
 		}
 
@@ -1864,42 +1659,32 @@ namespace Hnc.Controls.Widgets
 		public virtual bool IsHilighted { get; set; }
 	}
 
-	public partial class ScrollBar
+	public partial class ScrollBar : global::Hnc.Controls.Widgets.Widget
 	{
 		public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> Scroll;
-
-		public virtual object GetNativeImpl()
-		{
-			return default;
-		}
 	}
 
 	public partial class ScrollBarInfo
 	{
-		public virtual int Maximum { get; set; }
+		public virtual double Maximum { get; set; }
 
 		public virtual double Minimum { get; set; }
 
-		public virtual int Value { get; set; }
+		public virtual double Value { get; set; }
 
-		public virtual object ViewportSize { get; set; }
+		public virtual double ViewportSize { get; set; }
 	}
 
 	public partial class Separator : global::Hnc.Controls.Widgets.Widget
 	{
-		public Separator()
-		{
-		}
-
-		public Separator(object controlEngine)
+		public Separator(global::Hnc.Controls.Engine controlEngine)
+			: base(controlEngine)
 		{
 		}
 
 		public virtual string Caption { get; set; }
 
 		public virtual bool IsExpanderStyle { get; set; }
-
-		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
 		public static global::Hnc.Controls.Widgets.Separator Create(global::Hnc.Controls.Engine engine, bool arg2)
 		{
@@ -1929,8 +1714,6 @@ namespace Hnc.Controls.Widgets
 
 		public virtual bool IsDontCare { get; set; }
 
-		public virtual bool IsEnabled { get; set; }
-
 		public virtual double Value { get; set; }
 	}
 
@@ -1940,17 +1723,13 @@ namespace Hnc.Controls.Widgets
 
 		public virtual int BaseUnit { get; set; }
 
-		public virtual object CommandRef { get; set; }
-
 		public virtual bool IsDontCare { get; set; }
-
-		public virtual bool IsEnabled { get; set; }
 
 		public virtual double Max { get; set; }
 
 		public virtual double Min { get; set; }
 
-		public virtual dynamic Unit { get; set; }
+		public virtual global::Hnc.Controls.UnitType Unit { get; set; }
 
 		public virtual double Value { get; set; }
 	}
@@ -1959,15 +1738,13 @@ namespace Hnc.Controls.Widgets
 	{
 		public virtual int BaseUnit { get; set; }
 
-		public virtual object CommandRef { get; set; }
-
 		public virtual bool IsDontCare { get; set; }
 
 		public virtual int ItemsCount { get; set; }
 
-		public virtual object Max { get; set; }
+		public virtual double Max { get; set; }
 
-		public virtual object Min { get; set; }
+		public virtual double Min { get; set; }
 
 		public virtual global::Hnc.Controls.UnitType Unit { get; set; }
 
@@ -1989,38 +1766,20 @@ namespace Hnc.Controls.Widgets
 
 	public partial class Tab : global::Hnc.Controls.Widgets.Widget
 	{
-		public virtual dynamic Children { get; set; }
+		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
 
 		public virtual int SelectedIndex { get; set; }
 
 		public virtual global::Hnc.Controls.Widgets.TabItem SelectedTabItem { get; set; }
-
-		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
-
-		public virtual object Find(string arg1, bool arg2)
-		{
-			return default;
-		}
 	}
 
-	public partial class TabItem
+	public partial class TabItem : global::Hnc.Controls.Widgets.Widget
 	{
-		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
-
-		public virtual object Find(string arg1)
-		{
-			return default;
-		}
-
-		public virtual object Find(string zoneId, bool arg2)
-		{
-			return default;
-		}
 	}
 
 	public partial class ThemeInfo
 	{
-		public virtual object UxXmlName { get; set; }
+		public virtual string UxXmlName { get; set; }
 
 		public static global::Hnc.Controls.Widgets.ThemeInfo CreateThemeInfo(string appName, string versionName)
 		{
@@ -2028,24 +1787,8 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
-	public partial class ToolBoxGallery
+	public partial class ToolBoxGallery : global::Hnc.Controls.Widgets.Widget
 	{
-		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
-
-		public virtual object Find(string arg1, bool arg2)
-		{
-			return default;
-		}
-	}
-
-	public partial class TouchKeyboardManager
-	{
-		public virtual object FrameworkInputPane { get; set; }
-
-		public static global::Hnc.Controls.Widgets.TouchKeyboardManager GetInstance()
-		{
-			return default;
-		}
 	}
 
 	public partial class TranslateData
@@ -2106,7 +1849,7 @@ namespace Hnc.Controls.Widgets
 			return default;
 		}
 
-		public virtual void GetVisibleItemText(object arg1, ref string str)
+		public virtual void GetVisibleItemText(global::Hnc.Controls.Widgets.TreeViewItem item, ref string str)
 		{
 		}
 
@@ -2126,18 +1869,14 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual void SetNoList(object arg1)
+		public virtual void SetNoList(string arg1)
 		{
 		}
 	}
 
 	public partial class TreeViewItem
 	{
-		public TreeViewItem()
-		{
-		}
-
-		public TreeViewItem(object engine)
+		public TreeViewItem(global::Hnc.Controls.Engine engine)
 		{
 		}
 
@@ -2149,11 +1888,11 @@ namespace Hnc.Controls.Widgets
 
 		public virtual bool IsSelected { get; set; }
 
-		public virtual dynamic SelectedImage { get; set; }
+		public virtual global::Hnc.Controls.Image SelectedImage { get; set; }
 
 		public virtual global::Hnc.Controls.Widgets.TreeViewItemStyle Style { get; set; }
 
-		public virtual int Tag { get; set; }
+		public virtual object Tag { get; set; }
 
 		public virtual void AddItem(global::Hnc.Controls.Widgets.TreeViewItem item, bool arg2, bool arg3, bool arg4)
 		{
@@ -2191,18 +1930,21 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual dynamic GetImpl()
+		public virtual global::Hnc.Controls.Widgets.UndoRedoImpl GetImpl()
 		{
 			return default;
 		}
 	}
 
-	public partial class UsabilityDataDlg
+	public partial class UndoRedoImpl
 	{
-		public UsabilityDataDlg()
+		public virtual void Clear()
 		{
 		}
+	}
 
+	public partial class UsabilityDataDlg
+	{
 		public UsabilityDataDlg(global::Hnc.Controls.Engine engine)
 		{
 		}
@@ -2215,12 +1957,9 @@ namespace Hnc.Controls.Widgets
 
 	public partial class UserData
 	{
-		public UserData()
-		{
-		}
-
 		public UserData(string value, global::HncParameterSetModule.HncParameterSet pset)
 		{
+			this.Set = pset;
 		}
 
 		public virtual global::HncParameterSetModule.HncParameterSet Set { get; set; }
@@ -2237,17 +1976,17 @@ namespace Hnc.Controls.Widgets
 	{
 		public static string BlogAccountSettingId { get; set; }
 
-		public static int StrBlogItemBegin { get; set; }
+		public static string StrBlogItemBegin { get; set; }
 	}
 
-	public delegate void ViewEventHandler();
+	public delegate void ViewEventHandler(object sender, System.EventArgs e);
 
 	public partial class WAssetDef
 	{
 		public static string NameBlogAccountSetting { get; set; }
 	}
 
-	public partial class Widget
+	public partial class Widget : global::Hnc.Controls.Views.IView
 	{
 		public Widget()
 		{
@@ -2255,11 +1994,12 @@ namespace Hnc.Controls.Widgets
 
 		public Widget(global::Hnc.Controls.Engine controlEngine)
 		{
+			this.Engine = controlEngine;
 		}
 
 		public virtual object AutomationInfo { get; set; }
 
-		public virtual dynamic CommandRef { get; set; }
+		public virtual global::Hnc.Controls.Command CommandRef { get; set; }
 
 		public virtual global::Hnc.Controls.Engine Engine { get; set; }
 
@@ -2269,14 +2009,24 @@ namespace Hnc.Controls.Widgets
 
 		public virtual bool IsEnabled { get; set; }
 
-		public virtual dynamic Parent { get; set; }
+		public virtual global::Hnc.Controls.Widgets.Widget Parent { get; set; }
 
 		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
 		public virtual int Width { get; set; }
 
+		public void Dispose()
+		{
+			this.Dispose(true);
+		}
+
 		protected virtual void Dispose(bool disposing)
 		{
+		}
+
+		public virtual global::Hnc.Controls.Views.IView Find(string id)
+		{
+			return default;
 		}
 
 		public virtual global::Hnc.Controls.Views.IView Find(string id, bool descendant)
@@ -2301,17 +2051,14 @@ namespace Hnc.Controls.Widgets
 
 	public enum WinMsg
 	{
-		WM_ERASEBKGND = 0,
-		WM_SETFOCUS = 1,
+		WM_SETFOCUS = 0x0007,
+		WM_ERASEBKGND = 0x0014,
 	}
 
 	public partial class WindowList : global::Hnc.Controls.Widgets.Widget
 	{
-		public WindowList()
-		{
-		}
-
 		public WindowList(global::Hnc.Controls.Engine engine)
+			: base(engine)
 		{
 		}
 
@@ -2323,19 +2070,11 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
+		public virtual void SetWindowList(string pathname, string caption, bool isSelected, bool arg4)
+		{
+		}
+
 		public virtual void SetWindowList(string pathname, string caption, bool isSelected, bool arg4, bool arg5)
-		{
-		}
-
-		public virtual void SetWindowList(string pathname, object arg2, bool arg3, bool arg4, bool arg5)
-		{
-		}
-
-		public virtual void SetWindowList(object arg1, object caption, bool arg3, bool arg4)
-		{
-		}
-
-		public virtual void SetWindowList(object arg1, object caption, bool arg3, bool arg4, bool arg5)
 		{
 		}
 	}
@@ -2349,7 +2088,7 @@ namespace Hnc.Controls.Widgets
 		public virtual bool IsEnabled { get; set; }
 	}
 
-	public partial class WorkspaceManager
+	public partial class WorkspaceManager : global::Hnc.Controls.Widgets.Widget
 	{
 		public event System.EventHandler<global::System.Windows.Input.MouseEventArgs> EdgeDrag;
 
@@ -2361,20 +2100,10 @@ namespace Hnc.Controls.Widgets
 
 		public virtual bool IsValid { get; set; }
 
-		public object frameWindow { get; set; }
+		public global::Hnc.Controls.Views.FrameWindow frameWindow { get; set; }
 
 		public virtual void CloseAllWorkspaces()
 		{
-		}
-
-		public virtual object Find(string arg1, bool arg2)
-		{
-			return default;
-		}
-
-		public virtual object Find(string arg1)
-		{
-			return default;
 		}
 
 		public virtual bool IsOpenWorkspaceItem()
@@ -2389,10 +2118,6 @@ namespace Hnc.Controls.Widgets
 		public virtual void SaveOpeningWorkspacesId()
 		{
 		}
-
-		public virtual void Update(int flag)
-		{
-		}
 	}
 
 	public partial class Zone : global::Hnc.Controls.Widgets.Widget
@@ -2400,10 +2125,5 @@ namespace Hnc.Controls.Widgets
 		public virtual string Caption { get; set; }
 
 		public virtual bool IsExpanded { get; set; }
-
-		public virtual object Find(string detailTabId, bool arg2)
-		{
-			return default;
-		}
 	}
 }

@@ -1,10 +1,6 @@
 // Stand-in for the vendor's Hnc.Controls namespace: plain members written from the program's callers; they keep what they are given and answer plainly.
 namespace Hnc.Controls
 {
-	public partial class ActorFactory
-	{
-	}
-
 	public enum AskResult
 	{
 		Cancel = 0,
@@ -15,11 +11,11 @@ namespace Hnc.Controls
 	{
 	}
 
-	public partial class Command
+	public static partial class ChatBotUtil
 	{
-		public partial class HwpCommand
+		public static global::System.Collections.Generic.Dictionary<string, string> CreateDicByText(string text)
 		{
-			public virtual object ActionId { get; set; }
+			return new global::System.Collections.Generic.Dictionary<string, string>();
 		}
 	}
 
@@ -36,17 +32,16 @@ namespace Hnc.Controls
 		SF_SPIN_BEGIN = 8,
 		SF_SPIN_INC = 9,
 		SF_SPIN_DEC = 10,
-		IsPrevious = 11,
 	}
 
-	public partial class CommandTypeUtil
+	public static partial class CommandTypeUtil
 	{
-		public static bool IsChatbot(object commandType)
+		public static bool IsChatbot(global::Hnc.Controls.CommandType commandType)
 		{
 			return default;
 		}
 
-		public static bool IsPrevious(object commandType)
+		public static bool IsPrevious(this global::Hnc.Controls.CommandType commandType)
 		{
 			return default;
 		}
@@ -54,43 +49,21 @@ namespace Hnc.Controls
 
 	public partial class CommonNetfficeFileDlg
 	{
-		public CommonNetfficeFileDlg()
-		{
-		}
-
 		public CommonNetfficeFileDlg(global::Hnc.Controls.Engine engine, global::Hnc.Controls.NetfficeDlgType type)
 		{
 		}
-
-		public virtual dynamic ActionID { get; set; }
-
-		public virtual dynamic AttrType { get; set; }
-
-		public virtual dynamic HwpDlgConst { get; set; }
-
-		public virtual dynamic HwpFrame { get; set; }
 
 		public virtual bool IncludeExtInDafaultFileName { get; set; }
 
 		public virtual bool IsRootDir { get; set; }
 
-		public virtual dynamic OldFilePassWordType { get; set; }
-
-		public virtual dynamic OpenFlag { get; set; }
-
-		public virtual dynamic ParameterID { get; set; }
-
-		public virtual dynamic PropertyConst { get; set; }
-
-		public virtual dynamic SaveFlag { get; set; }
-
 		public virtual int defaultFileTypeIndex { get; set; }
 
 		public virtual global::Hnc.Controls.NetfficeDlgType netfficeType { get; set; }
 
-		public virtual dynamic passwordButton { get; set; }
+		public virtual global::Hnc.Controls.Widgets.Button passwordButton { get; set; }
 
-		public virtual dynamic saveOptionButton { get; set; }
+		public virtual global::Hnc.Controls.Widgets.Button saveOptionButton { get; set; }
 
 		public virtual void AddFilter(string filter)
 		{
@@ -106,6 +79,11 @@ namespace Hnc.Controls
 		}
 
 		public virtual int GetFileTypeComboSelectedIndex()
+		{
+			return default;
+		}
+
+		public virtual int GetFileTypeIndex()
 		{
 			return default;
 		}
@@ -130,7 +108,7 @@ namespace Hnc.Controls
 			return default;
 		}
 
-		public virtual dynamic GetSupportedExtList()
+		public virtual global::System.Collections.Generic.List<string> GetSupportedExtList()
 		{
 			return default;
 		}
@@ -182,7 +160,7 @@ namespace Hnc.Controls
 		{
 		}
 
-		public virtual void SetFileTypeComboSelectedIndex(object defaultFileTypeIndex)
+		public virtual void SetFileTypeComboSelectedIndex(int defaultFileTypeIndex)
 		{
 		}
 
@@ -205,21 +183,12 @@ namespace Hnc.Controls
 		SUB_MENU_ITEM = 8,
 	}
 
-	public partial class ContentsDownloadPanel
+	public partial class ContentsDownloadPanel : global::Hnc.Controls.Widgets.Widget
 	{
-		public ContentsDownloadPanel()
-		{
-		}
-
 		public ContentsDownloadPanel(global::Hnc.Controls.Engine engine)
+			: base(engine)
 		{
 		}
-
-		public virtual global::Hnc.Controls.Engine Engine { get; set; }
-
-		public virtual dynamic HwpOpenDocumentFlags { get; set; }
-
-		public virtual dynamic PropertyConst { get; set; }
 
 		public virtual void OnComplateDownload(global::System.Collections.Generic.IList<global::Hnc.Controls.Item> items)
 		{
@@ -236,16 +205,22 @@ namespace Hnc.Controls
 		{
 		}
 
-		public Data(object result, object arg2, object lang)
+		public Data(string caption, global::Hnc.Controls.Image image, object tag)
 		{
+			Caption = caption;
+			Image = image;
+			Tag = tag;
 		}
 
-		public Data(string toolTip)
+		public Data(string caption)
 		{
+			Caption = caption;
 		}
 
-		public Data(object arg1, object arg2)
+		public Data(string caption, global::Hnc.Controls.Image image)
 		{
+			Caption = caption;
+			Image = image;
 		}
 
 		public virtual string Caption { get; set; }
@@ -260,58 +235,28 @@ namespace Hnc.Controls
 
 		public virtual bool IsEnabled { get; set; }
 
-		public virtual dynamic LabelImage { get; set; }
+		public virtual global::Hnc.Controls.Image LabelImage { get; set; }
 
-		public virtual int Tag { get; set; }
+		public virtual object Tag { get; set; }
 	}
 
-	public partial class DataSource
+	public partial class DataSource : global::System.Collections.ObjectModel.Collection<object>
 	{
-		public DataSource()
-		{
-		}
-
 		public DataSource(global::Hnc.Controls.Engine engine)
 		{
 		}
 
-		public virtual int Count { get; set; }
-
 		public virtual string Name { get; set; }
 
-		public virtual dynamic RefCount { get; set; }
-
-		public virtual void Add(string newCategory)
-		{
-		}
-
-		public virtual void Add(global::Hnc.Office.Controls.Manager.FontData arg1)
-		{
-		}
-
-		public virtual void Add(global::Hnc.Controls.ToolTipData data)
-		{
-		}
-
-		public virtual void Add(global::Hnc.Controls.Data data)
-		{
-		}
+		public virtual int RefCount { get; set; }
 
 		public virtual void Dispose()
 		{
 		}
 
-		public virtual global::Hnc.Controls.Data GetAt(int j)
+		public virtual global::Hnc.Controls.Data GetAt(int index)
 		{
-			return default;
-		}
-
-		public virtual void RemoveAt(object selectedIndex)
-		{
-		}
-
-		public virtual void RemoveAt(int selectIdx)
-		{
+			return this[index] as global::Hnc.Controls.Data;
 		}
 	}
 
@@ -331,9 +276,9 @@ namespace Hnc.Controls
 
 		public global::Hnc.Controls.Manager.ContextMenuManager ContextMenuManager { get; set; }
 
-		public virtual dynamic DlgManager { get; set; }
+		public virtual global::Hnc.Controls.Manager.DlgManager DlgManager { get; set; }
 
-		public dynamic FrameSite { get; set; }
+		public global::Hnc.Controls.IFrameSite FrameSite { get; set; }
 
 		public global::Hnc.Controls.Framework Framework { get; set; }
 
@@ -341,7 +286,7 @@ namespace Hnc.Controls
 
 		public virtual bool IsShowAdView { get; set; }
 
-		public virtual dynamic LogManager { get; set; }
+		public virtual global::Hnc.Controls.Manager.LogManager LogManager { get; set; }
 
 		public virtual global::Hnc.Controls.Manager.PathManager PathManager { get; set; }
 
@@ -349,26 +294,27 @@ namespace Hnc.Controls
 
 		public global::Hnc.Controls.Manager.SkinManager SkinManager { get; set; }
 
-		public virtual dynamic SmartTagManager { get; set; }
+		public virtual global::Hnc.Controls.Manager.SmartTagManager SmartTagManager { get; set; }
 
 		public global::Hnc.Controls.Manager.StringManager StringManager { get; set; }
 
 		public virtual global::Hnc.Controls.Manager.UpdaterManager UpdaterManager { get; set; }
 
-		public virtual dynamic VfsManager { get; set; }
+		public virtual global::Hnc.Controls.Manager.VfsManager VfsManager { get; set; }
 	}
 
 	public partial class Framework
 	{
-		public virtual void ErrorMessage(string arg1, string msgBoxCaption, uint arg3)
+		public virtual int ErrorMessage(string message, string caption, uint type)
 		{
+			return default;
 		}
 
 		public virtual void ExecuteCommand(string arg1, string arg2)
 		{
 		}
 
-		public virtual dynamic GetDefaultUnit()
+		public virtual global::Hnc.Controls.UnitType GetDefaultUnit()
 		{
 			return default;
 		}
@@ -400,6 +346,11 @@ namespace Hnc.Controls
 		{
 		}
 
+		public virtual bool IsOleServerMode()
+		{
+			return default;
+		}
+
 		public virtual bool IsOption(string arg1)
 		{
 			return default;
@@ -429,9 +380,9 @@ namespace Hnc.Controls
 		{
 		}
 
-		public virtual dynamic ShowMessageBoxUsingKey(string arg1)
+		public virtual global::System.Threading.Tasks.Task<global::Hnc.Controls.Widgets.Result> ShowMessageBoxUsingKey(string key)
 		{
-			return default;
+			return global::System.Threading.Tasks.Task.FromResult(default(global::Hnc.Controls.Widgets.Result));
 		}
 
 		public virtual void Toast(string arg1)
@@ -474,12 +425,12 @@ namespace Hnc.Controls
 
 	public partial class HelpUtil
 	{
-		public static global::Hnc.Controls.EnableWebState CheckEnableWeb(global::Hnc.Controls.Engine engine, object arg2, string arg3, string arg4, bool arg5)
+		public static global::Hnc.Controls.EnableWebState CheckEnableWeb(global::Hnc.Controls.Engine engine, string url, string arg3, string arg4, bool arg5)
 		{
 			return default;
 		}
 
-		public static global::Hnc.Controls.EnableWebState CheckEnableWeb(global::Hnc.Controls.Engine controlEngine, object arg2, string arg3, string arg4)
+		public static global::Hnc.Controls.EnableWebState CheckEnableWeb(global::Hnc.Controls.Engine controlEngine, string url, string arg3, string arg4)
 		{
 			return default;
 		}
@@ -488,7 +439,7 @@ namespace Hnc.Controls
 		{
 		}
 
-		public static void DoDlgHelp(object engine, string strLink)
+		public static void DoDlgHelp(global::Hnc.Controls.Engine engine, string strLink)
 		{
 		}
 	}
@@ -501,8 +452,9 @@ namespace Hnc.Controls
 		{
 		}
 
-		public virtual void FileCopy(string currentConfigJsonFile, string arg2, bool arg3)
+		public virtual bool FileCopy(string sourceFileName, string destFileName, bool overwrite)
 		{
+			return default;
 		}
 
 		public virtual int GetIdleAutoSaveOnlineInterval()
@@ -545,250 +497,40 @@ namespace Hnc.Controls
 		}
 	}
 
-	public enum HwpAppSite
+	public partial class HwpAppSite
 	{
-		PropertyTags = 0,
-		SHOW_DOCUMENT_NAME = 1,
-	}
-
-	public partial class HwpDocProxy
-	{
-		public virtual global::Hnc.Controls.Widgets.HwpBookmarkManagerCli GetBookmarkManager()
+		public enum PropertyTags
 		{
-			return default;
+			SHOW_DOCUMENT_NAME = 0,
 		}
-
-		public virtual global::Hnc.Controls.Widgets.HwpFormObjectManagerCli GetFormObjectManager()
-		{
-			return default;
-		}
-
-		public virtual global::Hnc.Controls.Widgets.HwpStyleManagerCli GetStyleManager()
-		{
-			return default;
-		}
-
-		public virtual global::Hnc.Controls.HwpTranslateManagerCli GetTranslateManager()
-		{
-			return default;
-		}
-
-		public virtual dynamic GetViewCon()
-		{
-			return default;
-		}
-
-		public virtual global::Hnc.Controls.Widgets.HwpXmlInstanceManagerCli GetXmlInstanceManager()
-		{
-			return default;
-		}
-
-		public virtual global::Hnc.Controls.Widgets.HwpXmlSchemaProcessorCli GetXmlSchemaProcessor()
-		{
-			return default;
-		}
-	}
-
-	public partial class HwpDocument
-	{
-		public virtual uint GetDRMAuthority()
-		{
-			return default;
-		}
-
-		public virtual uint GetDocFlags()
-		{
-			return default;
-		}
-
-		public virtual dynamic GetHwpDocument()
-		{
-			return default;
-		}
-
-		public virtual string GetTitle()
-		{
-			return default;
-		}
-	}
-
-	public partial class HwpTranslateManagerCli
-	{
-		public virtual void Apply(int arg1, int line)
-		{
-		}
-
-		public virtual void Cancel()
-		{
-		}
-
-		public virtual bool CheckValidSession()
-		{
-			return default;
-		}
-
-		public virtual void ClearItem()
-		{
-		}
-
-		public virtual int GetChargedRemainCount()
-		{
-			return default;
-		}
-
-		public virtual int GetDataCount()
-		{
-			return default;
-		}
-
-		public virtual void GetDocumentLanguage(ref global::System.Collections.Generic.List<string> langCodes)
-		{
-		}
-
-		public virtual int GetPageIndex(int nItemID)
-		{
-			return default;
-		}
-
-		public virtual int GetRemainCount()
-		{
-			return default;
-		}
-
-		public virtual void GetServerURL(ref string param)
-		{
-		}
-
-		public virtual void GetServerURL(ref string serverUrl, int arg2)
-		{
-		}
-
-		public virtual dynamic GetStatus()
-		{
-			return default;
-		}
-
-		public virtual int GetTotalPageCount()
-		{
-			return default;
-		}
-
-		public virtual int GetTotalRemainCount()
-		{
-			return default;
-		}
-
-		public virtual void GetTranslateLanguageCodes(string strTrans, ref global::System.Collections.Generic.List<string> codeList)
-		{
-		}
-
-		public virtual void GetTranslateList(int wsType, ref global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TranslateData> pvecTranslateData)
-		{
-		}
-
-		public virtual void GetTranslateResource(int oldError, ref string error)
-		{
-		}
-
-		public virtual string GetTranslateResultFilePath()
-		{
-			return default;
-		}
-
-		public virtual bool GetTranslateText(int itemId, ref string str)
-		{
-			return default;
-		}
-
-		public virtual void GetUserAccount(ref string account)
-		{
-		}
-
-		public virtual int GetValidateDataCount()
-		{
-			return default;
-		}
-
-		public virtual void Initialize(global::Hnc.Controls.Views.WorkspaceItem arg1)
-		{
-		}
-
-		public virtual bool IsEnabled()
-		{
-			return default;
-		}
-
-		public virtual bool IsLogined()
-		{
-			return default;
-		}
-
-		public virtual bool IsServiceInfoFlags(uint arg1)
-		{
-			return default;
-		}
-
-		public virtual bool IsValidData(int wsType)
-		{
-			return default;
-		}
-
-		public virtual void LoadLanguagegCodeString(string lang, ref string result)
-		{
-		}
-
-		public virtual void LoadSetting()
-		{
-		}
-
-		public virtual void RebuildTranslateItem(global::Hnc.Controls.Views.WorkspaceItem arg1)
-		{
-		}
-
-		public virtual void RemoveItem(int itemId)
-		{
-		}
-
-		public virtual void Reset()
-		{
-		}
-
-		public virtual void SelectItem(int itemId)
-		{
-		}
-
-		public virtual void SetTranslateLang(string strTrans, string strDoc, bool arg3)
-		{
-		}
-
-		public virtual void SetValidData(bool arg1, int wsType)
-		{
-		}
-	}
-
-	public partial interface IActor
-	{
 	}
 
 	public partial interface ICommCtrlCreater
 	{
 	}
 
-	public partial interface ICommandFactory
+	public partial interface IFrameSite
 	{
+		global::Hnc.Controls.Views.FrameWindow CurrentFrame { get; }
+
+		bool UseOtherAppRecentFileList { get; }
+
+		void ChangeSkin(string skinName, bool isPreview);
+
+		global::Hnc.Controls.Command GetCommand(int actionId);
+
+		global::Hnc.Controls.Command GetCommand(string commandName);
+
+		System.IntPtr GetSystemDialogHandle(global::Hnc.Controls.Views.FrameWindow frame);
 	}
 
 	public partial interface IOptionalVisibility
 	{
 	}
 
-	public partial interface IUpdater
-	{
-	}
-
 	public partial class Image
 	{
-		public event System.EventHandler<global::System.Windows.RoutedEventArgs> RequestSource;
+		public event global::System.Windows.RoutedEventHandler RequestSource;
 
 		public virtual global::System.Windows.Threading.DispatcherOperation DispatcherOperation { get; set; }
 
@@ -796,14 +538,14 @@ namespace Hnc.Controls
 
 		public virtual global::System.Windows.Media.Imaging.BitmapSource Source { get; set; }
 
-		public virtual global::Hnc.Controls.Widgets.HwpOwnerDrawingInfo Tag { get; set; }
+		public virtual object Tag { get; set; }
 
 		public static global::Hnc.Controls.Image CreateFromHBitmap(global::Hnc.Controls.Engine controlEngine, System.IntPtr imageHandle)
 		{
 			return default;
 		}
 
-		public static dynamic CreateFromHBitmap(global::Hnc.Controls.Engine controlEngine, System.IntPtr bmp, int getWidth, int getHeight)
+		public static global::Hnc.Controls.Image CreateFromHBitmap(global::Hnc.Controls.Engine controlEngine, System.IntPtr hBitmap, int width, int height)
 		{
 			return default;
 		}
@@ -817,7 +559,7 @@ namespace Hnc.Controls
 		{
 		}
 
-		public static void ResetDispatcherOperation(object image)
+		public static void ResetDispatcherOperation(global::Hnc.Controls.Image image)
 		{
 		}
 
@@ -834,11 +576,11 @@ namespace Hnc.Controls
 
 	public partial class MessageBox
 	{
-		public static void Show(global::Hnc.Controls.Engine controlEngine, object arg2, string arg3, object oK, object error)
+		public static void Show(global::Hnc.Controls.Engine controlEngine, string message, string caption, global::Hnc.Controls.MessageBox.ButtonStyle buttonStyle, global::Hnc.Controls.MessageBox.IconStyle iconStyle)
 		{
 		}
 
-		public static void Show(object engine, object arg2)
+		public static void Show(global::Hnc.Controls.Engine engine, string message)
 		{
 		}
 
@@ -860,14 +602,9 @@ namespace Hnc.Controls
 		OPEN = 1,
 	}
 
-	public partial class OfficeRecentManager
+	public partial class OfficeRecentManager : global::Hnc.Controls.Manager.RecentManager
 	{
-		public virtual object GetColors(object appName, string recentKey)
-		{
-			return default;
-		}
-
-		public virtual object GetColors(object appName, object arg2)
+		public virtual object GetColors(string appName, string recentKey)
 		{
 			return default;
 		}
@@ -875,12 +612,11 @@ namespace Hnc.Controls
 
 	public partial class RecentData : global::Hnc.Controls.Data
 	{
-		public RecentData()
+		public RecentData(string caption, global::Hnc.Controls.Image image, int groupIndex, int itemIndex)
+			: base(caption, image)
 		{
-		}
-
-		public RecentData(object arg1, global::Hnc.Controls.Image image, object arg3, object arg4)
-		{
+			GroupIndex = groupIndex;
+			ItemIndex = itemIndex;
 		}
 
 		public virtual int GroupIndex { get; set; }
@@ -901,24 +637,16 @@ namespace Hnc.Controls
 		Mathml = 4,
 	}
 
-	public enum ShowCommands
+	public partial class ToolTipData : global::Hnc.Controls.Data
 	{
-		SW_SHOWNORMAL = 0,
-	}
-
-	public partial class ToolTipData
-	{
-		public ToolTipData()
+		public ToolTipData(string toolTip, object desc, global::Hnc.Controls.Image image, object tag)
+			: base(null, image, tag)
 		{
+			ToolTip = toolTip;
+			Desc = desc;
 		}
 
-		public ToolTipData(object arg1, object arg2, object arg3, object arg4)
-		{
-		}
-
-		public virtual dynamic Desc { get; set; }
-
-		public virtual global::Hnc.Controls.Image Image { get; set; }
+		public virtual object Desc { get; set; }
 
 		public virtual string ToolTip { get; set; }
 	}
@@ -926,6 +654,7 @@ namespace Hnc.Controls
 	public enum UnitType
 	{
 		Pt = 0,
+		Centimeter = 1,
 	}
 
 	public partial class Unmanaged
@@ -941,9 +670,5 @@ namespace Hnc.Controls
 	public enum UpdateCommandID
 	{
 		UC_REFRESH = 0,
-	}
-
-	public partial class UpdaterFactory
-	{
 	}
 }

@@ -3,11 +3,7 @@ namespace Hnc.Frame.Dlg
 {
 	public partial class UserConfigDlg : System.IDisposable
 	{
-		public UserConfigDlg()
-		{
-		}
-
-		public UserConfigDlg(object engine, object arg2)
+		public UserConfigDlg(global::Hnc.Controls.Engine engine, global::Hnc.Frame.FrameEngine frameEngine)
 		{
 		}
 

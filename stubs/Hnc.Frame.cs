@@ -1,16 +1,19 @@
 // Stand-in for the vendor's Hnc.Frame namespace: plain members written from the program's callers; they keep what they are given and answer plainly.
 namespace Hnc.Frame
 {
-	public partial class CommandManager
-	{
-	}
-
 	public partial class DataSourceManager
 	{
-		public virtual dynamic GetAt(string arg1)
+		public virtual global::Hnc.Controls.DataSource GetAt(string name)
 		{
 			return default;
 		}
+	}
+
+	public partial class EasterEgg
+	{
+		public virtual bool IsAlreadyEasterEgg { get; set; }
+
+		public virtual bool IsEasterEgg { get; set; }
 	}
 
 	public partial class FrameEngine
@@ -23,7 +26,7 @@ namespace Hnc.Frame
 
 		public virtual global::Hnc.Frame.DataSourceManager DataSourceManager { get; set; }
 
-		public virtual dynamic EasterEgg { get; set; }
+		public virtual global::Hnc.Frame.EasterEgg EasterEgg { get; set; }
 
 		public virtual global::Hnc.Frame.FrameManager FrameManager { get; set; }
 
@@ -43,7 +46,7 @@ namespace Hnc.Frame
 			return default;
 		}
 
-		public virtual bool Init(string productName, string versionName, string appName, string uxXmlName, string skinName, string cultureName, string helpMainUrl)
+		public virtual bool Init(string productName, string versionName, string appName, string uxXmlName = null, string skinName = null, string cultureName = null, string helpMainUrl = null)
 		{
 			return default;
 		}
@@ -57,11 +60,12 @@ namespace Hnc.Frame
 		{
 		}
 
-		public virtual void SetActorUpdateHandler(object smartToolsActorUpdater)
+		public virtual void SetActorUpdateHandler(System.Action<object> handler)
 		{
+			this.actorUpdateHandler += handler;
 		}
 
-		public virtual void SetHNetCommunicateHandler(object arg1, object arg2)
+		public virtual void SetHNetCommunicateHandler(object sender, global::Hnc.Frame.FrameEngine.HNetStatusCommunicateHandler handler)
 		{
 		}
 
@@ -82,7 +86,7 @@ namespace Hnc.Frame
 
 		public event System.EventHandler FirstFrameLoaded;
 
-		public virtual dynamic CurrentFrame { get; set; }
+		public virtual global::Hnc.Controls.Views.FrameWindow CurrentFrame { get; set; }
 
 		public virtual bool isAsyncAllClose { get; set; }
 
@@ -118,26 +122,22 @@ namespace Hnc.Frame
 			return default;
 		}
 
-		public virtual System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<string, object>> GetFrames()
+		public virtual global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.FrameWindow> GetFrames()
 		{
-			return default;
+			return new global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.FrameWindow>();
 		}
 
 		public virtual void OpenFrame(uint fileVersion, int arg2, int arg3, bool arg4, int arg5, string documentPath)
 		{
 		}
 
-		public virtual void RegisterEventHandler(string arg1, string arg2, global::Hnc.Controls.Widgets.ViewEventHandler arg3)
+		public virtual void RegisterEventHandler(string widgetId, string eventName, global::Hnc.Controls.Widgets.ViewEventHandler handler)
 		{
 		}
 
-		public virtual void Update(int arg1, object hIGH)
+		public virtual void Update(int updateFlags, global::Hnc.Controls.Views.FrameWindow.UpdatePriority priority)
 		{
 		}
-	}
-
-	public partial interface IAppCommandManager
-	{
 	}
 
 	public partial interface IAppDRMManager

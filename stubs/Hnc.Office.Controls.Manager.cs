@@ -3,40 +3,33 @@ namespace Hnc.Office.Controls.Manager
 {
 	public partial class ContextMenuFactory
 	{
-		public ContextMenuFactory()
-		{
-		}
-
-		public ContextMenuFactory(object controlEngine)
+		public ContextMenuFactory(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
 	}
 
 	public partial class DramezaAssetInfoManager
 	{
-		public static void UpdateOldAssetFileInfo(object controlEngine)
+		public static void UpdateOldAssetFileInfo(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
 	}
 
 	public partial class FontData : global::Hnc.Controls.Data
 	{
-		public FontData()
+		public FontData(string caption, global::Hnc.Controls.Image image, int fontType, bool isSafe, string themeDesc)
 		{
+			this.Caption = caption;
+			this.Image = image;
+			this.FontType = fontType;
+			this.IsSafe = isSafe;
+			this.ThemeDesc = themeDesc;
 		}
 
-		public FontData(object caption, global::Hnc.Controls.Image image, object fontType, object isSafe, object themeDesc)
-		{
-		}
+		public virtual int FontType { get; set; }
 
-		public virtual object Caption { get; set; }
+		public virtual bool IsSafe { get; set; }
 
-		public virtual object FontType { get; set; }
-
-		public virtual global::Hnc.Controls.Image Image { get; set; }
-
-		public virtual object IsSafe { get; set; }
-
-		public virtual object ThemeDesc { get; set; }
+		public virtual string ThemeDesc { get; set; }
 	}
 }

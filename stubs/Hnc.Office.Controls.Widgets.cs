@@ -5,7 +5,7 @@ namespace Hnc.Office.Controls.Widgets
 	{
 		public event System.EventHandler ExecuteContextMenu;
 
-		public virtual dynamic DicManager { get; set; }
+		public virtual global::Hnc.Office.Controls.Widgets.DicManager DicManager { get; set; }
 
 		public virtual global::System.Windows.Documents.TextSelection Selection { get; set; }
 
@@ -16,6 +16,31 @@ namespace Hnc.Office.Controls.Widgets
 		public virtual bool Search(string dicName, string keyword)
 		{
 			return default;
+		}
+	}
+
+	public partial class DicManager
+	{
+		private int checkState;
+
+		public virtual int GetCheckState()
+		{
+			return this.checkState;
+		}
+
+		public virtual object GetDicList()
+		{
+			return default;
+		}
+
+		public virtual int GetEnableState()
+		{
+			return default;
+		}
+
+		public virtual void SetCheckState(int checkState)
+		{
+			this.checkState = checkState;
 		}
 	}
 

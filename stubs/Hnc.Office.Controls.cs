@@ -3,7 +3,7 @@ namespace Hnc.Office.Controls
 {
 	public partial class LoaderRegister
 	{
-		public static void Register(object arg1)
+		public static void Register(global::Hnc.Frame.FrameEngine frameEngine)
 		{
 		}
 	}

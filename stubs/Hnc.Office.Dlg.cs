@@ -3,10 +3,6 @@ namespace Hnc.Office.Dlg
 {
 	public partial class AboutDlg
 	{
-		public AboutDlg()
-		{
-		}
-
 		public AboutDlg(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -21,11 +17,8 @@ namespace Hnc.Office.Dlg
 
 	public partial class ChatBotWS : global::Hnc.Controls.Views.WorkspaceItem
 	{
-		public ChatBotWS()
-		{
-		}
-
 		public ChatBotWS(global::Hnc.Controls.Engine controlEngine)
+			: base(controlEngine)
 		{
 		}
 
@@ -36,10 +29,6 @@ namespace Hnc.Office.Dlg
 
 	public partial class CommCtrl
 	{
-		public CommCtrl()
-		{
-		}
-
 		public CommCtrl(global::Hnc.Controls.Engine controlEngine, global::Hnc.Controls.CommCtrlProxy pProxy)
 		{
 		}
@@ -47,9 +36,9 @@ namespace Hnc.Office.Dlg
 
 	public partial class CommCtrlManager
 	{
-		public virtual object CommCtrlCreater { get; set; }
+		public virtual global::Hnc.Controls.ICommCtrlCreater CommCtrlCreater { get; set; }
 
-		public static global::Hnc.Office.Dlg.CommCtrlManager Instance { get; set; }
+		public static global::Hnc.Office.Dlg.CommCtrlManager Instance { get; } = new global::Hnc.Office.Dlg.CommCtrlManager();
 
 		public virtual bool IsCommunicating()
 		{
@@ -67,21 +56,14 @@ namespace Hnc.Office.Dlg
 
 	public partial class CommunicatorWS : global::Hnc.Controls.Views.WorkspaceItem
 	{
-		public CommunicatorWS()
-		{
-		}
-
 		public CommunicatorWS(global::Hnc.Controls.Engine controlEngine)
+			: base(controlEngine)
 		{
 		}
 	}
 
 	public partial class ContentsDownloadDlg
 	{
-		public ContentsDownloadDlg()
-		{
-		}
-
 		public ContentsDownloadDlg(global::Hnc.Controls.Engine engine)
 		{
 		}
@@ -104,10 +86,6 @@ namespace Hnc.Office.Dlg
 
 	public partial class NetfficeLoginWebViewDlg
 	{
-		public NetfficeLoginWebViewDlg()
-		{
-		}
-
 		public NetfficeLoginWebViewDlg(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -121,7 +99,7 @@ namespace Hnc.Office.Dlg
 			return default;
 		}
 
-		public virtual bool ShowDialog()
+		public virtual global::System.Nullable<bool> ShowDialog()
 		{
 			return default;
 		}
@@ -140,11 +118,7 @@ namespace Hnc.Office.Dlg
 	{
 		public partial class LanguageSettingsDlg
 		{
-			public LanguageSettingsDlg()
-			{
-			}
-
-			public LanguageSettingsDlg(object engine)
+			public LanguageSettingsDlg(global::Hnc.Controls.Engine engine)
 			{
 			}
 
@@ -168,21 +142,14 @@ namespace Hnc.Office.Dlg
 		COMPANY_NAME_FOLDER = 9,
 		COPY_RIGHT_FOLDER = 10,
 		FOOTER_TEXT_FOLDER = 11,
-		FORMAT_STYLE_TARGET_STYLE = 12,
-		FORMAT_STYLE_CUR_NAME = 13,
 	}
 
-	public partial class ParameterSetDlg
+	public partial class ParameterSetDlg : global::Hnc.Controls.Views.Dialog
 	{
-		public ParameterSetDlg()
+		public ParameterSetDlg(global::Hnc.Controls.Engine engine, string uxXmlPath)
+			: base(engine, uxXmlPath)
 		{
 		}
-
-		public ParameterSetDlg(global::Hnc.Controls.Engine engine, string arg2)
-		{
-		}
-
-		public virtual global::Hnc.Controls.Engine Engine { get; set; }
 
 		public virtual bool IsDisposed { get; set; }
 
@@ -196,15 +163,12 @@ namespace Hnc.Office.Dlg
 
 		protected virtual void Dispose(bool disposing)
 		{
+			this.IsDisposed = true;
 		}
 
 		public virtual void Dispose()
 		{
-		}
-
-		public virtual object Find(string arg1)
-		{
-			return default;
+			this.Dispose(true);
 		}
 
 		public virtual void LoadOrgList(global::Hnc.Controls.Widgets.List orgFontList, int comboIdx)
@@ -214,32 +178,27 @@ namespace Hnc.Office.Dlg
 		public virtual void Show()
 		{
 		}
-
-		public virtual bool ShowDialog()
-		{
-			return default;
-		}
 	}
 
 	public enum ParameterSetID
 	{
 		openpswd = 0,
 		SET_SID_OFFICEABOUT = 1,
-		SET_SID_PARA_BACK = 2,
-		SET_SID_FORMATSTYLE = 3,
 	}
 
 	public partial class SymbolItems
 	{
-		public SymbolItems()
-		{
-		}
+		private readonly global::System.Collections.Generic.List<string> items;
 
 		public SymbolItems(global::Hnc.Controls.Engine controlEngine, global::System.Collections.Generic.List<string> items)
 		{
+			this.items = items;
 		}
 
-		public virtual int Count { get; set; }
+		public virtual int Count
+		{
+			get { return this.items == null ? 0 : this.items.Count; }
+		}
 
 		public virtual void Dispose()
 		{
@@ -248,10 +207,6 @@ namespace Hnc.Office.Dlg
 
 	public partial class WebQnADlg
 	{
-		public WebQnADlg()
-		{
-		}
-
 		public WebQnADlg(global::Hnc.Controls.Engine controlEngine)
 		{
 		}

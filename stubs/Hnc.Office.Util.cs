@@ -3,10 +3,6 @@ namespace Hnc.Office.Util
 {
 	public partial class ChartResSite
 	{
-		public ChartResSite()
-		{
-		}
-
 		public ChartResSite(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -14,18 +10,14 @@ namespace Hnc.Office.Util
 
 	public partial class EditorResSite
 	{
-		public EditorResSite()
-		{
-		}
-
 		public EditorResSite(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
 	}
 
-	public partial class FrameAutomationSite
+	public partial class FrameAutomationSite : global::HncOfficeModule.IFrameAutomationSiteCli
 	{
-		public virtual object FrameWindow { get; set; }
+		public virtual global::Hnc.Controls.Views.FrameWindow FrameWindow { get; set; }
 
 		public virtual bool IsExecutedModifyMethod { get; set; }
 
@@ -79,12 +71,12 @@ namespace Hnc.Office.Util
 
 	public partial class HncSpaceDocShareUtil
 	{
-		public static bool DocSave(object controlEngine, string sPath)
+		public static bool DocSave(global::Hnc.Controls.Engine controlEngine, string sPath)
 		{
 			return default;
 		}
 
-		public static bool DocShare(object controlEngine, string sFileKey, ref string sShareURL)
+		public static bool DocShare(global::Hnc.Controls.Engine controlEngine, string sFileKey, ref string sShareURL)
 		{
 			return default;
 		}
@@ -106,7 +98,7 @@ namespace Hnc.Office.Util
 		{
 		}
 
-		public static bool IsUsable(string arg1)
+		public static bool IsUsable(string messageKey)
 		{
 			return default;
 		}
@@ -124,13 +116,22 @@ namespace Hnc.Office.Util
 		}
 	}
 
-	public partial class MathUtil
+	public static partial class MathUtil
 	{
+		public static uint Max(uint value1, uint value2)
+		{
+			return System.Math.Max(value1, value2);
+		}
+
+		public static uint Min(uint value1, uint value2)
+		{
+			return System.Math.Min(value1, value2);
+		}
 	}
 
 	public partial class NetfficeUtil
 	{
-		public static bool IsVisibleDramezaSpace(object framework)
+		public static bool IsVisibleDramezaSpace(global::Hnc.Controls.Framework framework)
 		{
 			return default;
 		}
@@ -157,12 +158,12 @@ namespace Hnc.Office.Util
 			return default;
 		}
 
-		public static string GetSelectedCategoryFormatCode(object selectedIndex)
+		public static string GetSelectedCategoryFormatCode(int selectedIndex)
 		{
 			return default;
 		}
 
-		public static void UpdateControl(global::Hnc.Controls.Manager.StringManager stringManager, string formatCode, object objType)
+		public static void UpdateControl(global::Hnc.Controls.Manager.StringManager stringManager, string formatCode, global::Hnc.Office.Util.NumberFormatManager.ObjectType objType)
 		{
 		}
 
@@ -180,7 +181,7 @@ namespace Hnc.Office.Util
 
 	public partial class OfficeUtil
 	{
-		public static string AssocQueryString(object iNIT_NOREMAPCLSID, object eXECUTABLE, string strExt, string arg4)
+		public static string AssocQueryString(global::Hnc.Office.Util.OfficeUtil.AssocF flags, global::Hnc.Office.Util.OfficeUtil.AssocStr str, string strExt, string verb)
 		{
 			return default;
 		}
@@ -201,7 +202,7 @@ namespace Hnc.Office.Util
 		{
 		}
 
-		public static void DoUserFeedback(global::Hnc.Controls.Engine controlEngine, string arg2)
+		public static void DoUserFeedback(global::Hnc.Controls.Engine controlEngine, string productVersion)
 		{
 		}
 
@@ -225,7 +226,7 @@ namespace Hnc.Office.Util
 		}
 	}
 
-	public partial class ParameterSetUtil
+	public static partial class ParameterSetUtil
 	{
 		public static global::Hnc.Controls.Widgets.ColorInfo ToColorInfo(global::HncParameterSetModule.HncParameterSet paraSet)
 		{
@@ -237,12 +238,7 @@ namespace Hnc.Office.Util
 			return default;
 		}
 
-		public static object ToColorParameterSet(object colorInfo)
-		{
-			return default;
-		}
-
-		public static global::Hnc.Controls.Widgets.ColorScheme ToColorScheme(global::HncParameterSetModule.HncParameterSet paraSetTheme)
+		public static global::Hnc.Controls.Widgets.ColorScheme ToColorScheme(this global::HncParameterSetModule.HncParameterSet paraSetTheme)
 		{
 			return default;
 		}
@@ -250,10 +246,6 @@ namespace Hnc.Office.Util
 
 	public partial class ShapeEngineResSite
 	{
-		public ShapeEngineResSite()
-		{
-		}
-
 		public ShapeEngineResSite(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -261,7 +253,7 @@ namespace Hnc.Office.Util
 
 	public partial class TalkafeUtil
 	{
-		public static object TalkafeInstalled { get; set; }
+		public static string TalkafeInstalled { get; set; }
 
 		public static void DeleteTempFile()
 		{
@@ -283,10 +275,6 @@ namespace Hnc.Office.Util
 
 	public partial class UIEngineResSite
 	{
-		public UIEngineResSite()
-		{
-		}
-
 		public UIEngineResSite(global::Hnc.Controls.Engine controlEngine)
 		{
 		}

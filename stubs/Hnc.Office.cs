@@ -61,9 +61,9 @@ namespace Hnc.Office
 		[System.Flags]
 		public enum UpdateFlags
 		{
-			Modified = 0,
-			View = 1 << 0,
-			Navigated = 1 << 1,
+			Modified = 1 << 0,
+			View = 1 << 1,
+			Navigated = 1 << 2,
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace Hnc.Static
 
 		public virtual string PrinterName { get; set; }
 
-		public virtual int ShellCommand { get; set; }
+		public virtual global::Hnc.Static.CommandParser.ShellCommandType ShellCommand { get; set; }
 
 		public virtual bool ShowLogo { get; set; }
 
@@ -28,22 +28,22 @@ namespace Hnc.Static
 			return default;
 		}
 
-		public static class ShellCommandType
+		public enum ShellCommandType
 		{
-			public const int AppRegister = 0;
-			public const int AppUnregister = 1;
-			public const int FileNew = 2;
-			public const int FileOpen = 3;
-			public const int FileVfs = 4;
-			public const int FileTempleteOpen = 5;
-			public const int appAutomated = 6;
-			public const int appEmbedded = 7;
-			public const int FilePrint = 8;
-			public const int FilePrintFootNote = 9;
-			public const int FilePrintFootNoteTo = 10;
-			public const int PrintPdfEx = 11;
-			public const int FilePrintTo = 12;
-			public const int FileDDE = 13;
+			FileNew = 0,
+			FileOpen = 1,
+			FileVfs = 2,
+			FileTempleteOpen = 3,
+			appAutomated = 4,
+			appEmbedded = 5,
+			AppRegister = 6,
+			AppUnregister = 7,
+			FilePrint = 8,
+			FilePrintFootNote = 9,
+			FilePrintFootNoteTo = 10,
+			PrintPdfEx = 11,
+			FilePrintTo = 12,
+			FileDDE = 13,
 		}
 	}
 
@@ -52,13 +52,6 @@ namespace Hnc.Static
 		public static bool IsRequiredReboot()
 		{
 			return default;
-		}
-	}
-
-	public partial class StartupOptimization
-	{
-		public static void ActivateMultiCoreJit(string appName)
-		{
 		}
 	}
 }

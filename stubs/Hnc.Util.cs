@@ -12,7 +12,7 @@ namespace Hnc.Util
 
 	public partial class OSUtil
 	{
-		public static uint AddUACWindowMessageFilter(int arg1)
+		public static uint AddUACWindowMessageFilter(int message)
 		{
 			return default;
 		}
@@ -21,7 +21,7 @@ namespace Hnc.Util
 		{
 		}
 
-		public static bool OpenMutex(string arg1, ref global::System.Threading.Mutex appMutex)
+		public static bool OpenMutex(string mutexName, ref global::System.Threading.Mutex appMutex)
 		{
 			return default;
 		}
@@ -39,7 +39,7 @@ namespace Hnc.Util
 			return default;
 		}
 
-		public static string GetTempGuidFileName(string arg1)
+		public static string GetTempGuidFileName(string extension)
 		{
 			return default;
 		}
@@ -54,36 +54,27 @@ namespace Hnc.Util
 			return default;
 		}
 
-		public static bool IsWebPath(object pathName)
+		public static bool NetfficeFileExist(string currentWebFilePath, global::HncOfficeModule.NetfficeUtilProxy netfficeUtil)
 		{
 			return default;
 		}
 
-		public static bool NetfficeFileExist(object currentWebFilePath, global::HncOfficeModule.NetfficeUtilProxy netfficeUtil)
-		{
-			return default;
-		}
-
-		public static void Remove(object appConfigInfoPath)
-		{
-		}
-
-		public static void Remove(string backupUDFPath)
+		public static void Remove(string path)
 		{
 		}
 	}
 
 	public partial class ProfileUtil
 	{
-		public static void Begin(string arg1)
+		public static void Begin(string name)
 		{
 		}
 
-		public static void Current(string arg1)
+		public static void Current(string name)
 		{
 		}
 
-		public static void End(string arg1)
+		public static void End(string name)
 		{
 		}
 
@@ -94,6 +85,6 @@ namespace Hnc.Util
 
 	public partial class Seconds
 	{
-		public static int PerMinute { get; set; }
+		public const int PerMinute = 60;
 	}
 }

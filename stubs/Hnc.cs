@@ -8,55 +8,54 @@ namespace Hnc
 			Combination = 0,
 		}
 	}
+}
 
-	public partial class Hwp
+namespace Hnc.Hwp.Defines
+{
+	public enum PropID
 	{
-		public static dynamic Defines { get; set; }
+		PID_DisabledDocSendingItem = 0,
 	}
+}
 
+namespace Hnc.Widgets.GradientForm.Pages
+{
+	public enum GradientTabBrushPages
+	{
+		Default = 0,
+		Custom = 1,
+	}
+}
+
+namespace Hnc.SplashScreen
+{
 	public partial class SplashScreen
 	{
-		public partial class SplashScreen
+		public SplashScreen(string appName, string uxXmlName, string defaultUxXmlName, string realCultureName, bool isRtlCulture, string exeDir, global::System.Windows.Rect workingRect)
 		{
-			public SplashScreen()
-			{
-			}
-
-			public SplashScreen(string appName, object arg2, object defaultUxXmlName, string realCultureName, object arg5, object exeDir, global::System.Windows.Rect workingRect)
-			{
-			}
-
-			public virtual double Progress { get; set; }
-
-			public virtual void ChangeSplashImage()
-			{
-			}
-
-			public virtual void Close()
-			{
-			}
-
-			public static string GetImageUri(object appName, object uxXmlName, object defaultUxXmlName, object cultureName, object arg5, object exeDir, string arg7)
-			{
-				return default;
-			}
-
-			public virtual void Hide()
-			{
-			}
-
-			public virtual void Show(double progress)
-			{
-			}
 		}
-	}
 
-	public partial class Widgets
-	{
-		public enum GradientForm
+		public virtual double Progress { get; set; }
+
+		public virtual void ChangeSplashImage()
 		{
-			Pages = 0,
-			GradientTabBrushPages = 1,
+		}
+
+		public virtual void Close()
+		{
+		}
+
+		public static string GetImageUri(string appName, string uxXmlName, string defaultUxXmlName, string cultureName, bool isRtlCulture, string exeDir, string imageName)
+		{
+			return default;
+		}
+
+		public virtual void Hide()
+		{
+		}
+
+		public virtual void Show(double progress)
+		{
 		}
 	}
 }

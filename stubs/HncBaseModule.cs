@@ -3,11 +3,7 @@ namespace HncBaseModule
 {
 	public partial class ExplorerStyleFileDlg
 	{
-		public ExplorerStyleFileDlg()
-		{
-		}
-
-		public ExplorerStyleFileDlg(object lIB_DLG, global::Hnc.Controls.Views.HwpDlgOfficeFramework framework)
+		public ExplorerStyleFileDlg(global::HncBaseModule.ExplorerStyleFileDlg.DIALOG_TYPE dialogType, global::Hnc.Controls.Views.HwpDlgOfficeFramework framework)
 		{
 		}
 
@@ -20,7 +16,7 @@ namespace HncBaseModule
 		{
 		}
 
-		public virtual void SetFilterIndex(int arg1)
+		public virtual void SetFilterIndex(int filterIndex)
 		{
 		}
 
@@ -40,11 +36,11 @@ namespace HncBaseModule
 			ENABLED_CHECK = 2,
 		}
 
-		public partial class DIALOG_TYPE
+		public enum DIALOG_TYPE
 		{
-			public static object LIB_DLG { get; set; }
-
-			public static object OPEN { get; set; }
+			OPEN = 0,
+			SAVE = 1,
+			LIB_DLG = 2,
 		}
 	}
 }

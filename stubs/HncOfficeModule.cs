@@ -16,9 +16,24 @@ namespace HncOfficeModule
 
 	public partial class ClipboardManagerProxy
 	{
-		public static dynamic GetInstance()
+		private static readonly global::HncOfficeModule.ClipboardManagerProxy instance = new global::HncOfficeModule.ClipboardManagerProxy();
+
+		public static global::HncOfficeModule.ClipboardManagerProxy GetInstance()
+		{
+			return instance;
+		}
+
+		public virtual void DeleteAllItems()
+		{
+		}
+
+		public virtual int GetItemCount()
 		{
 			return default;
+		}
+
+		public virtual void OpenItem(int index)
+		{
 		}
 	}
 
@@ -52,6 +67,14 @@ namespace HncOfficeModule
 	{
 	}
 
+	public partial class NetfficeDriveItemProxy
+	{
+		public virtual string GetUrlPath()
+		{
+			return default;
+		}
+	}
+
 	public partial class NetfficeUtilProxy
 	{
 		public virtual int FileExists(string driveId, string filePath)
@@ -69,12 +92,12 @@ namespace HncOfficeModule
 			return default;
 		}
 
-		public virtual dynamic GetNetfficeDriveRootItem()
+		public virtual global::HncOfficeModule.NetfficeDriveItemProxy GetNetfficeDriveRootItem()
 		{
 			return default;
 		}
 
-		public virtual object GetNetfficeDriveUrl()
+		public virtual string GetNetfficeDriveUrl()
 		{
 			return default;
 		}
@@ -84,12 +107,7 @@ namespace HncOfficeModule
 			return default;
 		}
 
-		public virtual bool IsConfigExist(string arg1, string arg2)
-		{
-			return default;
-		}
-
-		public virtual bool IsConfigExist(string arg1, object arg2)
+		public virtual bool IsConfigExist(string configName, string configPath)
 		{
 			return default;
 		}
@@ -104,7 +122,7 @@ namespace HncOfficeModule
 			return default;
 		}
 
-		public virtual bool IsUsable(string arg1)
+		public virtual bool IsUsable(string messageKey)
 		{
 			return default;
 		}
@@ -116,7 +134,7 @@ namespace HncOfficeModule
 
 	public partial class ScreenShotUtil
 	{
-		public static System.IntPtr CreateWindowScreenShot(System.IntPtr value)
+		public static System.IntPtr CreateWindowScreenShot(System.IntPtr hWnd)
 		{
 			return default;
 		}

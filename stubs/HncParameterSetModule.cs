@@ -14,18 +14,13 @@ namespace HncParameterSetModule
 		pitEndArrowSize = 8,
 	}
 
-	public partial class HncAction : object
+	public partial class HncAction
 	{
 		public virtual void Dispose()
 		{
 		}
 
 		public virtual bool Execute(global::HncParameterSetModule.HncParameterSet set)
-		{
-			return default;
-		}
-
-		public virtual bool Execute(object arg1)
 		{
 			return default;
 		}
@@ -71,83 +66,84 @@ namespace HncParameterSetModule
 		HWP_Item_AddTrendLine_Order = 20,
 	}
 
-	public enum HncParamSetType
+	public static class HncParamSetType
 	{
-		HWP_Set_Chart_Trendline = 0,
-		HWP_Set_Shape = 1,
-		HWP_Set_Data_ErrorBar = 2,
-		HWP_Set_Data_AddTrendLine = 3,
+		public const int HWP_Set_Chart_Trendline = 0;
+		public const int HWP_Set_Shape = 1;
+		public const int HWP_Set_Data_ErrorBar = 2;
+		public const int HWP_Set_Data_AddTrendLine = 3;
 	}
 
+	/// <summary>
+	/// An indexed array of parameter values; values keep what is set in them, a Get of an index never set
+	/// answers 0, "" or null.
+	/// </summary>
 	public partial class HncParameterArray
 	{
-		public HncParameterArray()
-		{
-		}
+		private readonly global::System.Collections.Generic.Dictionary<int, object> items = new global::System.Collections.Generic.Dictionary<int, object>();
 
-		public HncParameterArray(int docCount)
-		{
-		}
+		private int count;
 
-		public HncParameterArray(object rowCount)
+		public HncParameterArray(long count)
 		{
-		}
-
-		public HncParameterArray(uint arg1)
-		{
+			this.count = (int)count;
 		}
 
 		public virtual void Dispose()
 		{
+			this.items.Clear();
 		}
 
 		public virtual int GetCount()
 		{
-			return default;
-		}
-
-		public virtual global::HncParameterSetModule.HncParameterSet GetItemSet(int selected_index)
-		{
-			return default;
-		}
-
-		public virtual string GetString(int i)
-		{
-			return default;
-		}
-
-		public virtual uint GetUInt(int j)
-		{
-			return default;
+			return this.count;
 		}
 
 		public virtual void SetCount(int count)
 		{
+			this.count = count;
 		}
 
-		public virtual void SetInt(int i, int arg2, object arg3)
+		public virtual global::HncParameterSetModule.HncParameterSet GetItemSet(int index)
 		{
+			return this.Get(index) as global::HncParameterSetModule.HncParameterSet;
 		}
 
-		public virtual void SetInt(int cnt, int arg2, int arg3)
+		public virtual string GetString(int index)
 		{
+			return this.Get(index) as string ?? "";
 		}
 
-		public virtual void SetItemSet(int i, global::HncParameterSetModule.HncParameterSet item)
+		public virtual uint GetUInt(int index)
 		{
+			return unchecked((uint)global::System.Convert.ToInt64(this.Get(index) ?? 0));
 		}
 
-		public virtual void SetString(int cnt, string arg2)
+		public virtual void SetInt(int index, int itemType, int value)
 		{
+			this.items[index] = value;
 		}
 
-		public virtual void SetUInt(int i, int arg2, int arg3)
+		public virtual void SetItemSet(int index, global::HncParameterSetModule.HncParameterSet item)
 		{
+			this.items[index] = item;
 		}
-	}
 
-	public partial class HncParameterSet : System.IDisposable
-	{
+		public virtual void SetString(int index, string value)
+		{
+			this.items[index] = value;
+		}
+
+		public virtual void SetUInt(int index, int itemType, int value)
+		{
+			this.items[index] = unchecked((uint)value);
+		}
+
+		private object Get(int index)
+		{
+			object value;
+			return this.items.TryGetValue(index, out value) ? value : null;
+		}
 	}
 
 	public enum HncParameterSetId
@@ -178,37 +174,80 @@ namespace HncParameterSetModule
 		HWP_SP_VALUETYPE_POINT_F = 1,
 	}
 
-	public enum HwpParameterItemID
+	public partial class HwpParameterItemID
 	{
-		piidChart_TypeSecond = 0,
-		piidChart_Style = 1,
-		piidExCmdObjectPos_ChartObject_ChartLegend_Overlay_Chart = 2,
-		piidChart_ColorFirst = 3,
-		piidChart_ColorSecond = 4,
-		piidExCmdObjectPos_ChartObject_ChartField_Position = 5,
-		piidErrorBar_Type = 6,
-		piidErrorBar_Minus_Value = 7,
-		piidChart_Layout = 8,
-		piidChart_TypeFirst = 9,
-		piidxChart_EditCell_Row = 10,
-		piidxChart_EditCell_Column = 11,
-		piidxChart_EditCell_ValueSet = 12,
-		piidxChart_EditCell_Value = 13,
-		piidChart_EditCell_Row = 14,
-		piidChart_EditCell_ValueSet = 15,
-		piidChart_EditCell_Value = 16,
-		piidChart_EditCell_Column = 17,
-		piidxChart_EditCell_Caption = 18,
-		piidExCmdObjectPos_ChartObject_ChartLegend_Overlay_Chart_IsOverlayChart = 19,
-		piidExCmdObjectPos_ChartObject_ChartField_Position_ArrangeType = 20,
+		public const int piidxChart_EditCell_Row = 10;
+		public const int piidxChart_EditCell_Column = 11;
+		public const int piidxChart_EditCell_ValueSet = 12;
+		public const int piidxChart_EditCell_Value = 13;
+		public const int piidChart_EditCell_Row = 14;
+		public const int piidChart_EditCell_ValueSet = 15;
+		public const int piidChart_EditCell_Value = 16;
+		public const int piidChart_EditCell_Column = 17;
+		public const int piidxChart_EditCell_Caption = 18;
+
+		public enum piidChart_TypeFirst
+		{
+			piidChart_TypeFirst = 9,
+		}
+
+		public enum piidChart_TypeSecond
+		{
+			piidChart_TypeSecond = 0,
+		}
+
+		public enum piidChart_Style
+		{
+			piidChart_Style = 1,
+		}
+
+		public enum piidChart_ColorFirst
+		{
+			piidChart_ColorFirst = 3,
+		}
+
+		public enum piidChart_ColorSecond
+		{
+			piidChart_ColorSecond = 4,
+		}
+
+		public enum piidChart_Layout
+		{
+			piidChart_Layout = 8,
+		}
+
+		public enum piidErrorBar_Type
+		{
+			piidErrorBar_Type = 6,
+		}
+
+		public enum piidErrorBar_Minus_Value
+		{
+			piidErrorBar_Minus_Value = 7,
+		}
+
+		public enum piidExCmdObjectPos_ChartObject_ChartField_Position
+		{
+			piidExCmdObjectPos_ChartObject_ChartField_Position_ArrangeType = 20,
+		}
+
+		public enum piidExCmdObjectPos_ChartObject_ChartLegend_Overlay_Chart
+		{
+			piidExCmdObjectPos_ChartObject_ChartLegend_Overlay_Chart_IsOverlayChart = 19,
+		}
 	}
 
-	public enum HwpParameterItemSetID
+	public partial class HwpParameterItemSetID
 	{
-		pisidExCmdObjectPos_ChartObject = 0,
-		pisErrorBar_Value_Element = 1,
-		pisidObjectPos_ChartLegend = 2,
-		pisidErrorBar_Value = 3,
+		public enum pisErrorBar_Value_Element
+		{
+			pisidErrorBar_Value = 3,
+		}
+
+		public enum pisidExCmdObjectPos_ChartObject
+		{
+			pisidObjectPos_ChartLegend = 2,
+		}
 	}
 
 	public enum HwpParameterItemType
@@ -231,16 +270,19 @@ namespace HncParameterSetModule
 		HatchBrush = 2,
 	}
 
-	public enum PTPGradientBrushItem
+	public static class PTPGradientBrushItem
 	{
-		Rotation = 0,
-		RotationDegree = 1,
-		RotateWithShape = 2,
-		StopsDataArray = 3,
-		StopsDatas = 4,
-		Position = 5,
-		Alpha = 6,
-		Color = 7,
+		public const int Rotation = 0;
+		public const int RotationDegree = 1;
+		public const int RotateWithShape = 2;
+		public const int StopsDataArray = 3;
+
+		public enum StopsDatas
+		{
+			Position = 0,
+			Alpha = 1,
+			Color = 2,
+		}
 	}
 
 	public enum PTPHatchDlg
@@ -278,6 +320,36 @@ namespace HncParameterSetModule
 		ROTATION_X = 15,
 		ROTATION_Y = 16,
 		EFFECT3D_RIGHT_ANGEL_AXES = 17,
+		requestType = 18,
+	}
+
+	/// <summary>
+	/// The engine's parameter set and item ids (the program's own ids are Hwp.O2Common.ParameterId).
+	/// </summary>
+	public static class ParameterId
+	{
+		public const int EffectShadow = 0;
+		public const int EffectReflection = 1;
+		public const int EffectGlow = 2;
+		public const int EffectSoftEdge = 3;
+		public const int pitBrushParam = 4;
+		public const int pitBrushImageParameterSet = 5;
+		public const int pitBrushImageEffectSet = 6;
+		public const int pitTransparency = 7;
+		public const int pitBrushImageRotateWithShapeFlag = 8;
+		public const int pitBrushImageTileType = 9;
+		public const int pitBrushImageStretchType = 10;
+		public const int pitOffsetHoriz = 11;
+		public const int pitOffsetVert = 12;
+		public const int pitScaleHoriz = 13;
+		public const int pitScaleVert = 14;
+		public const int pitBrushImageAlign = 15;
+		public const int pitBrushImageOffsetHoriz = 16;
+		public const int pitBrushImageOffsetVert = 17;
+		public const int pitBrushImageRatioHoriz = 18;
+		public const int pitBrushImageRatioVert = 19;
+		public const int pitBrushColorSet = 20;
+		public const int pitBrushGradationRotate = 21;
 	}
 
 	public enum ParameterIndex
@@ -293,24 +365,24 @@ namespace HncParameterSetModule
 		HAI_CHART_AXIS_ORDER = 8,
 	}
 
-	public enum ParameterItem
+	public static class ParameterItem
 	{
-		GradientIsRotateFillWithShape = 0,
-		BrushIsMyLine = 1,
-		EffectSoftEdgeSize = 2,
-		EffectGlowColor = 3,
-		EffectGlowAlpha = 4,
-		EffectGlowSize = 5,
-		EffectReflectionAlpha = 6,
-		EffectReflectionEndAlpha = 7,
-		EffectReflectionSize = 8,
-		EffectShadowPreset = 9,
-		EffectShadowColor = 10,
-		EffectShadowAlpha = 11,
-		EffectShadowBlur = 12,
-		EffectShadowSize = 13,
-		EffectShadowDistance = 14,
-		EffectShadowAngle = 15,
+		public const int GradientIsRotateFillWithShape = 0;
+		public const int BrushIsMyLine = 1;
+		public const int EffectSoftEdgeSize = 2;
+		public const int EffectGlowColor = 3;
+		public const int EffectGlowAlpha = 4;
+		public const int EffectGlowSize = 5;
+		public const int EffectReflectionAlpha = 6;
+		public const int EffectReflectionEndAlpha = 7;
+		public const int EffectReflectionSize = 8;
+		public const int EffectShadowPreset = 9;
+		public const int EffectShadowColor = 10;
+		public const int EffectShadowAlpha = 11;
+		public const int EffectShadowBlur = 12;
+		public const int EffectShadowSize = 13;
+		public const int EffectShadowDistance = 14;
+		public const int EffectShadowAngle = 15;
 	}
 
 	public enum ParameterItemIndex
@@ -342,6 +414,12 @@ namespace HncParameterSetModule
 	{
 		Value = 0,
 		Global = 1,
+	}
+
+	public enum parameterType
+	{
+		etDEC = 0,
+		etFLOAT = 1,
 	}
 
 	public enum ShadowItemId

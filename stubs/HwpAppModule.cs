@@ -66,13 +66,9 @@ namespace HwpAppModule
 		}
 	}
 
-	public partial class HwpAppDocProxy : global::Hnc.Controls.HwpDocument
+	public partial class HwpAppDocProxy : global::HwpEngineWrapper.HwpDocument
 	{
-		public HwpAppDocProxy()
-		{
-		}
-
-		public HwpAppDocProxy(object frameProxy)
+		public HwpAppDocProxy(global::Hnc.Controls.Views.HwpFrameProxy frameProxy)
 		{
 		}
 
@@ -100,7 +96,7 @@ namespace HwpAppModule
 		{
 		}
 
-		public virtual object GetAutoSaveFilePath()
+		public virtual string GetAutoSaveFilePath()
 		{
 			return default;
 		}
@@ -145,7 +141,7 @@ namespace HwpAppModule
 			return default;
 		}
 
-		public virtual global::Hnc.Controls.HwpDocProxy GetHwpDocument()
+		public virtual global::HwpEngineWrapper.HwpDocProxy GetHwpDocument()
 		{
 			return default;
 		}
@@ -252,13 +248,9 @@ namespace HwpAppModule
 		{
 		}
 
-		public virtual bool OpenDocument(string path, uint openMode, uint openFlags)
+		public virtual bool OpenDocument(string path, uint openMode, uint openFlags = 0)
 		{
 			return default;
-		}
-
-		public virtual void OpenDocument(string sFilePath, uint unMode)
-		{
 		}
 
 		public virtual string ProcessQuery(string arg1)
@@ -291,26 +283,112 @@ namespace HwpAppModule
 		{
 		}
 
-		public virtual void SetTitle(object arg1)
-		{
-		}
 	}
 
 	public partial class HwpAppProxy
 	{
-		public static dynamic GetInstance()
+		private static readonly global::HwpAppModule.HwpAppProxy instance = new global::HwpAppModule.HwpAppProxy();
+
+		public static global::HwpAppModule.HwpAppProxy GetInstance()
+		{
+			return instance;
+		}
+
+		public virtual void AskToMacroSave()
+		{
+		}
+
+		public virtual void ClearLastError()
+		{
+		}
+
+		public virtual void CreateClipboardViewer()
+		{
+		}
+
+		public virtual void CreateInstance(global::Hnc.Controls.Widgets.IHwpFrameManagerUISiteCli frameManager, global::Hnc.Controls.Widgets.IOfficeFrameworkSiteCli framework, global::Hnc.Office.Util.ShapeEngineResSite shapeResSite, global::Hnc.Office.Util.EditorResSite editorResSite, global::Hnc.Office.Util.UIEngineResSite uiResSite, global::Hnc.Office.Util.ChartResSite chartResSite)
+		{
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		public virtual void ExitInstance()
+		{
+		}
+
+		public virtual int GetLastError()
 		{
 			return default;
+		}
+
+		public virtual void InitOleInplaceAction()
+		{
+		}
+
+		public virtual bool InitInstance(bool embedded)
+		{
+			return default;
+		}
+
+		public virtual int IsCrtBusy()
+		{
+			return default;
+		}
+
+		public virtual bool OnIdle(int idleCount)
+		{
+			return default;
+		}
+
+		public virtual bool PostInitInstance()
+		{
+			return default;
+		}
+
+		public virtual void ProcessError()
+		{
+		}
+
+		public virtual void RegisterClassObjects()
+		{
+		}
+
+		public virtual void RegisterDocObject()
+		{
+		}
+
+		public virtual void RegisterDRMModule()
+		{
+		}
+
+		public virtual void RegisterServer(bool register)
+		{
+		}
+
+		public virtual void SetLastError(int errorCode)
+		{
+		}
+
+		public virtual void SetXControlManager(global::HwpEngineWrapper.HwpXControlManager manager)
+		{
 		}
 	}
 
 	public partial class HwpAppViewProxy : global::HwpAppModule.IHwpAppViewCli
 	{
-		public HwpAppViewProxy()
+		public virtual int GetContextID(int arg1, int arg2)
 		{
+			return default;
 		}
 
-		public HwpAppViewProxy(object doc)
+		public virtual global::Hnc.Controls.Widgets.HwpMarker GetMarker()
+		{
+			return default;
+		}
+
+		public HwpAppViewProxy(global::HwpAppModule.HwpAppDocProxy doc)
 		{
 		}
 
@@ -318,7 +396,7 @@ namespace HwpAppModule
 		{
 		}
 
-		public virtual System.IntPtr Create(object frameProxy, object arg2)
+		public virtual System.IntPtr Create(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, System.IntPtr hWndParent)
 		{
 			return default;
 		}
@@ -409,28 +487,21 @@ namespace HwpAppModule
 		public const int nefPEffectVelevet = 9;
 	}
 
-	public partial class HwpFrameCompDocCli
+	public partial class HwpFrameCompDocCli : global::HwpAppModule.HwpAppDocProxy
 	{
-		public HwpFrameCompDocCli()
-		{
-		}
-
-		public HwpFrameCompDocCli(object frameProxy)
+		public HwpFrameCompDocCli(global::Hnc.Controls.Views.HwpFrameProxy frameProxy)
+			: base(frameProxy)
 		{
 		}
 	}
 
 	public partial class HwpFrameCompMgrCli
 	{
-		public HwpFrameCompMgrCli()
-		{
-		}
-
 		public HwpFrameCompMgrCli(global::HwpAppModule.IHwpFrameCompMgrSiteCli arg1)
 		{
 		}
 
-		public virtual void Create(object frameProxy, bool splitview)
+		public virtual void Create(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, bool splitview)
 		{
 		}
 
@@ -464,8 +535,19 @@ namespace HwpAppModule
 
 	public partial class HwpFrameCompViewCli : global::HwpAppModule.IHwpAppViewCli
 	{
-		public HwpFrameCompViewCli()
+		public virtual int GetContextID(int arg1, int arg2)
 		{
+			return default;
+		}
+
+		public virtual global::Hnc.Controls.Widgets.HwpMarker GetMarker()
+		{
+			return default;
+		}
+
+		public virtual uint GetViewFlag()
+		{
+			return default;
 		}
 
 		public HwpFrameCompViewCli(global::HwpAppModule.HwpAppDocProxy doc)
@@ -476,7 +558,7 @@ namespace HwpAppModule
 		{
 		}
 
-		public virtual System.IntPtr Create(object frameProxy, object arg2, int type)
+		public virtual System.IntPtr Create(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, System.IntPtr hWndParent, int type)
 		{
 			return default;
 		}
@@ -485,7 +567,7 @@ namespace HwpAppModule
 		{
 		}
 
-		public virtual dynamic GetHwpView()
+		public virtual global::HwpEngineWrapper.HwpViewProxy GetHwpView()
 		{
 			return default;
 		}
@@ -518,7 +600,7 @@ namespace HwpAppModule
 		{
 		}
 
-		public virtual void SetViewSiteCli(global::System.Windows.Controls.Grid appView)
+		public virtual void SetViewSiteCli(global::HwpEngineWrapper.IHwpViewSiteCli viewSiteCli)
 		{
 		}
 
@@ -529,15 +611,11 @@ namespace HwpAppModule
 
 	public partial class HwpFrameWidgetEventHandleHelper
 	{
-		public static void InitComboBox(global::Hnc.Controls.Widgets.Combo combo, object actionId)
-		{
-		}
-
 		public static void InitComboBox(global::Hnc.Controls.Widgets.Combo combo, int actionId)
 		{
 		}
 
-		public static void InitSpin(object frameProxy, global::Hnc.Controls.Widgets.Spin spinWidget, int actionId)
+		public static void InitSpin(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, global::Hnc.Controls.Widgets.Spin spinWidget, int actionId)
 		{
 		}
 
@@ -545,31 +623,31 @@ namespace HwpAppModule
 		{
 		}
 
-		public static void OnColorChange(object frameProxy, object arg2, int actionId)
+		public static void OnColorChange(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, object color, int actionId)
 		{
 		}
 
-		public static void OnComboBoxSelChange(object frameProxy, global::Hnc.Controls.Widgets.Combo combo, int actionId)
+		public static void OnComboBoxSelChange(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, global::Hnc.Controls.Widgets.Combo combo, int actionId)
 		{
 		}
 
-		public static void OnDropDownFrameCombo(object frameProxy, global::Hnc.Controls.Widgets.Combo combo, int actionId)
+		public static void OnDropDownFrameCombo(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, global::Hnc.Controls.Widgets.Combo combo, int actionId)
 		{
 		}
 
-		public static void OnListChange(object frameProxy, int arg2, int arg3)
+		public static void OnListChange(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, int arg2, int arg3)
 		{
 		}
 
-		public static void OnSpinChange(object frameProxy, global::Hnc.Controls.Widgets.Spin spin, int actionId, int arg4)
+		public static void OnSpinChange(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, global::Hnc.Controls.Widgets.Spin spin, int actionId, int arg4)
 		{
 		}
 
-		public static void OnSpinComboSelChange(object frameProxy, global::Hnc.Controls.Widgets.SpinCombo spinCombo, int actionId, int arg4)
+		public static void OnSpinComboSelChange(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, global::Hnc.Controls.Widgets.SpinCombo spinCombo, int actionId, int arg4)
 		{
 		}
 
-		public static void OnTranparencyChange(object frameProxy, int arg2, int actionId)
+		public static void OnTranparencyChange(global::Hnc.Controls.Views.HwpFrameProxy frameProxy, int arg2, int actionId)
 		{
 		}
 	}
@@ -585,12 +663,12 @@ namespace HwpAppModule
 		{
 		}
 
-		public virtual bool GetHwpWorkFolder(ref string strWorkFolder)
+		public static bool GetHwpWorkFolder(ref string strWorkFolder)
 		{
 			return default;
 		}
 
-		public virtual string GetPersonalFolder()
+		public static string GetPersonalFolder()
 		{
 			return default;
 		}
@@ -630,17 +708,12 @@ namespace HwpAppModule
 			return default;
 		}
 
-		public virtual bool IsThisTempPath(string strPath)
+		public static bool IsThisTempPath(string strPath)
 		{
 			return default;
 		}
 
-		public virtual bool IsThisTempPath(object pathName)
-		{
-			return default;
-		}
-
-		public virtual bool LastCharIsJS(string title)
+		public static bool LastCharIsJS(string title)
 		{
 			return default;
 		}
@@ -648,7 +721,7 @@ namespace HwpAppModule
 
 	public partial class HwpRulerCli
 	{
-		public virtual System.IntPtr Create(object arg1, bool isVert, object arg3)
+		public virtual System.IntPtr Create(System.IntPtr hWndParent, bool isVert, global::HwpAppModule.HwpRulerTabButtonCli tabButton)
 		{
 			return default;
 		}
@@ -672,7 +745,7 @@ namespace HwpAppModule
 
 	public partial class HwpRulerTabButtonCli
 	{
-		public virtual System.IntPtr Create(object arg1)
+		public virtual System.IntPtr Create(System.IntPtr hWndParent)
 		{
 			return default;
 		}
@@ -693,7 +766,7 @@ namespace HwpAppModule
 			return default;
 		}
 
-		public virtual object ColorMapping(int arg1)
+		public virtual int ColorMapping(int colorSchemeStyle)
 		{
 			return default;
 		}
@@ -788,7 +861,7 @@ namespace HwpAppModule
 			return default;
 		}
 
-		public virtual global::HncParameterSetModule.HncParameterSet GetEffectSet(object parameterEffectSoftEdgeShape)
+		public virtual global::HncParameterSetModule.HncParameterSet GetEffectSet(global::HwpAppModule.ParameterType parameterType)
 		{
 			return default;
 		}
@@ -808,7 +881,7 @@ namespace HwpAppModule
 			return default;
 		}
 
-		public virtual global::System.Collections.Generic.KeyValuePair<int, bool> GetGradientBrushIndex(object gRADIENT_STOPS)
+		public virtual global::System.Collections.Generic.KeyValuePair<int, bool> GetGradientBrushIndex(global::HwpAppModule.ParameterType parameterType)
 		{
 			return default;
 		}
@@ -843,25 +916,12 @@ namespace HwpAppModule
 			return default;
 		}
 
-		public virtual void GetItemSet(object paraNumberList, object arg2, object arg3, global::HncParameterSetModule.HncParameterSet set)
-		{
-		}
-
-		public virtual void GetItemSet(object imageBulletList, int groupIndex, int itemIndex, global::HncParameterSetModule.HncParameterSet set)
-		{
-		}
-
 		public virtual bool GetItemSet(int actionId, int groupIndex, int itemIndex, global::HncParameterSetModule.HncParameterSet set)
 		{
 			return default;
 		}
 
 		public virtual System.IntPtr GetOleUIAddVerbMenu()
-		{
-			return default;
-		}
-
-		public virtual global::HncParameterSetModule.HncParameterSet GetParameterSet(object theme, int arg2, int arg3)
 		{
 			return default;
 		}
@@ -910,12 +970,12 @@ namespace HwpAppModule
 			return default;
 		}
 
-		public virtual string GetTemplateFilePath(object arg1)
+		public virtual string GetTemplateFilePath(int index)
 		{
 			return default;
 		}
 
-		public virtual dynamic GetTemplateFileTitle(object arg1)
+		public virtual string GetTemplateFileTitle(int index)
 		{
 			return default;
 		}
@@ -985,7 +1045,7 @@ namespace HwpAppModule
 			return default;
 		}
 
-		public virtual object GetTypingSpeed()
+		public virtual int GetTypingSpeed()
 		{
 			return default;
 		}
@@ -1056,16 +1116,11 @@ namespace HwpAppModule
 			return default;
 		}
 
-		public virtual bool SetPreviewViewType(object rowCount, object colCount)
-		{
-			return default;
-		}
-
 		public virtual void SetRecentBrush(global::HncParameterSetModule.HncParameterSet set, bool arg2)
 		{
 		}
 
-		public virtual bool TableCreateRowCol(object rowCount, object colCount)
+		public virtual bool TableCreateRowCol(int rowCount, int colCount)
 		{
 			return default;
 		}
@@ -1075,7 +1130,7 @@ namespace HwpAppModule
 	{
 		int GetContextID(int arg1, int arg2);
 
-		dynamic GetHwpView();
+		global::HwpEngineWrapper.HwpViewProxy GetHwpView();
 
 		global::Hnc.Controls.Widgets.HwpMarker GetMarker();
 

@@ -9,58 +9,55 @@ namespace HwpEngineWrapper
 		actIdChart_CategoryChange = 3,
 		actIdChart_DelColumn = 4,
 		actIdChart_AddColumn = 5,
-		ACTIONID_PASTE = 6,
-		ACTIONID_PASTE_SPECIAL = 7,
-		ACTIONID_PASTE_OPTIONS = 8,
-		ACTIONID_DRAWING_GROUP = 9,
-		ACTIONID_SIZE_BALLOON_HORZ = 10,
-		ACTIONID_DRAWING_UNGROUP = 11,
+		OPEN_PSWD = 6,
+		INPUT_PSWD = 7,
+		MODIFY_WRITE_OPEN_PSWD = 8,
+		MODIFY_OPEN_PSWD = 9,
+		DOCUMENT_OPTION = 10,
+		SAVEPICTURE_SETTING = 11,
+		PDF_SPECIFIC_EXPORT_SETTINGS = 12,
 	}
 
 	public partial class ActionIdDef
 	{
-		public static object ACTIONID_BLACKANDWHITE_COLOR { get; set; }
+		public const int ACTIONID_BLACKANDWHITE_COLOR = 0;
 
-		public static object ACTIONID_DASHSTYLE_NONE { get; set; }
+		public const int ACTIONID_DASHSTYLE_NONE = 1;
 
-		public static object ACTIONID_GOTOPAGE { get; set; }
+		public const int ACTIONID_GOTOPAGE = 2;
 
-		public static object ACTIONID_GRAYSCALE_RECOLOR { get; set; }
+		public const int ACTIONID_GRAYSCALE_RECOLOR = 3;
 
-		public static object ACTIONID_GRAYSCALE_RECOLOR_NONE { get; set; }
+		public const int ACTIONID_GRAYSCALE_RECOLOR_NONE = 4;
 
-		public static object ACTIONID_INNERSHADOW_CENTER { get; set; }
+		public const int ACTIONID_INNERSHADOW_CENTER = 5;
 
-		public static object ACTIONID_INNERSHADOW_CENTERBOTTOM { get; set; }
+		public const int ACTIONID_INNERSHADOW_CENTERBOTTOM = 6;
 
-		public static object ACTIONID_INNERSHADOW_CENTERDIAGONAL { get; set; }
+		public const int ACTIONID_INNERSHADOW_CENTERDIAGONAL = 7;
 
-		public static object ACTIONID_INNERSHADOW_OFFSET { get; set; }
+		public const int ACTIONID_INNERSHADOW_OFFSET = 8;
 
-		public static object ACTIONID_OUTERSHADOW_CENTER { get; set; }
+		public const int ACTIONID_OUTERSHADOW_CENTER = 9;
 
-		public static object ACTIONID_OUTERSHADOW_DIAGONAL { get; set; }
+		public const int ACTIONID_OUTERSHADOW_DIAGONAL = 10;
 
-		public static object ACTIONID_OUTERSHADOW_NONE { get; set; }
+		public const int ACTIONID_OUTERSHADOW_NONE = 11;
 
-		public static object ACTIONID_OUTERSHADOW_OFFSET { get; set; }
+		public const int ACTIONID_OUTERSHADOW_OFFSET = 12;
 
-		public static object ACTIONID_PERSPECTIVESHADOW_FORWARD { get; set; }
+		public const int ACTIONID_PERSPECTIVESHADOW_FORWARD = 13;
 
-		public static object ACTIONID_PERSPECTIVESHADOW_SHADOW { get; set; }
+		public const int ACTIONID_PERSPECTIVESHADOW_SHADOW = 14;
 
-		public static object ACTIONID_SHAPE_LINESTYLENONE { get; set; }
+		public const int ACTIONID_SHAPE_LINESTYLENONE = 15;
 
-		public static object ACTIONID_WIRE_COLOR { get; set; }
+		public const int ACTIONID_WIRE_COLOR = 16;
 	}
 
 	public partial class AddTrendlineDlg
 	{
-		public AddTrendlineDlg()
-		{
-		}
-
-		public AddTrendlineDlg(global::Hnc.Controls.Engine controlEngine, object dLG_SERIES_SELECT, bool isTrendline)
+		public AddTrendlineDlg(global::Hnc.Controls.Engine controlEngine, global::HwpDialogModule.HwpDlgId dlgId, bool isTrendline)
 		{
 		}
 
@@ -72,25 +69,15 @@ namespace HwpEngineWrapper
 		}
 	}
 
-	public delegate void CheckChangedHandler();
+	public delegate void CheckChangedHandler(object sender, uint ctrlID, bool check);
 
-	public partial class CommonNetfficePanel
+	public partial class CommonNetfficePanel : global::Hnc.Controls.Widgets.Widget
 	{
-		public CommonNetfficePanel()
-		{
-		}
-
-		public CommonNetfficePanel(global::Hnc.Controls.Engine engine, global::HwpEngineWrapper.NetfficeType type)
-		{
-		}
-
 		public CommonNetfficePanel(global::Hnc.Controls.Engine engine, global::HwpEngineWrapper.CommonNetfficePanel.NetfficeType type)
+			: base(engine)
 		{
+			this.netfficeType = type;
 		}
-
-		public virtual global::Hnc.Controls.Engine Engine { get; set; }
-
-		public virtual dynamic HwpFrame { get; set; }
 
 		public virtual int defaultFileTypeIndex { get; set; }
 
@@ -98,7 +85,7 @@ namespace HwpEngineWrapper
 
 		public virtual global::HwpEngineWrapper.CommonNetfficePanel.NetfficeType netfficeType { get; set; }
 
-		public virtual object passwordButton { get; set; }
+		public virtual global::Hnc.Controls.Views.View passwordButton { get; set; }
 
 		public virtual int GetFileTypeComboSelectedIndex()
 		{
@@ -115,7 +102,7 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
-		public virtual dynamic GetSupportedExtList()
+		public virtual string[] GetSupportedExtList()
 		{
 			return default;
 		}
@@ -140,7 +127,7 @@ namespace HwpEngineWrapper
 		{
 		}
 
-		public virtual void SetFileTypeComboSelectedIndex(object defaultFileTypeIndex)
+		public virtual void SetFileTypeComboSelectedIndex(int index)
 		{
 		}
 
@@ -149,24 +136,6 @@ namespace HwpEngineWrapper
 			OPEN = 0,
 			Open = 1,
 			Save = 2,
-		}
-	}
-
-	public partial class CoordinateUtil
-	{
-		public object DipToPixel(int imageWidth)
-		{
-			return default;
-		}
-
-		public static object DipToPixel(int imageHeight, bool arg2)
-		{
-			return default;
-		}
-
-		public static global::System.Windows.Rect GetWorkingRect(global::System.Windows.Rect rect)
-		{
-			return default;
 		}
 	}
 
@@ -180,44 +149,44 @@ namespace HwpEngineWrapper
 
 		public const string GALLERY_OVERLAY_USER = "GALLERY_OVERLAY_USER";
 
-		public static string BUTTON_SHAPE_FILL_EMPTY;
+		public const string GALLERY_INNERSHADOW = "GALLERY_INNERSHADOW";
 
-		public static string BUTTON_SHAPE_OUTLINE_EMPTY;
+		public const string GALLERY_OUTERSHADOW = "GALLERY_OUTERSHADOW";
 
-		public static string BUTTON_TEXTARTOUTLINEEMPTY;
+		public const string GALLERY_PERSPEXTIVESHADOW = "GALLERY_PERSPEXTIVESHADOW";
 
-		public static string TABDLG_OBJECT;
+		public const string BUTTON_SHAPE_FILL_EMPTY = "BUTTON_SHAPE_FILL_EMPTY";
 
-		public static string VIEW_BEVEL;
+		public const string BUTTON_SHAPE_OUTLINE_EMPTY = "BUTTON_SHAPE_OUTLINE_EMPTY";
 
-		public static string VIEW_COLORFILL;
+		public const string BUTTON_TEXTARTOUTLINEEMPTY = "BUTTON_TEXTARTOUTLINEEMPTY";
 
-		public static string VIEW_GLOW;
+		public const string TABDLG_OBJECT = "TABDLG_OBJECT";
 
-		public static string VIEW_LINE;
+		public const string VIEW_BEVEL = "VIEW_BEVEL";
 
-		public static string VIEW_SHADOW;
+		public const string VIEW_COLORFILL = "VIEW_COLORFILL";
 
-		public static string VIEW_SOFTEDGE;
+		public const string VIEW_GLOW = "VIEW_GLOW";
 
-		public static string WORKSPACE_OBJECT;
+		public const string VIEW_LINE = "VIEW_LINE";
 
-		public static object GALLERY_INNERSHADOW { get; set; }
+		public const string VIEW_SHADOW = "VIEW_SHADOW";
 
-		public static object GALLERY_OUTERSHADOW { get; set; }
+		public const string VIEW_SOFTEDGE = "VIEW_SOFTEDGE";
 
-		public static object GALLERY_PERSPEXTIVESHADOW { get; set; }
+		public const string WORKSPACE_OBJECT = "WORKSPACE_OBJECT";
 	}
 
 	public partial class DlgDef
 	{
-		public static string IDC_Bullet { get; set; }
+		public const string IDC_Bullet = "IDC_Bullet";
 
-		public static string IDC_ImageBullet { get; set; }
+		public const string IDC_ImageBullet = "IDC_ImageBullet";
 
-		public static string IDC_MultiLevel { get; set; }
+		public const string IDC_MultiLevel = "IDC_MultiLevel";
 
-		public static string IDC_ParaNumber { get; set; }
+		public const string IDC_ParaNumber = "IDC_ParaNumber";
 	}
 
 	[System.Flags]
@@ -240,47 +209,9 @@ namespace HwpEngineWrapper
 		HNCERRORBAR_AUTO = 4,
 	}
 
-	public partial class HncParameterSetModule
-	{
-		public partial class HncAction
-		{
-			public virtual void Dispose()
-			{
-			}
-
-			public virtual void Execute(global::HwpEngineWrapper.HncParameterSetModule.HncParameterSet parameterSet)
-			{
-			}
-
-			public virtual void GetDefault(global::HwpEngineWrapper.HncParameterSetModule.HncParameterSet parameterSet)
-			{
-			}
-
-			public virtual object GetSetId()
-			{
-				return default;
-			}
-		}
-
-		public partial class HncParameterSet
-		{
-			public HncParameterSet()
-			{
-			}
-
-			public HncParameterSet(object arg1)
-			{
-			}
-		}
-	}
-
 	public partial class HwpAction
 	{
-		public HwpAction()
-		{
-		}
-
-		public HwpAction(object arg1)
+		public HwpAction(global::Hnc.Controls.Widgets.IActionManagerCli actionManager)
 		{
 		}
 
@@ -288,7 +219,7 @@ namespace HwpEngineWrapper
 		{
 		}
 
-		public virtual bool Execute(global::HwpEngineWrapper.HwpActionContext hwpActionContext, global::HncParameterSetModule.HncParameterSet talretecParameterSet)
+		public virtual bool Execute(global::HwpEngineWrapper.HwpActionContext context, global::HncParameterSetModule.HncParameterSet set)
 		{
 			return default;
 		}
@@ -310,11 +241,7 @@ namespace HwpEngineWrapper
 
 	public partial class HwpActionContext
 	{
-		public HwpActionContext()
-		{
-		}
-
-		public HwpActionContext(int arg1)
+		public HwpActionContext(int actionId)
 		{
 		}
 
@@ -325,13 +252,13 @@ namespace HwpEngineWrapper
 
 	public partial class HwpActionHistoryCli
 	{
-		public static global::HwpEngineWrapper.HwpActionHistoryCli Instance { get; set; }
+		public static global::HwpEngineWrapper.HwpActionHistoryCli Instance { get; } = new global::HwpEngineWrapper.HwpActionHistoryCli();
 
-		public virtual void AddAction(global::HwpEngineWrapper.HwpActionID popupDocInfo_h)
+		public virtual void AddAction(int actionId)
 		{
 		}
 
-		public virtual void AddSite(global::Hnc.Controls.Views.WorkspaceItem arg1)
+		public virtual void AddSite(global::Hnc.Controls.Views.WorkspaceItem site)
 		{
 		}
 
@@ -363,69 +290,64 @@ namespace HwpEngineWrapper
 		{
 		}
 
-		public virtual void RemoveSite(global::Hnc.Controls.Views.WorkspaceItem arg1)
+		public virtual void RemoveSite(global::Hnc.Controls.Views.WorkspaceItem site)
 		{
 		}
 
-		public virtual void SetSortReverse(bool arg1)
+		public virtual void SetSortReverse(bool reverse)
 		{
 		}
 
-		public virtual void SetSortType(int arg1)
+		public virtual void SetSortType(int sortType)
 		{
 		}
 	}
 
-	public enum HwpActionID
+	public partial class HwpActionID
 	{
-		CompatibleDocumentTargetProgram_h = 0,
-		UseDramezaWordFile_Hwp_h = 1,
-		FileOtherSave_h = 2,
-		ParaNumberBullet_Hwp_h = 3,
-		ParaNumberList = 4,
-		PopupDocInfo_h = 5,
-		ImageBulletList = 6,
-		BulletList = 7,
-		SetSelPreview_h = 8,
+		public const int CompatibleDocumentTargetProgram_h = 0;
+
+		public const int UseDramezaWordFile_Hwp_h = 1;
+
+		public const int FileOtherSave_h = 2;
+
+		public const int ParaNumberBullet_Hwp_h = 3;
+
+		public const int ParaNumberList = 4;
+
+		public const int PopupDocInfo_h = 5;
+
+		public const int ImageBulletList = 6;
+
+		public const int BulletList = 7;
+
+		public const int SetSelPreview_h = 8;
 	}
 
-	public partial class HwpActionManager
+	public partial class HwpActionManager : global::Hnc.Controls.Widgets.IActionManagerCli
 	{
-		public virtual global::HncParameterSetModule.HncAction CreateAction(int arg1)
-		{
-			return default;
-		}
-
-		public virtual global::HncParameterSetModule.HncAction CreateAction(uint arg1)
-		{
-			return default;
-		}
-
-		public virtual void CreateAction(global::HwpEngineWrapper.HwpAction a, global::HwpEngineWrapper.HwpActionContext ctx)
-		{
-		}
-
-		public virtual global::HncParameterSetModule.HncAction CreateAction(global::HwpEngineWrapper.HwpActionID paraNumberBullet_Hwp_h)
-		{
-			return default;
-		}
-
-		public virtual int DoAction(int arg1)
-		{
-			return default;
-		}
-
-		public virtual int DoAction(uint arg1)
-		{
-			return default;
-		}
+		private static readonly global::HwpEngineWrapper.HwpActionManager instance = new global::HwpEngineWrapper.HwpActionManager();
 
 		public static global::HwpEngineWrapper.HwpActionManager GetInstance()
 		{
+			return instance;
+		}
+
+		public virtual global::HncParameterSetModule.HncAction CreateAction(long actionId)
+		{
 			return default;
 		}
 
-		public virtual bool GetToolTipString(int aId, ref string toolTip, bool arg3, bool arg4)
+		public virtual void CreateAction(global::HwpEngineWrapper.HwpAction action, global::HwpEngineWrapper.HwpActionContext context)
+		{
+		}
+
+		public virtual int DoAction(long actionId)
+		{
+			return default;
+		}
+
+		public virtual bool GetToolTipString(int actionId, ref string toolTip, bool arg3, bool arg4)
 		{
 			return default;
 		}
@@ -435,7 +357,7 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
-		public virtual bool IsEnabledAction(int arg1)
+		public virtual bool IsEnabledAction(int actionId)
 		{
 			return default;
 		}
@@ -443,13 +365,13 @@ namespace HwpEngineWrapper
 
 	public partial class HwpControlEngine : global::Hnc.Controls.Engine
 	{
-		public virtual dynamic XDialogManager { get; set; }
+		public virtual global::HwpEngineWrapper.XDialogManager XDialogManager { get; set; }
 
-		public static void CreateXDialogManager(global::HwpEngineWrapper.HwpControlEngine arg1)
+		public static void CreateXDialogManager(global::HwpEngineWrapper.HwpControlEngine controlEngine)
 		{
 		}
 
-		public static void CreateXDialogManager(global::HwpEngineWrapper.HwpXControlManager manager, global::HwpEngineWrapper.HwpControlEngine arg2)
+		public static void CreateXDialogManager(global::HwpEngineWrapper.HwpXControlManager manager, global::HwpEngineWrapper.HwpControlEngine controlEngine)
 		{
 		}
 
@@ -460,7 +382,7 @@ namespace HwpEngineWrapper
 
 	public partial class HwpDRMManagerCli
 	{
-		public static global::HwpEngineWrapper.HwpDRMManagerCli Instance { get; set; }
+		public static global::HwpEngineWrapper.HwpDRMManagerCli Instance { get; } = new global::HwpEngineWrapper.HwpDRMManagerCli();
 
 		public virtual bool CheckActionEnable(int actionId)
 		{
@@ -472,7 +394,7 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
-		public virtual bool CheckActionExecute(object name, System.IntPtr arg2)
+		public virtual bool CheckActionExecute(string name, System.IntPtr hWnd)
 		{
 			return default;
 		}
@@ -482,7 +404,7 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
-		public virtual void NotifyDocumentOpened(object arg1, System.IntPtr arg2)
+		public virtual void NotifyDocumentOpened(object document, System.IntPtr hView)
 		{
 		}
 
@@ -491,17 +413,11 @@ namespace HwpEngineWrapper
 		}
 	}
 
-	public enum HwpDialogModule
-	{
-		HwpDlgId = 0,
-		DLG_SERIES_SELECT = 1,
-	}
-
 	public partial class HwpDlgRecentManager : global::Hnc.Controls.OfficeRecentManager
 	{
 		public virtual bool HasRecentFontName { get; set; }
 
-		public virtual dynamic IniManager { get; set; }
+		public virtual global::HwpEngineWrapper.IniManager IniManager { get; set; }
 
 		public virtual bool IsBallonTip { get; set; }
 
@@ -527,13 +443,9 @@ namespace HwpEngineWrapper
 
 		public virtual bool UseTempFileRecentFileList { get; set; }
 
-		public static object hwpAppName { get; set; }
+		public static string hwpAppName { get; set; }
 
-		public virtual void AddColor(object appName, global::Hnc.Controls.Widgets.ColorInfo colorInfo, int arg3)
-		{
-		}
-
-		public virtual void AddColor(object appName, global::Hnc.Controls.Widgets.ColorInfo currentColor, object maxRecentColor, string id)
+		public virtual void AddColor(string appName, global::Hnc.Controls.Widgets.ColorInfo colorInfo, int maxCount, string id = null)
 		{
 		}
 
@@ -541,7 +453,7 @@ namespace HwpEngineWrapper
 		{
 		}
 
-		public virtual void AddNumberItem(string group, string ctrlid, object groupIndex, object itemIndex)
+		public virtual void AddNumberItem(string group, string ctrlid, string groupIndex, string itemIndex)
 		{
 		}
 
@@ -549,24 +461,14 @@ namespace HwpEngineWrapper
 		{
 		}
 
-		public virtual object GetColors(object appName)
-		{
-			return default;
-		}
-
-		public virtual object GetColors(object appName, string recentKey)
-		{
-			return default;
-		}
-
-		public virtual object GetColors(object appName, object arg2)
+		public virtual object GetColors(string appName)
 		{
 			return default;
 		}
 
 		public virtual global::System.Collections.Generic.List<string> GetItem(string group, string item)
 		{
-			return default;
+			return new global::System.Collections.Generic.List<string>();
 		}
 
 		public virtual int GetItemCount(string group, string ctrlid)
@@ -579,17 +481,12 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
-		public virtual global::System.Collections.Generic.List<global::HwpEngineWrapper.NumberingItem> GetNumberItem(string group, string ctrlid)
+		public virtual global::System.Collections.Generic.List<global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem> GetNumberItem(string group, string ctrlid)
 		{
-			return default;
+			return new global::System.Collections.Generic.List<global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem>();
 		}
 
-		public virtual global::System.Collections.Generic.List<string> GetRecentSymbols(object appName)
-		{
-			return default;
-		}
-
-		public static string ItemToXml(string item, string arg2)
+		public static string ItemToXml(string item, string value)
 		{
 			return default;
 		}
@@ -598,120 +495,117 @@ namespace HwpEngineWrapper
 		{
 		}
 
+		/// <summary>
+		/// A recent numbering entry: group and item index kept as the strings they were given.
+		/// </summary>
 		public partial class NumberingItem
 		{
-			public NumberingItem()
+			public NumberingItem(string groupIndex, string itemIndex)
 			{
+				this.GroupIndex = groupIndex;
+				this.ItemIndex = itemIndex;
 			}
 
-			public NumberingItem(string arg1, string arg2)
-			{
-			}
+			public virtual string GroupIndex { get; set; }
 
-			public virtual object GroupIndex { get; set; }
-
-			public virtual object ItemIndex { get; set; }
+			public virtual string ItemIndex { get; set; }
 
 			public virtual int GroupIndexToInt()
 			{
-				return default;
-			}
-
-			public virtual bool IsEqual(int groupindex, int index)
-			{
-				return default;
-			}
-
-			public virtual bool IsEqual(object groupIndex, object itemIndex)
-			{
-				return default;
+				int value;
+				return int.TryParse(this.GroupIndex, out value) ? value : 0;
 			}
 
 			public virtual int ItemIndexToInt()
 			{
-				return default;
+				int value;
+				return int.TryParse(this.ItemIndex, out value) ? value : 0;
+			}
+
+			public virtual bool IsEqual(int groupIndex, int itemIndex)
+			{
+				return this.GroupIndexToInt() == groupIndex && this.ItemIndexToInt() == itemIndex;
 			}
 		}
 	}
 
+	/// <summary>
+	/// The engine site. Its property store answers nothing (ref values stay as the caller set them), except
+	/// KPID_PREV_LICENSE_EXPIRED, which always answers true: the license counts as expired.
+	/// </summary>
 	public partial class HwpEngineSiteCli
 	{
-		public static object HwpEngineSiteCli_btDictSearchByNamesFirst { get; set; }
+		private static readonly global::HwpEngineWrapper.HwpEngineSiteCli instance = new global::HwpEngineWrapper.HwpEngineSiteCli();
 
-		public static object HwpEngineSiteCli_btFontPreview { get; set; }
+		public const uint HwpEngineSiteCli_btDictSearchByNamesFirst = 1;
 
-		public static object HwpEngineSiteCli_btHasRecentFontFaceName { get; set; }
+		public const uint HwpEngineSiteCli_btFontPreview = 2;
 
-		public static object HwpEngineSiteCli_btNotifyUnLicenseFont { get; set; }
+		public const uint HwpEngineSiteCli_btHasRecentFontFaceName = 3;
 
-		public static object HwpEngineSiteCli_btShowIntroduceView { get; set; }
+		public const uint HwpEngineSiteCli_btNotifyUnLicenseFont = 4;
 
-		public static object HwpEngineSiteCli_btShowRecentFileInList { get; set; }
+		public const uint HwpEngineSiteCli_btShowIntroduceView = 5;
 
-		public static object HwpEngineSiteCli_btUseOtherAppRecentFileList { get; set; }
+		public const uint HwpEngineSiteCli_btShowRecentFileInList = 6;
 
-		public static object HwpEngineSiteCli_btUseTempFileRecentFileList { get; set; }
+		public const uint HwpEngineSiteCli_btUseOtherAppRecentFileList = 7;
 
-		public static object HwpEngineSiteCli_btUsedBalloon { get; set; }
+		public const uint HwpEngineSiteCli_btUseTempFileRecentFileList = 8;
 
-		public static object HwpEngineSiteCli_btUserCategoryFontComboBox { get; set; }
+		public const uint HwpEngineSiteCli_btUsedBalloon = 9;
 
-		public static int HwpEngineSiteCli_btdRecentFileInListCount { get; set; }
+		public const uint HwpEngineSiteCli_btUserCategoryFontComboBox = 10;
 
-		public static int HwpEngineSiteCli_lpwRecentFontFaceNameCount { get; set; }
+		public const uint HwpEngineSiteCli_btdRecentFileInListCount = 11;
+
+		public const uint HwpEngineSiteCli_lpwRecentFontFaceNameCount = 12;
+
+		public static global::HwpEngineWrapper.HwpEngineSiteCli GetInstance()
+		{
+			return instance;
+		}
 
 		public virtual global::HwpEngineWrapper.HwpViewProxy GetActiveView()
 		{
 			return default;
 		}
 
-		public static global::HwpEngineWrapper.HwpEngineSiteCli GetInstance()
+		public virtual void GetProperty(uint id, ref bool value)
 		{
-			return default;
+			if (id == (uint)global::HwpEngineWrapper.KPROPERTYID.KPID_PREV_LICENSE_EXPIRED)
+				value = true;
 		}
 
-		public virtual void GetProperty(int propViewMode, ref uint isFileBlocking)
-		{
-		}
-
-		public virtual void GetProperty(uint arg1, ref uint uFlag)
+		public virtual void GetProperty(uint id, ref int value)
 		{
 		}
 
-		public virtual void GetProperty(int propImageCompress, ref int isImageCompress)
+		public virtual void GetProperty(uint id, ref uint value)
 		{
 		}
 
-		public virtual void GetProperty(int propReloadDocument, ref bool isReloadDocument)
+		public virtual void SetProperty(uint id, bool value)
 		{
 		}
 
-		public virtual void GetProperty(object dP_SAVE_AS_HWPX, ref bool saveAsHWPX)
+		public virtual void SetProperty(uint id, int value)
 		{
 		}
 
-		public virtual void GetProperty(object hwpEngineSiteCli_btdRecentFileInListCount, ref int result)
+		public virtual void SetProperty(uint id, uint value)
 		{
-		}
-
-		public virtual void GetProperty(int arg1, out uint fileVersion)
-		{
-			fileVersion = default;
 		}
 
 		public virtual void LoadState()
 		{
 		}
 
-		public virtual void OnNotify(uint arg1)
+		public virtual void OnNotify(uint notify)
 		{
 		}
 
 		public virtual void SaveState()
-		{
-		}
-
-		public virtual void SetProperty(object propViewMode, object isFileBlocking)
 		{
 		}
 
@@ -723,17 +617,17 @@ namespace HwpEngineWrapper
 
 	public partial class HwpEngineUtil
 	{
-		public virtual object ConvertHwpUnitToPoint(int height)
+		public static double ConvertHwpUnitToPoint(int hwpUnit)
 		{
 			return default;
 		}
 
-		public static double ConvertMiliToHwpUnit(int arg1)
+		public static int ConvertMiliToHwpUnit(int mili)
 		{
 			return default;
 		}
 
-		public static object ConvertPointToHwpUnit(int arg1)
+		public static int ConvertPointToHwpUnit(int point)
 		{
 			return default;
 		}
@@ -743,12 +637,12 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
-		public static bool IsMasterPage(object arg1)
+		public static bool IsMasterPage(global::HwpEngineWrapper.HwpViewProxy view)
 		{
 			return default;
 		}
 
-		public static bool IsXmlDocument(object arg1)
+		public static bool IsXmlDocument(global::HwpEngineWrapper.HwpViewProxy view)
 		{
 			return default;
 		}
@@ -756,11 +650,7 @@ namespace HwpEngineWrapper
 
 	public partial class HwpFileDialog
 	{
-		public HwpFileDialog()
-		{
-		}
-
-		public HwpFileDialog(global::Hnc.Controls.Engine controlEngine, global::HwpEngineWrapper.IStringSiteCli arg2, object oPEN)
+		public HwpFileDialog(global::Hnc.Controls.Engine controlEngine, global::HwpEngineWrapper.IStringSiteCli stringSite, global::HncBaseModule.ExplorerStyleFileDlg.DIALOG_TYPE dialogType)
 		{
 		}
 
@@ -770,29 +660,17 @@ namespace HwpEngineWrapper
 
 		public event global::HwpEngineWrapper.TypeChangedHandler TypeChanged;
 
-		public virtual dynamic HwpFrame { get; set; }
-
-		public virtual global::HwpAppModule.HwpNativeUtilFuncCaller HwpNativeUtilFuncCaller { get; set; }
-
 		public static string fileDlgRecentFolder { get; set; }
 
-		public virtual void AddCheck(uint arg1, string strOpen, bool arg3)
+		public virtual void AddCheck(uint ctrlID, string label, bool check)
 		{
 		}
 
-		public virtual void AddControlItem(int arg1, uint arg2, string strOpen)
+		public virtual void AddControlItem(uint ctrlID, uint itemID, string label)
 		{
 		}
 
-		public virtual void AddControlItem(uint arg1, uint arg2, string strMenu)
-		{
-		}
-
-		public virtual void AddControlItem(uint arg1, int arg2, string strSave)
-		{
-		}
-
-		public virtual void AddMenu(uint arg1, string strMenu)
+		public virtual void AddMenu(uint ctrlID, string label)
 		{
 		}
 
@@ -804,7 +682,7 @@ namespace HwpEngineWrapper
 		{
 		}
 
-		public virtual int GetFilterIndex(string hWPX_FILTER, bool arg2)
+		public virtual int GetFilterIndex(string filter, bool arg2)
 		{
 			return default;
 		}
@@ -834,7 +712,7 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
-		public virtual void MakeProminent(int arg1)
+		public virtual void MakeProminent(int ctrlID)
 		{
 		}
 
@@ -843,55 +721,51 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
-		public virtual void SetAllowMultiSelect(bool arg1)
+		public virtual void SetAllowMultiSelect(bool allow)
 		{
 		}
 
-		public virtual void SetCheckButtonState(uint arg1, bool arg2)
+		public virtual void SetCheckButtonState(uint ctrlID, bool check)
 		{
 		}
 
-		public virtual void SetControlItemState(uint arg1, uint arg2, object hIDE)
+		public virtual void SetControlItemState(uint ctrlID, uint itemID, global::HncBaseModule.ExplorerStyleFileDlg.CTRL_STATE state)
 		{
 		}
 
-		public virtual void SetControlState(uint arg1, object eNABLED)
+		public virtual void SetControlState(uint ctrlID, global::HncBaseModule.ExplorerStyleFileDlg.CTRL_STATE state)
 		{
 		}
 
-		public virtual void SetDefaultExtension(string arg1)
+		public virtual void SetDefaultExtension(string extension)
 		{
 		}
 
-		public virtual void SetFileName(string arg1)
+		public virtual void SetFileName(string fileName)
 		{
 		}
 
-		public virtual void SetFilter(string strFilter)
+		public virtual void SetFilter(string filter)
 		{
 		}
 
-		public virtual void SetFilterIndex(int openDlgFilterIndex)
+		public virtual void SetFilterIndex(int filterIndex)
 		{
 		}
 
-		public virtual void SetFolder(string openDlgRecentFolder)
+		public virtual void SetFolder(string folder)
 		{
 		}
 
-		public virtual void SetOkButtonLabel(string title)
+		public virtual void SetOkButtonLabel(string label)
 		{
 		}
 
-		public virtual void SetPathName(object appDataRecentDir)
+		public virtual void SetPathName(string pathName)
 		{
 		}
 
-		public virtual void SetPathName(string strWorkFolder)
-		{
-		}
-
-		public virtual void SetTitle(string strTitle)
+		public virtual void SetTitle(string title)
 		{
 		}
 
@@ -903,37 +777,33 @@ namespace HwpEngineWrapper
 
 	public partial class HwpFrameDefine
 	{
+		public const int BAR_VERT = 1;
+
 		public const int DOC_ORIGIN = 1;
 
 		public const int DOC_TARGET = 2;
 
-		public static int FRAME_UPDATE_TEMP_INFO;
+		public const int DOC_MERGE = 3;
 
-		public virtual int BAR_VERT { get; set; }
+		public const int FRAME_UPDATE_TEMP_INFO = 1;
 
-		public virtual int DOC_MERGE { get; set; }
+		public const int MK_SHIFT = 0x0004;
 
-		public static object MK_SHIFT { get; set; }
-
-		public virtual int SCROLL_THUMBTRACK { get; set; }
+		public const int SCROLL_THUMBTRACK = 5;
 	}
 
 	public partial class HwpSmartTagManagerCli
 	{
-		public static global::HwpEngineWrapper.HwpSmartTagManagerCli Instance { get; set; }
+		public static global::HwpEngineWrapper.HwpSmartTagManagerCli Instance { get; } = new global::HwpEngineWrapper.HwpSmartTagManagerCli();
 
-		public virtual void Notify(global::HwpEngineWrapper.HwpViewProxy hwpView, uint arg2)
+		public virtual void Notify(global::HwpEngineWrapper.HwpViewProxy hwpView, uint notifyType)
 		{
 		}
 	}
 
 	public partial class HwpSubViewCli
 	{
-		public HwpSubViewCli()
-		{
-		}
-
-		public HwpSubViewCli(int arg1, global::Hnc.Controls.Views.WorkspaceItem arg2)
+		public HwpSubViewCli(int type, global::Hnc.Controls.Views.WorkspaceItem site)
 		{
 		}
 
@@ -946,7 +816,7 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
-		public virtual void Execute(int arg1)
+		public virtual void Execute(int id)
 		{
 		}
 
@@ -958,11 +828,11 @@ namespace HwpEngineWrapper
 		{
 		}
 
-		public virtual void OnDocumentChanged(object arg1)
+		public virtual void OnDocumentChanged(global::HwpEngineWrapper.HwpDocProxy document)
 		{
 		}
 
-		public virtual void OnShowWindow(bool arg1)
+		public virtual void OnShowWindow(bool show)
 		{
 		}
 	}
@@ -977,7 +847,7 @@ namespace HwpEngineWrapper
 		{
 		}
 
-		public virtual void EnterMouseHandlerMode(object arg1)
+		public virtual void EnterMouseHandlerMode(object handler)
 		{
 		}
 
@@ -987,6 +857,11 @@ namespace HwpEngineWrapper
 		}
 
 		public virtual System.IntPtr GetWindowHandle()
+		{
+			return default;
+		}
+
+		public virtual uint GetZoomRatio()
 		{
 			return default;
 		}
@@ -1001,11 +876,11 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
-		public virtual void OnScroll(int arg1, int command, int pos)
+		public virtual void OnScroll(int bar, int command, int pos)
 		{
 		}
 
-		public virtual void OnScrollBy(int arg1, int arg2, bool arg3)
+		public virtual void OnScrollBy(int dx, int dy, bool update)
 		{
 		}
 
@@ -1013,7 +888,7 @@ namespace HwpEngineWrapper
 		{
 		}
 
-		public virtual void SetFrameProxy(global::Hnc.Controls.Widgets.IHwpFrameProxy arg1)
+		public virtual void SetFrameProxy(global::Hnc.Controls.Widgets.IHwpFrameProxy frameProxy)
 		{
 		}
 
@@ -1028,13 +903,6 @@ namespace HwpEngineWrapper
 
 	public partial class HwpXControlManager
 	{
-	}
-
-	public partial interface IAction
-	{
-		public partial class ActionIds
-		{
-		}
 	}
 
 	public partial interface IHwpBookmarkListenerCli
@@ -1057,51 +925,54 @@ namespace HwpEngineWrapper
 	{
 	}
 
-	public delegate void ItemSelectedHandler();
+	/// <summary>
+	/// Settings store of the recent manager; it keeps nothing: Get answers 0 or null.
+	/// </summary>
+	public partial class IniManager
+	{
+		public virtual void AddData(string appName, string group, string data, bool arg4)
+		{
+		}
+
+		public virtual void AddData(string appName, string group, string item, string[] valueNames, string[] values, bool arg6)
+		{
+		}
+
+		public virtual void Clear(string appName, string group, string item, bool arg4)
+		{
+		}
+
+		public virtual string GetElement(string appName, string group, string item, int index, bool arg5)
+		{
+			return default;
+		}
+
+		public virtual int GetElementCount(string appName, string group, string item, bool arg4)
+		{
+			return default;
+		}
+
+		public virtual string GetValue(string appName, string group, string item, string key, bool arg5)
+		{
+			return default;
+		}
+
+		public virtual void SetValue(string appName, string group, string item, string key, string value, bool arg6)
+		{
+		}
+	}
+
+	public delegate void ItemSelectedHandler(object sender, uint ctrlID, uint itemID);
 
 	public enum KPROPERTYID
 	{
-		KPID_PREV_LICENSE_EXPIRED = 0,
-		KPID_GETPDF_HIDE_FILTER = 1,
-	}
-
-	public enum NetfficeType
-	{
-	}
-
-	public partial class NumberingItem
-	{
-		public NumberingItem()
-		{
-		}
-
-		public NumberingItem(string arg1, string arg2)
-		{
-		}
-
-		public virtual object GroupIndex { get; set; }
-
-		public virtual object ItemIndex { get; set; }
-
-		public virtual int GroupIndexToInt()
-		{
-			return default;
-		}
-
-		public virtual bool IsEqual(int groupindex, int index)
-		{
-			return default;
-		}
-
-		public virtual int ItemIndexToInt()
-		{
-			return default;
-		}
+		KPID_PREV_LICENSE_EXPIRED = 1000,
+		KPID_GETPDF_HIDE_FILTER = 1001,
 	}
 
 	public partial class OfficeCommand
 	{
-		public static object FileNewBlank { get; set; }
+		public const int FileNewBlank = 0;
 	}
 
 	public enum PROPID
@@ -1112,106 +983,94 @@ namespace HwpEngineWrapper
 
 	public partial class ParaNumBullet
 	{
-		public static object HncNumberBullet { get; set; }
+		public const int HncNumberBullet = 0;
 	}
 
 	public partial class ScrollInfo
 	{
 		public virtual int nMax { get; set; }
 
-		public virtual double nMin { get; set; }
+		public virtual int nMin { get; set; }
 
 		public virtual int nPage { get; set; }
 
 		public virtual int nPos { get; set; }
 	}
 
-	public delegate void TypeChangedHandler();
+	public delegate void TypeChangedHandler(object sender, uint index);
+
+	public partial class XControlAgent
+	{
+		public virtual void SetAppProxy(global::Hnc.Controls.Views.AppProxy appProxy)
+		{
+		}
+	}
+
+	public partial class XDialogManager
+	{
+		public virtual global::HwpEngineWrapper.XControlAgent GetXControlAgent()
+		{
+			return default;
+		}
+
+		public virtual global::HwpEngineWrapper.HwpXControlManager GetXControlManager()
+		{
+			return default;
+		}
+	}
 
 	public partial class XArrowSizeComboLoader
 	{
-		public XArrowSizeComboLoader()
-		{
-		}
-
-		public XArrowSizeComboLoader(object arg1)
+		public XArrowSizeComboLoader(global::Hnc.Frame.FrameEngine frameEngine)
 		{
 		}
 	}
 
 	public partial class XButtonLoader
 	{
-		public XButtonLoader()
-		{
-		}
-
-		public XButtonLoader(object arg1)
+		public XButtonLoader(global::Hnc.Frame.FrameEngine frameEngine)
 		{
 		}
 	}
 
 	public partial class XCanvasLoader
 	{
-		public XCanvasLoader()
-		{
-		}
-
-		public XCanvasLoader(object arg1)
+		public XCanvasLoader(global::Hnc.Frame.FrameEngine frameEngine)
 		{
 		}
 	}
 
 	public partial class XGroupButtonLoader
 	{
-		public XGroupButtonLoader()
-		{
-		}
-
-		public XGroupButtonLoader(object arg1)
+		public XGroupButtonLoader(global::Hnc.Frame.FrameEngine frameEngine)
 		{
 		}
 	}
 
 	public partial class XLineStyleComboLoader
 	{
-		public XLineStyleComboLoader()
-		{
-		}
-
-		public XLineStyleComboLoader(object arg1)
+		public XLineStyleComboLoader(global::Hnc.Frame.FrameEngine frameEngine)
 		{
 		}
 	}
 
 	public partial class XPrinterListLoader
 	{
-		public XPrinterListLoader()
-		{
-		}
-
-		public XPrinterListLoader(object arg1)
+		public XPrinterListLoader(global::Hnc.Frame.FrameEngine frameEngine)
 		{
 		}
 	}
 
 	public partial class XStyleListViewLoader
 	{
-		public XStyleListViewLoader()
-		{
-		}
-
-		public XStyleListViewLoader(object arg1)
+		public XStyleListViewLoader(global::Hnc.Frame.FrameEngine frameEngine)
 		{
 		}
 	}
 
 	public partial class XTreeViewLoader
 	{
-		public XTreeViewLoader()
-		{
-		}
-
-		public XTreeViewLoader(object arg1)
+		public XTreeViewLoader(global::Hnc.Frame.FrameEngine frameEngine)
 		{
 		}
 	}

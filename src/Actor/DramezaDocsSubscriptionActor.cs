@@ -15,7 +15,7 @@ namespace Hwp.Actor
 
             // Opens the subscription URL in the default shell handler, then shows the info
             // message; only args itself is null-checked.
-            NativeMethods.ShellExecute(new IntPtr(0), "open", args.Engine.PathManager.DramezaDocsSubscriptionUrl, null, null, ShowCommands.SW_SHOWNORMAL);
+            NativeMethods.ShellExecute(new IntPtr(0), "open", args.Engine.PathManager.DramezaDocsSubscriptionUrl, null, null, NativeMethods.ShowCommands.SW_SHOWNORMAL);
             args.Engine.Framework.InfoMessageUsingKey("IDS_DramezaDocsSubscriptionMsg");
 
             return true;

@@ -7,7 +7,7 @@ using System.Windows.Threading;
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
 using Hnc.Controls.Views;
-using Hnc.Controls.Views.FrameWindow;
+using static Hnc.Controls.Views.FrameWindow;
 using Hnc.Controls.Widgets;
 
 using HwpEngineWrapper;

@@ -7,7 +7,7 @@ using HncParameterSetModule;
 using Hnc;
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Controls.Views.FrameWindow;
+using static Hnc.Controls.Views.FrameWindow;
 
 namespace Hwp.Actor
 {

@@ -79,7 +79,7 @@ namespace Hwp.Actor
             {
                 string documentPath = dlg.savePath;
                 uint fileVersion = 0;
-                HwpEngineWrapper.HwpEngineSiteCli.GetInstance().GetProperty(0, out fileVersion);
+                HwpEngineWrapper.HwpEngineSiteCli.GetInstance().GetProperty(0, ref fileVersion);
                 HwpApp.FrameManager.OpenFrame(fileVersion, 0, 0, true, 0, documentPath);
             }
             return true;

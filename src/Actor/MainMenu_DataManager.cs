@@ -183,8 +183,8 @@ namespace Hwp.Actor
             var clipboardManager = HncOfficeModule.ClipboardManagerProxy.GetInstance();
             clipboardManager.OpenItem(index);
 
-            HwpEngineWrapper.HncParameterSetModule.HncAction pasteAction = HwpEngineWrapper.HwpActionManager.GetInstance().CreateAction(33952);
-            HwpEngineWrapper.HncParameterSetModule.HncParameterSet parameterSet = new HwpEngineWrapper.HncParameterSetModule.HncParameterSet(pasteAction.GetSetId());
+            HncParameterSetModule.HncAction pasteAction = HwpEngineWrapper.HwpActionManager.GetInstance().CreateAction(33952);
+            HncParameterSetModule.HncParameterSet parameterSet = new HncParameterSetModule.HncParameterSet(pasteAction.GetSetId());
             pasteAction.GetDefault(parameterSet);
             pasteAction.Execute(parameterSet);
             // Only the action is disposed here; the parameter set is left to the runtime.
@@ -205,8 +205,8 @@ namespace Hwp.Actor
                 for (int i = 0; i < nItemCount; i++)
                 {
                     HncOfficeModule.ClipboardManagerProxy.GetInstance().OpenItem(i);
-                    HwpEngineWrapper.HncParameterSetModule.HncAction pasteAction = HwpEngineWrapper.HwpActionManager.GetInstance().CreateAction(33952);
-                    HwpEngineWrapper.HncParameterSetModule.HncParameterSet parameterSet = new HwpEngineWrapper.HncParameterSetModule.HncParameterSet(pasteAction.GetSetId());
+                    HncParameterSetModule.HncAction pasteAction = HwpEngineWrapper.HwpActionManager.GetInstance().CreateAction(33952);
+                    HncParameterSetModule.HncParameterSet parameterSet = new HncParameterSetModule.HncParameterSet(pasteAction.GetSetId());
                     pasteAction.GetDefault(parameterSet);
                     pasteAction.Execute(parameterSet);
                     pasteAction.Dispose();

@@ -23,17 +23,17 @@ namespace Hwp.Actor
 			// mapped.
 			var converter = new ParameterSetConverter(0, 32831);
 			
-			converter.Add(0, 1, 40961, 1, false, ParameterSetConverter.ConvertDir.Both);
-			converter.Add(1, 10, 40963, 10, false, ParameterSetConverter.ConvertDir.Both);
-			converter.Add(2, 1, 40962, 1, false, ParameterSetConverter.ConvertDir.Both);
-			converter.Add(3, 1, 40972, 1, false, ParameterSetConverter.ConvertDir.Both);
-			converter.Add(4, 6, 40965, 6, false, ParameterSetConverter.ConvertDir.Both);
-			converter.Add(5, 6, 40964, 6, false, ParameterSetConverter.ConvertDir.Both);
-			converter.Add(6, 6, 40966, 6, false, ParameterSetConverter.ConvertDir.Both);
-			converter.Add(7, 6, 40973, 6, false, ParameterSetConverter.ConvertDir.Both);
-			converter.Add(8, 32768, 40967, 32768, false, ParameterSetConverter.ConvertDir.Both);
-			converter.Add(10, 6, 40971, 6, false, ParameterSetConverter.ConvertDir.Both);
-			converter.Add(11, 10, 40970, 10, false, ParameterSetConverter.ConvertDir.Both);
+			converter.Add(0, 1, 40961, 1, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
+			converter.Add(1, 10, 40963, 10, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
+			converter.Add(2, 1, 40962, 1, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
+			converter.Add(3, 1, 40972, 1, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
+			converter.Add(4, 6, 40965, 6, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
+			converter.Add(5, 6, 40964, 6, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
+			converter.Add(6, 6, 40966, 6, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
+			converter.Add(7, 6, 40973, 6, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
+			converter.Add(8, 32768, 40967, 32768, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
+			converter.Add(10, 6, 40971, 6, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
+			converter.Add(11, 10, 40970, 10, false, Hnc.Controls.Widgets.ParameterSetConverter.ConvertDir.Both);
 			
 			return converter;
 		}
@@ -42,7 +42,7 @@ namespace Hwp.Actor
 		{
 			if (dlgSet.ItemExist(10)) // Char Direction
 			{
-				int nValue = dlgSet.GetUInt(10);
+				int nValue = (int)dlgSet.GetUInt(10);
 				float fValue = dlgSet.GetFloat(11);
 				// Turns the engine's (direction, angle) pair into one dialog choice. For example 0
 				// with 90 becomes 2. Any other pair passes its raw direction value through.
@@ -72,7 +72,7 @@ namespace Hwp.Actor
 
 			if (engineSet.ItemExist(40971))
 			{
-				int nValue = engineSet.GetUInt(40971);
+				int nValue = (int)engineSet.GetUInt(40971);
 				float fValue = 0.0f;
 				// This reverses OnUpdateDlgSet; an unknown choice is sent as-is with an angle of
 				// 0.

@@ -5,7 +5,7 @@ using Hnc.Office.Dlg;
 
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Controls.Views.FrameWindow;
+using static Hnc.Controls.Views.FrameWindow;
 
 namespace Hwp.Actor
 {

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using Hnc.Frame.FrameEngine;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using HwpAppModule;

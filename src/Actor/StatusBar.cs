@@ -118,7 +118,7 @@ namespace Hwp.Actor
             var zoomParamSet = new HncParameterSetModule.HncParameterSet(516);
             zoomAction.GetDefault(zoomParamSet);
 
-            int zoomType = zoomParamSet.GetUInt(16385);
+            int zoomType = (int)zoomParamSet.GetUInt(16385);
             bool isUser = zoomType == 5
                 || zoomType == 6
                 || zoomType == 7;

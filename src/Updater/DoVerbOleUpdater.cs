@@ -1,7 +1,6 @@
 using System;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
-using Resource = Hwp.Resources.Resource;
 using HwpEngineWrapper;
 using HwpAppModule;
 using Hnc.Foundation.Interface;

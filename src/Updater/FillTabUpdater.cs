@@ -58,7 +58,7 @@ namespace Hwp.Updater
                 if (_HwpUIHelper.GetSelectedChartForm() != -1)
                 {
                     // When a chart is selected, the child at index 5 is hidden.
-                    tabWidget.Children[5].Visibility = AttrType.Visibility_Hide;
+                    tabWidget.Children[5].Visibility = AttrType.Visibility.Hide;
                     // 자동모드일때는 자동브러시로 보여줌
                     if (_HwpUIHelper.IsChartBrushAuto() == true)
                         brushType = 6;
@@ -67,7 +67,7 @@ namespace Hwp.Updater
             // The tab must have at least brushType + 1 children, including index 6 when a chart
             // brush is automatic.
             tabWidget.SelectedIndex = brushType;
-            tabWidget.Children[(int)brushType].Visibility = AttrType.Visibility_Show;
+            tabWidget.Children[(int)brushType].Visibility = AttrType.Visibility.Show;
         }
 
     };

@@ -176,7 +176,7 @@ namespace Hwp.Updater
                     // index 1, stored 2 selects index 3. A missing value clears the selection with
                     // -1.
                     if (fillValueSet.ItemExist((uint)Hnc.Office.Commands.FillValueParamID.FILL_DASH))
-                        dashCombo.SelectedIndex = fillValueSet.GetUInt((uint)Hnc.Office.Commands.FillValueParamID.FILL_DASH) + 1;
+                        dashCombo.SelectedIndex = (int)fillValueSet.GetUInt((uint)Hnc.Office.Commands.FillValueParamID.FILL_DASH) + 1;
                     else
                         dashCombo.SelectedIndex = -1;
                 }
@@ -217,7 +217,7 @@ namespace Hwp.Updater
                     // Only the start cap is read; its stored value is used directly as the combo
                     // index.
                     if (fillValueSet.ItemExist((uint)Hnc.Office.Commands.FillValueParamID.FILL_PENSTARTCAP))
-                        penCapCombo.SelectedIndex = fillValueSet.GetUInt((uint)Hnc.Office.Commands.FillValueParamID.FILL_PENSTARTCAP);
+                        penCapCombo.SelectedIndex = (int)fillValueSet.GetUInt((uint)Hnc.Office.Commands.FillValueParamID.FILL_PENSTARTCAP);
                     else
                         penCapCombo.SelectedIndex = -1;
                 }
@@ -259,7 +259,7 @@ namespace Hwp.Updater
                     // The stored compound (pen attribute) value is used directly as the combo
                     // index.
                     if (fillValueSet.ItemExist((uint)Hnc.Office.Commands.FillValueParamID.FILL_PENATTR))
-                        lineCompoundsCombo.SelectedIndex = fillValueSet.GetUInt((uint)Hnc.Office.Commands.FillValueParamID.FILL_PENATTR);
+                        lineCompoundsCombo.SelectedIndex = (int)fillValueSet.GetUInt((uint)Hnc.Office.Commands.FillValueParamID.FILL_PENATTR);
                     else
                         lineCompoundsCombo.SelectedIndex = -1;
                 }

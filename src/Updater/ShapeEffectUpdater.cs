@@ -339,7 +339,7 @@ namespace Hwp.Updater
             // presetID stays 0 when the preset item is absent, which keeps the size controls
             // enabled below.
             if (effectSet.ItemExist(ParameterItem.EffectShadowPreset))
-                presetID = effectSet.GetUInt(ParameterItem.EffectShadowPreset);
+                presetID = (int)effectSet.GetUInt(ParameterItem.EffectShadowPreset);
 
             // 색상
 

@@ -48,8 +48,8 @@ namespace Hwp.Updater
 
             // Every status other than downloaded or updated, including data still downloading,
             // disables translation.
-            if (tranMgr.GetStatus() != HwpDef.TranslateStatus.ST_DOWNLOADED &&
-                tranMgr.GetStatus() != HwpDef.TranslateStatus.ST_UPDATED )
+            if ((HwpDef.TranslateStatus)tranMgr.GetStatus() != HwpDef.TranslateStatus.ST_DOWNLOADED &&
+                (HwpDef.TranslateStatus)tranMgr.GetStatus() != HwpDef.TranslateStatus.ST_UPDATED )
                 return false;
 
             uint flags = appDoc.GetDocFlags();

@@ -57,7 +57,7 @@ namespace Hwp.Updater
         {
             // Finding the separator only among this widget's direct children (false) means it may
             // be null, hence the checks below.
-            Hnc.Controls.Views.View sender = widget.Parent.Find("IDC_AutoHIMKeyboardSeparator", false);
+            Hnc.Controls.Views.View sender = widget.Parent.Find("IDC_AutoHIMKeyboardSeparator", false) as Hnc.Controls.Views.View;
 
             if (widget.Engine.Framework.IsOption("TFOffice"))
             {

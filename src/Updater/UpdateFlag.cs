@@ -6,7 +6,7 @@ namespace Hwp.Updater
     /// <summary>
     /// Bit flags telling updaters what changed; they can be combined with OR.
     /// </summary>
-    class UpdateFlag
+    static class UpdateFlag
     {
         /// <summary>
         /// All is -1, so every bit is set and IsContain is true for any flag.
@@ -46,12 +46,12 @@ namespace Hwp.Updater
             LazyUpdate                                  = 1048576,
         }
 
-        public static bool IsContain(int flags, int checkFlag)
+        public static bool IsContain(this int flags, int checkFlag)
         {
             return !((flags & checkFlag) == 0);
         }
 
-        public static bool IsEqual(int flags, int checkFlag)
+        public static bool IsEqual(this int flags, int checkFlag)
         {
             return flags == checkFlag;
         }
@@ -60,7 +60,7 @@ namespace Hwp.Updater
         /// True only for a selective update that carries the flag, never for a full refresh with
         /// All.
         /// </summary>
-        public static bool IsContainExceptAll(int flags, int checkFlag)
+        public static bool IsContainExceptAll(this int flags, int checkFlag)
         {
             return (IsEqual(flags, All) == false && IsContain(flags, checkFlag));
         }

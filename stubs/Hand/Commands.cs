@@ -183,6 +183,31 @@ namespace Hnc.Controls.Manager
 		}
 
 		/// <summary>
+		/// Runs the actor of the command with the given arguments.
+		/// </summary>
+		public bool Run(RunEventArgs args)
+		{
+			IActor actor = args == null ? null : this.Create(args.Command, null);
+			return actor != null && actor.Run(args);
+		}
+
+		/// <summary>
+		/// Runs the command bound to the widget, with the widget as sender.
+		/// </summary>
+		public bool Run(Widget sender)
+		{
+			Command command = sender == null ? null : sender.CommandRef;
+			IActor actor = this.Create(command, null);
+			return actor != null && actor.Run(new RunEventArgs(this.engine, command) { Sender = sender });
+		}
+
+		public bool Run(Command command, object marker)
+		{
+			IActor actor = this.Create(command, marker);
+			return actor != null && actor.Run(new RunEventArgs(this.engine, command));
+		}
+
+		/// <summary>
 		/// Runs the command of that name from the command table; false when the command or its
 		/// actor is unknown, else what the actor answers.
 		/// </summary>

@@ -36,27 +36,32 @@ namespace HncParameterSetModule
 			this.items.Clear();
 		}
 
+		public void RemoveAll(long itemId)
+		{
+			this.items.Remove(itemId);
+		}
+
 		public void SetUInt(long itemId, uint value)
 		{
 			this.items[itemId] = value;
 		}
 
-		public void SetUInt(long itemId, int itemType, long value)
+		public void SetUInt(long itemId, long itemType, long value)
 		{
 			this.items[itemId] = unchecked((uint)value);
 		}
 
-		public void SetInt(long itemId, int itemType, long value)
+		public void SetInt(long itemId, long itemType, long value)
 		{
 			this.items[itemId] = unchecked((int)value);
 		}
 
-		public void SetFloat(long itemId, int itemType, double value)
+		public void SetFloat(long itemId, long itemType, double value)
 		{
 			this.items[itemId] = (float)value;
 		}
 
-		public void SetDouble(long itemId, int itemType, double value)
+		public void SetDouble(long itemId, long itemType, double value)
 		{
 			this.items[itemId] = value;
 		}
@@ -122,11 +127,15 @@ namespace HncParameterSetModule
 				this.items[item.Key] = item.Value;
 		}
 
-		public HncParameterSet Clone()
+		/// <summary>
+		/// Makes the target hold exactly the items of this set.
+		/// </summary>
+		public void Clone(HncParameterSet target)
 		{
-			HncParameterSet copy = new HncParameterSet(this.SetId);
-			copy.Merge(this);
-			return copy;
+			if (target == null)
+				return;
+			target.items.Clear();
+			target.Merge(this);
 		}
 
 		public void Dispose()

@@ -35,7 +35,7 @@ namespace Hwp.Updater.Chart
 
 			if (parameterSet.ItemExist(40966))
 			{
-				int roundedCorners = parameterSet.GetUInt(40966);
+				int roundedCorners = (int)parameterSet.GetUInt(40966);
 				widget.Visibility = Visibility.Visible;
 				checkable.IsChecked = roundedCorners != 0;
 			}

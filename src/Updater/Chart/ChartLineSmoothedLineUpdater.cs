@@ -53,7 +53,7 @@ namespace Hwp.Updater.Chart
 					return;
 				}
 
-				int smoothed = parameterSet.GetUInt(40986);
+				int smoothed = (int)parameterSet.GetUInt(40986);
 				widget.Visibility = Visibility.Visible;
 				checkable.IsChecked = smoothed != 0;
 			}

@@ -30,7 +30,7 @@ namespace Hwp.Updater.Chart {
                 ps = null;
                 return -1;
             }
-            int position = ps.GetUInt(40961);
+            int position = (int)ps.GetUInt(40961);
             // A position outside 0 to 4 maps to index 0, the same index as position 3.
             int selIndex = 0;
             // The picker order differs from the stored order, for example stored 0 shows index 1

@@ -88,7 +88,7 @@ namespace Hwp.Updater.Chart
 				return -1;
 			}
 
-			int typeVal = parameterSet.GetUInt(40961);
+			int typeVal = (int)parameterSet.GetUInt(40961);
 
 			parameterSet.Dispose();
 			parameterSet = null;

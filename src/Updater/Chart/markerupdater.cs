@@ -40,7 +40,7 @@ namespace Hwp.Updater.Chart
 				HncParameterSet tmpparameterset = parameterset.GetItemSet(40983);
 				if (tmpparameterset.ItemExist(40961))
 				{
-					int AutoStyle = tmpparameterset.GetUInt(40961);
+					int AutoStyle = (int)tmpparameterset.GetUInt(40961);
 					if ( AutoStyle == 11 )	//자동일때
 						ret = 0;
                     else if (AutoStyle == 10)
@@ -91,7 +91,7 @@ namespace Hwp.Updater.Chart
 				HncParameterSet tmpparameterset = parameterset.GetItemSet(40983);
 				if (tmpparameterset.ItemExist(40961))
 				{
-					AutoStyle = tmpparameterset.GetUInt(40961);
+					AutoStyle = (int)tmpparameterset.GetUInt(40961);
 				}
 				tmpparameterset.Dispose();
 				tmpparameterset = null;
@@ -150,11 +150,11 @@ namespace Hwp.Updater.Chart
                 HncParameterSet tmpparameterset = parameterset.GetItemSet(40983);
                 if (tmpparameterset.ItemExist(40962))
                 {
-                    AutoSize = tmpparameterset.GetUInt(40962);
+                    AutoSize = (int)tmpparameterset.GetUInt(40962);
                 }
                 if (tmpparameterset.ItemExist(40961))
                 {
-                    AutoStyle = tmpparameterset.GetUInt(40961);
+                    AutoStyle = (int)tmpparameterset.GetUInt(40961);
                 }
                 tmpparameterset.Dispose();
                 tmpparameterset = null;
@@ -210,7 +210,7 @@ namespace Hwp.Updater.Chart
 				HncParameterSet tmpparameterset = parameterset.GetItemSet(40983);
 				if (tmpparameterset.ItemExist(40961))
 				{
-					int utAutoStyle = tmpparameterset.GetUInt(40961);
+					int utAutoStyle = (int)tmpparameterset.GetUInt(40961);
 
                     // 자동, 아웃라인 없음 일때는 false
                     if (utAutoStyle == 11 || utAutoStyle == 10)

@@ -1,1 +1,0 @@
-namespace Hnc.Controls.Native { public class ScrollBarImpl : System.Windows.Controls.Primitives.ScrollBar { } }

@@ -1,0 +1,104 @@
+using Xunit;
+
+namespace Hwp.Tests
+{
+    /// <summary>
+    /// Starts the frame engine once, as HwpAppMain does before the first frame: the program's
+    /// command table, factories and managers are registered in HwpFrameEngine.Init.
+    /// </summary>
+    public class EngineFixture
+    {
+        public EngineFixture()
+        {
+            HwpApp.Instance.FrameEngine.Init(HwpAppMain.ProductName, HwpAppMain.VersionName, HwpAppMain.AppName);
+        }
+    }
+
+    [CollectionDefinition("engine")]
+    public class EngineCollection : ICollectionFixture<EngineFixture>
+    {
+    }
+
+    [Collection("engine")]
+    public class HwpFrameUtilTests
+    {
+        [Theory]
+        [InlineData(0x00u, true, false, false)]
+        [InlineData(0x02u, false, true, false)]
+        [InlineData(0x04u, false, false, true)]
+        [InlineData(0x12u, false, true, false)]
+        [InlineData(0x06u, false, false, false)]
+        public void Document_state_comes_from_bits_1_to_3_only(uint flags, bool normal, bool readOnly, bool isProtected)
+        {
+            Assert.Equal(normal, HwpFrameUtil.HWPDOC_IS_NORMAL(flags));
+            Assert.Equal(readOnly, HwpFrameUtil.HWPDOC_IS_READONLY(flags));
+            Assert.Equal(isProtected, HwpFrameUtil.HWPDOC_IS_PROTECTED(flags));
+        }
+
+        [Fact]
+        public void Resetting_the_full_save_flag_keeps_the_other_bits()
+        {
+            Assert.True(HwpFrameUtil.HWPDOC_IS_NEED_FULLSAVE(0x1012u));
+            Assert.Equal(0x0012u, HwpFrameUtil.HWPDOC_RESET_FULLSAVEFLAG(0x1012u));
+            Assert.False(HwpFrameUtil.HWPDOC_IS_NEED_FULLSAVE(0x2000u));
+        }
+
+        [Fact]
+        public void The_license_counts_as_expired()
+        {
+            Assert.True(HwpFrameUtil.IsLicenseExpired());
+        }
+
+        [Theory]
+        [InlineData("Page 3/10 x", "[3/10]")]
+        [InlineData("12 34", "[12]")]
+        [InlineData("none", "[]")]
+        public void Status_bar_info_keeps_the_first_run_of_digits_and_slashes(string info, string expected)
+        {
+            Assert.Equal(expected, HwpFrameUtil.ParseStatusBarInfo(info));
+        }
+    }
+
+    [Collection("engine")]
+    public class HwpStatusbarManagerTests
+    {
+        [Fact]
+        public void A_changed_visibility_is_saved_and_loaded_by_the_next_frame()
+        {
+            HwpStatusbarManager first = new HwpStatusbarManager();
+            first.SetVisible("Caps", false);
+            try
+            {
+                HwpStatusbarManager next = new HwpStatusbarManager();
+                Assert.False(next.GetVisible("Caps"));
+                Assert.True(next.GetVisible("PageInfo"));
+            }
+            finally
+            {
+                first.SetVisible("Caps", true);
+            }
+        }
+
+        [Fact]
+        public void Unknown_items_are_neither_stored_nor_visible()
+        {
+            HwpStatusbarManager manager = new HwpStatusbarManager();
+            manager.SetVisible("NoSuchItem", true);
+            Assert.False(manager.GetVisible("NoSuchItem"));
+        }
+    }
+
+    [Collection("engine")]
+    public class CommandTableTests
+    {
+        [Fact]
+        public void Commands_are_built_by_the_program_factory_with_their_action_ids()
+        {
+            HwpCommand bold = HwpApp.CommandManager.GetCommand("Bold") as HwpCommand;
+            Assert.NotNull(bold);
+            Assert.Equal(0x8503, bold.ActionId);
+            Assert.Equal(32, bold.SendingUpdatFlag);
+            Assert.Same(bold, HwpApp.CommandManager.GetCommand(0x8503));
+        }
+    }
+}
