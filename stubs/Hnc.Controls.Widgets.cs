@@ -530,7 +530,7 @@ namespace Hnc.Controls.Widgets
 
 	public partial class EditExt
 	{
-		public static global::Hnc.Controls.Widgets.EditExt Instance { get; set; }
+		public static global::Hnc.Controls.Widgets.EditExt Instance { get; } = new global::Hnc.Controls.Widgets.EditExt();
 
 		public virtual void Start(global::Hnc.Controls.Engine controlEngine, global::Hnc.Controls.Widgets.OfficeEditExtSite site)
 		{
@@ -1467,7 +1467,7 @@ namespace Hnc.Controls.Widgets
 
 	public partial class OcrManager
 	{
-		public static global::Hnc.Controls.Widgets.OcrManager Instance { get; set; }
+		public static global::Hnc.Controls.Widgets.OcrManager Instance { get; } = new global::Hnc.Controls.Widgets.OcrManager();
 
 		public virtual bool ExcuteHocr(global::Hnc.Controls.Engine controlEngine, global::Hnc.Office.Dlg.OcrConversionSettingsDlg.Type type, string arg3)
 		{

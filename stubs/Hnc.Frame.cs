@@ -46,10 +46,23 @@ namespace Hnc.Frame
 			return default;
 		}
 
+		/// <summary>
+		/// The stand-in has no ux xml, skin or culture to load: it keeps the names and succeeds, so
+		/// that the product engine can register its own parts.
+		/// </summary>
 		public virtual bool Init(string productName, string versionName, string appName, string uxXmlName = null, string skinName = null, string cultureName = null, string helpMainUrl = null)
 		{
-			return default;
+			this.ProductName = productName;
+			this.VersionName = versionName;
+			this.AppName = appName;
+			return true;
 		}
+
+		public string ProductName { get; private set; }
+
+		public string VersionName { get; private set; }
+
+		public string AppName { get; private set; }
 
 		public virtual bool IsConnectedStatus()
 		{

@@ -417,7 +417,7 @@ namespace HwpEngineWrapper
 	{
 		public virtual bool HasRecentFontName { get; set; }
 
-		public virtual global::HwpEngineWrapper.IniManager IniManager { get; set; }
+		public virtual global::HwpEngineWrapper.IniManager IniManager { get; set; } = new global::HwpEngineWrapper.IniManager();
 
 		public virtual bool IsBallonTip { get; set; }
 
@@ -437,7 +437,7 @@ namespace HwpEngineWrapper
 
 		public virtual int MaxRecentFontCount { get; set; }
 
-		public virtual global::Hnc.Controls.Manager.PathManager PathManager { get; set; }
+		public virtual global::Hnc.Controls.Manager.PathManager PathManager { get; set; } = new global::Hnc.Controls.Manager.PathManager();
 
 		public virtual bool UseOtherAppRecentFileList { get; set; }
 
@@ -928,37 +928,77 @@ namespace HwpEngineWrapper
 	/// <summary>
 	/// Settings store of the recent manager; it keeps nothing: Get answers 0 or null.
 	/// </summary>
+	/// <summary>
+	/// Keeps what the recent manager writes: xml elements listed under an application and a group,
+	/// and values kept under an application, group, item and key.
+	/// </summary>
 	public partial class IniManager
 	{
+		private readonly global::System.Collections.Generic.Dictionary<string, global::System.Collections.Generic.List<string>> elements = new global::System.Collections.Generic.Dictionary<string, global::System.Collections.Generic.List<string>>();
+		private readonly global::System.Collections.Generic.Dictionary<string, string> values = new global::System.Collections.Generic.Dictionary<string, string>();
+
 		public virtual void AddData(string appName, string group, string data, bool arg4)
 		{
+			this.Elements(appName, group).Add(data);
 		}
 
 		public virtual void AddData(string appName, string group, string item, string[] valueNames, string[] values, bool arg6)
 		{
+			global::System.Xml.Linq.XElement element = new global::System.Xml.Linq.XElement(item);
+			for (int i = 0; i < valueNames.Length && i < values.Length; i++)
+				element.SetAttributeValue(valueNames[i], values[i]);
+			this.Elements(appName, group).Add(element.ToString());
 		}
 
 		public virtual void Clear(string appName, string group, string item, bool arg4)
 		{
+			this.Elements(appName, group).RemoveAll(data => ElementName(data) == item);
 		}
 
 		public virtual string GetElement(string appName, string group, string item, int index, bool arg5)
 		{
-			return default;
+			global::System.Collections.Generic.List<string> found = this.Elements(appName, group).FindAll(data => ElementName(data) == item);
+			return index >= 0 && index < found.Count ? found[index] : null;
 		}
 
 		public virtual int GetElementCount(string appName, string group, string item, bool arg4)
 		{
-			return default;
+			return this.Elements(appName, group).FindAll(data => ElementName(data) == item).Count;
 		}
 
 		public virtual string GetValue(string appName, string group, string item, string key, bool arg5)
 		{
-			return default;
+			string value;
+			return this.values.TryGetValue(string.Join("/", appName, group, item, key), out value) ? value : null;
 		}
 
 		public virtual void SetValue(string appName, string group, string item, string key, string value, bool arg6)
 		{
+			this.values[string.Join("/", appName, group, item, key)] = value;
+		}
+
+		private global::System.Collections.Generic.List<string> Elements(string appName, string group)
+		{
+			string key = appName + "/" + group;
+			global::System.Collections.Generic.List<string> list;
+			if (!this.elements.TryGetValue(key, out list))
+			{
+				list = new global::System.Collections.Generic.List<string>();
+				this.elements.Add(key, list);
+			}
+			return list;
+		}
+
+		private static string ElementName(string data)
+		{
+			try
+			{
+				return global::System.Xml.Linq.XElement.Parse(data).Name.LocalName;
+			}
+			catch (global::System.Xml.XmlException)
+			{
+				return null;
+			}
 		}
 	}
 

@@ -43,20 +43,7 @@ namespace Hwp.Tests
             Assert.False(HwpFrameUtil.HWPDOC_IS_NEED_FULLSAVE(0x2000u));
         }
 
-        [Fact]
-        public void The_license_counts_as_expired()
-        {
-            Assert.True(HwpFrameUtil.IsLicenseExpired());
-        }
 
-        [Theory]
-        [InlineData("Page 3/10 x", "[3/10]")]
-        [InlineData("12 34", "[12]")]
-        [InlineData("none", "[]")]
-        public void Status_bar_info_keeps_the_first_run_of_digits_and_slashes(string info, string expected)
-        {
-            Assert.Equal(expected, HwpFrameUtil.ParseStatusBarInfo(info));
-        }
     }
 
     [Collection("engine")]

@@ -130,6 +130,12 @@ namespace Hnc.Controls
 		{
 			this.ActorManager = new Hnc.Controls.Manager.ActorManager(this);
 			this.UpdaterManager = new Hnc.Controls.Manager.UpdaterManager();
+			this.PathManager = new Hnc.Controls.Manager.PathManager();
+			this.StringManager = new Hnc.Controls.Manager.StringManager();
+			this.ImageManager = new Hnc.Controls.Manager.ImageManager();
+			this.DlgManager = new Hnc.Controls.Manager.DlgManager();
+			this.LogManager = new Hnc.Controls.Manager.LogManager();
+			this.SmartTagManager = new Hnc.Controls.Manager.SmartTagManager();
 		}
 
 		/// <summary>
@@ -345,6 +351,8 @@ namespace Hnc.Frame
 			this.UxXmlLoader = new Hnc.Frame.Loader.UxXmlLoader();
 			this.ControlEngine = new HwpEngineWrapper.HwpControlEngine();
 			this.ControlEngine.CommandSource = this.CommandManager.GetCommand;
+			this.FrameManager = new FrameManager();
+			this.DataSourceManager = new DataSourceManager();
 		}
 	}
 }
