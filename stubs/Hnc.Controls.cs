@@ -671,4 +671,17 @@ namespace Hnc.Controls
 	{
 		UC_REFRESH = 0,
 	}
+
+	public static class CoordinateUtil
+	{
+		public static double DipToPixel(int value, bool isHorizontal = true)
+		{
+			return default;
+		}
+
+		public static global::System.Windows.Rect GetWorkingRect(global::System.Windows.Rect rect)
+		{
+			return default;
+		}
+	}
 }

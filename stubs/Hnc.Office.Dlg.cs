@@ -215,4 +215,11 @@ namespace Hnc.Office.Dlg
 		{
 		}
 	}
+
+	public partial interface IParameterSetConverter
+	{
+		global::HncParameterSetModule.HncParameterSet ToDlgSet(global::HncParameterSetModule.HncParameterSet engineSet);
+
+		global::HncParameterSetModule.HncParameterSet ToEngineSet(global::HncParameterSetModule.HncParameterSet dlgSet);
+	}
 }

@@ -89,3 +89,35 @@ namespace Hwp.Tests
         }
     }
 }
+
+namespace Hwp.Tests
+{
+    using Hnc.Controls;
+    using Hnc.Controls.Widgets;
+    using Hwp.Actor;
+    using Hwp.Updater;
+
+    [Collection("engine")]
+    public class ActorTests
+    {
+        [Fact]
+        public void A_command_is_run_by_the_actor_named_after_it()
+        {
+            Command command = HwpApp.CommandManager.GetCommand("BookmarkWSMove");
+            Assert.IsType<BookmarkWSMoveActor>(HwpApp.ActorManager.Create(command, null));
+            Assert.IsType<HwpActor>(HwpApp.ActorManager.Create(HwpApp.CommandManager.GetCommand("Bold"), null));
+        }
+    }
+
+    [Collection("engine")]
+    public class UpdaterTests
+    {
+        [Fact]
+        public void A_control_is_kept_in_step_by_the_updater_named_after_its_command()
+        {
+            HwpUpdaterFactory factory = new HwpUpdaterFactory();
+            Assert.IsType<BookmarkWSMoveUpdater>(factory.Create("BookmarkWSMoveUpdater"));
+            Assert.IsType<HwpUpdater>(factory.Create("BoldUpdater"));
+        }
+    }
+}

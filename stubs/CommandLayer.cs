@@ -104,7 +104,7 @@ namespace Hnc.Controls
 	/// </summary>
 	public abstract class NamedTypeFactory<T> where T : class
 	{
-		private Dictionary<string, Type> types;
+		private ILookup<string, Type> types;
 
 		protected T CreateByName(string typeName)
 		{
@@ -112,15 +112,25 @@ namespace Hnc.Controls
 				return null;
 			if (this.types == null)
 			{
-				this.types = new Dictionary<string, Type>();
-				foreach (Type type in this.GetType().Assembly.GetTypes())
+				Type[] candidates;
+				try
 				{
-					if (!type.IsAbstract && typeof(T).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null && !this.types.ContainsKey(type.Name))
-						this.types.Add(type.Name, type);
+					candidates = this.GetType().Assembly.GetTypes();
 				}
+				catch (ReflectionTypeLoadException e)
+				{
+					// Types that cannot load here (their bases live in assemblies that are missing)
+					// are skipped; the others can still be created.
+					candidates = e.Types.Where(type => type != null).ToArray();
+				}
+				this.types = candidates.ToLookup(type => type.Name);
 			}
-			Type found;
-			return this.types.TryGetValue(typeName, out found) ? (T)Activator.CreateInstance(found) : null;
+			foreach (Type type in this.types[typeName])
+			{
+				if (!type.IsAbstract && typeof(T).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null)
+					return (T)Activator.CreateInstance(type);
+			}
+			return null;
 		}
 	}
 
