@@ -105,7 +105,7 @@ namespace Hwp
                 return;
 
 			// 표시되는 페이지의 범위가 바뀌면 초기화한다
-			if (UpdateFlag.IsEqual(flag, UpdateFlag.PageFrameModify))
+			if (Updater.UpdateFlag.IsEqual(flag, (int)UpdateFlag.PageFrameModify))
 			{
 				ChangeDistanceView();
 			}

@@ -1192,6 +1192,183 @@ namespace Hnc.Controls.Views
 
 	public partial class WorkspaceItem
 	{
+		// Constants the engine and the framework share with workspace items.
+		public static class Consts
+		{
+			public const int MB_OK = 0;
+			public const int MB_OKCANCEL = 1;
+			public const int IDCANCEL = 2;
+			public const int IDYES = 6;
+		}
+
+		public enum Flags
+		{
+			ADDED = 1,
+			SORT_UPDATION = 2,
+			ALL = 0xFF,
+		}
+
+		public enum SortType
+		{
+			TYPE_DATE = 0,
+			TYPE_COUNT = 1,
+		}
+
+		public enum FormAttrType
+		{
+			ItemTypeInt = 0,
+			ItemTypeChar = 1,
+			ItemTypeUChar = 2,
+			ItemTypeBool = 3,
+			ItemTypeFont = 4,
+			ItemTypeSet = 5,
+			ItemTypeFlagSet = 6,
+			ItemTypeDouble = 7,
+			ItemTypeEnumMax = 8,
+		}
+
+		public enum FormObjEventType
+		{
+			Add = 0,
+			Remove = 1,
+			Cut = 2,
+			Undo = 3,
+			Modify = 4,
+		}
+
+		public enum ActionDef
+		{
+			ACT_MAKE_METATAG = 1,
+			ACT_MODIFY_METATAG = 2,
+			ACT_MODIFY_METATAG_DOC = 3,
+			ACT_DELETE_METATAG = 4,
+			ACT_DELETE_METATAG_DOC = 5,
+		}
+
+		public enum CommDefine
+		{
+			Arg_1 = 1,
+			Arg_2 = 2,
+			Arg_3 = 3,
+		}
+
+		public static class HwpCommon
+		{
+			public enum CommProp
+			{
+				METATAG_INSTID = 1,
+			}
+		}
+
+		public enum MAIN
+		{
+			CXMENU_METATAG = 1,
+			CXMENU_METATAG_EXCEPT_DOC = 2,
+		}
+
+		public enum ScrollMask
+		{
+			SCROLL_HORZ = 1,
+			SCROLL_VERT = 2,
+		}
+
+		// Update flags the engine sends to a workspace item.
+		public enum UpdateFlag
+		{
+			CurrentCursor = 1,
+			DataModified = 2,
+			DocTypeChange = 4,
+			Select = 8,
+			SelectableStatus = 16,
+			BookMarkSelChange = 32,
+			PageFrameModify = 64,
+			FrameRightWS = 128,
+		}
+
+		// Ids of the navigation packets the navigation workspace exchanges with the engine.
+		public static class HncOffice
+		{
+			public static class Delimiters
+			{
+				public const char HilightStart = '\u0002';
+				public const char HilightEnd = '\u0003';
+			}
+
+			public enum NavigationFindDlgOpenState
+			{
+				No = 0,
+				Yes = 1,
+			}
+
+			public enum NavigationPacketSize
+			{
+				Reset = 1,
+				FindAll = 2,
+				NavigateItem = 3,
+				QueryDialogOpen = 4,
+				RetrievePreview = 5,
+				RetrieveResult = 6,
+			}
+
+			public enum NavigationCommandParamType
+			{
+				SourceType = 1,
+				Keyword,
+				DocId,
+				DocList,
+				ListName,
+				PageNumber,
+				LineNumber,
+				CharOffset,
+				TextEnd,
+				ControlIndex,
+				FocusIndex,
+				ResultList,
+				ResultCount,
+				MaxResultCount,
+				MaxResultReached,
+				FindDlgOpen,
+				MemoViewOpened,
+				Image,
+				ContentWidth,
+				ContentHeight,
+				ObjectPreviewWidth,
+				ObjectPreviewHeight,
+				PaddingSize,
+				PrivateInfoType,
+				Split,
+			}
+
+			public enum NavigationResultParamType
+			{
+				OpenType = 1,
+				Snippet,
+				Tooltip,
+				ObjectCaption,
+				PreviewAvailable,
+				PrivateInfoType,
+			}
+		}
+
+		// The engine's navigation service.
+		public class HwpNavigationCli
+		{
+			public static HwpNavigationCli Instance { get; } = new HwpNavigationCli();
+
+			public bool InvokeToNative(string method, ref global::HncParameterSetModule.HncParameterSet args, ref global::HncParameterSetModule.HncParameterSet result)
+			{
+				return false;
+			}
+		}
+
+		public static class UnitTypeConverter
+		{
+			public static string ValueToString(double value, global::Hnc.Controls.UnitType unit, int unitsPerInch, int decimals, int flags, string suffix)
+			{
+				return value.ToString("F" + decimals);
+			}
+		}
+
 		public WorkspaceItem(global::Hnc.Controls.Engine controlEngine)
 		{
 		}
@@ -1208,39 +1385,11 @@ namespace Hnc.Controls.Views
 
 		public event System.EventHandler VisibilityChanged;
 
-		public virtual dynamic ActionDef { get; set; }
-
-		public virtual dynamic CommDefine { get; set; }
-
-		public virtual dynamic Consts { get; set; }
-
 		public virtual global::Hnc.Controls.Engine Engine { get; set; }
-
-		public virtual dynamic Flags { get; set; }
-
-		public virtual dynamic FormAttrType { get; set; }
-
-		public virtual dynamic FormObjEventType { get; set; }
-
-		public virtual dynamic HncOffice { get; set; }
-
-		public virtual dynamic HwpCommon { get; set; }
-
-		public virtual dynamic HwpNavigationCli { get; set; }
 
 		public virtual bool IsDisabled { get; set; }
 
 		public virtual bool IsEnabled { get; set; }
-
-		public virtual dynamic MAIN { get; set; }
-
-		public virtual dynamic ScrollMask { get; set; }
-
-		public virtual dynamic SortType { get; set; }
-
-		public virtual dynamic UnitTypeConverter { get; set; }
-
-		public virtual dynamic UpdateFlag { get; set; }
 
 		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
