@@ -23,9 +23,9 @@ namespace Hnc.Controls.Panels
 			return default;
 		}
 
-		public virtual T FindAncestor<T>()
+		public virtual T FindAncestor<T>() where T : global::Hnc.Controls.Widgets.Widget
 		{
-			return default;
+			return global::Hnc.Controls.Util.FindAncestor<T>(this);
 		}
 	}
 

@@ -1,11 +1,19 @@
-// Stand-in for the vendor's Hnc.Controls.Util class: plain members written from the program's callers; they keep what they are given and answer plainly.
+// Stand-in for the vendor's Hnc.Controls.Util class: widget tree helpers.
 namespace Hnc.Controls
 {
 	public static partial class Util
 	{
-		public static T FindAncestor<T>(global::Hnc.Controls.Widgets.Widget widget)
+		/// <summary>
+		/// The nearest widget of type T among the parents of the widget, or null.
+		/// </summary>
+		public static T FindAncestor<T>(global::Hnc.Controls.Widgets.Widget widget) where T : global::Hnc.Controls.Widgets.Widget
 		{
-			return default;
+			for (global::Hnc.Controls.Widgets.Widget parent = widget == null ? null : widget.Parent; parent != null; parent = parent.Parent)
+			{
+				if (parent is T)
+					return (T)parent;
+			}
+			return null;
 		}
 	}
 }
