@@ -99,6 +99,8 @@ namespace Hwp
             this.ControlEngine.ContextMenuManager = new HwpContextMenuManager(this.ControlEngine);
             this.ControlEngine.RecentManager = new HwpRecentManager();
             this.ControlEngine.CompatManager = new HwpCompatManager();
+            this.ControlEngine.LivePreviewSite = new HwpLivePreviewSite();
+            this.ControlEngine.SpaceConfigManager = new HwpSpaceConfigManager();
 
             // These loaders must be registered before any ux xml view that uses these node names
             // is loaded, or those nodes cannot be built.

@@ -288,11 +288,15 @@ namespace Hnc.Controls
 
 		public virtual global::Hnc.Controls.Manager.LogManager LogManager { get; set; }
 
+		public virtual global::Hnc.Controls.Views.ILivePreviewSite LivePreviewSite { get; set; }
+
 		public virtual global::Hnc.Controls.Manager.PathManager PathManager { get; set; }
 
 		public global::Hnc.Controls.Manager.RecentManager RecentManager { get; set; }
 
 		public global::Hnc.Controls.Manager.SkinManager SkinManager { get; set; }
+
+		public virtual global::Hnc.Controls.HncSpaceConfigManager SpaceConfigManager { get; set; }
 
 		public virtual global::Hnc.Controls.Manager.SmartTagManager SmartTagManager { get; set; }
 
