@@ -14,17 +14,14 @@ namespace Hwp.Dlg
 	}
 
 	/// <summary>
-	/// Loader of the "ComposeCharsDlgPreview" ux xml node, registered by the frame engine; it keeps the
-	/// engine whose views it builds.
+	/// Loader of the "ComposeCharsDlgPreview" ux xml node, registered by the frame engine.
 	/// </summary>
-	internal class ComposeCharsDlgLoader
+	internal sealed class ComposeCharsDlgLoader : Hwp.XControl.XControlLoader
 	{
 		public ComposeCharsDlgLoader(HwpFrameEngine engine)
+			: base(engine)
 		{
-			this.Engine = engine;
 		}
-
-		public HwpFrameEngine Engine { get; private set; }
 	}
 
 	/// <summary>

@@ -1059,62 +1059,6 @@ namespace HwpEngineWrapper
 		}
 	}
 
-	public partial class XArrowSizeComboLoader
-	{
-		public XArrowSizeComboLoader(global::Hnc.Frame.FrameEngine frameEngine)
-		{
-		}
-	}
-
-	public partial class XButtonLoader
-	{
-		public XButtonLoader(global::Hnc.Frame.FrameEngine frameEngine)
-		{
-		}
-	}
-
-	public partial class XCanvasLoader
-	{
-		public XCanvasLoader(global::Hnc.Frame.FrameEngine frameEngine)
-		{
-		}
-	}
-
-	public partial class XGroupButtonLoader
-	{
-		public XGroupButtonLoader(global::Hnc.Frame.FrameEngine frameEngine)
-		{
-		}
-	}
-
-	public partial class XLineStyleComboLoader
-	{
-		public XLineStyleComboLoader(global::Hnc.Frame.FrameEngine frameEngine)
-		{
-		}
-	}
-
-	public partial class XPrinterListLoader
-	{
-		public XPrinterListLoader(global::Hnc.Frame.FrameEngine frameEngine)
-		{
-		}
-	}
-
-	public partial class XStyleListViewLoader
-	{
-		public XStyleListViewLoader(global::Hnc.Frame.FrameEngine frameEngine)
-		{
-		}
-	}
-
-	public partial class XTreeViewLoader
-	{
-		public XTreeViewLoader(global::Hnc.Frame.FrameEngine frameEngine)
-		{
-		}
-	}
-
 	public partial class HwpDocProxy
 	{
 		public virtual global::Hnc.Controls.Widgets.HwpBookmarkManagerCli GetBookmarkManager()
