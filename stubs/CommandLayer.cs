@@ -199,7 +199,8 @@ namespace Hnc.Controls.Manager
 		}
 
 		/// <summary>
-		/// Runs the actor of the command with the given arguments.
+		/// Runs the actor of the command the arguments carry; false when there is no such actor,
+		/// else what the actor answers.
 		/// </summary>
 		public bool Run(RunEventArgs args)
 		{
@@ -213,27 +214,21 @@ namespace Hnc.Controls.Manager
 		public bool Run(Widget sender)
 		{
 			Command command = sender == null ? null : sender.CommandRef;
-			IActor actor = this.Create(command, null);
-			return actor != null && actor.Run(new RunEventArgs(this.engine, command) { Sender = sender });
+			return this.Run(new RunEventArgs(this.engine, command) { Sender = sender });
 		}
 
 		public bool Run(Command command, object marker)
 		{
-			IActor actor = this.Create(command, marker);
-			return actor != null && actor.Run(new RunEventArgs(this.engine, command));
+			return this.Run(new RunEventArgs(this.engine, command));
 		}
 
 		/// <summary>
-		/// Runs the command of that name from the command table; false when the command or its
-		/// actor is unknown, else what the actor answers.
+		/// Runs the command of that name from the command table.
 		/// </summary>
 		public bool Run(string commandName, Dictionary<string, string> argDic)
 		{
 			Command command = this.engine == null || this.engine.CommandSource == null ? null : this.engine.CommandSource(commandName);
-			IActor actor = this.Create(command, null);
-			if (actor == null)
-				return false;
-			return actor.Run(new RunEventArgs(this.engine, command, argDic, CommandType.GENERAL));
+			return this.Run(new RunEventArgs(this.engine, command, argDic, CommandType.GENERAL));
 		}
 	}
 
