@@ -3,19 +3,21 @@ namespace Hnc.Controls.AttrType
 {
 	public enum Visibility
 	{
-		Hidden = 0,
-		Visible = 1,
+		// Callers of different versions name the same state differently; the names of one state
+		// share its value.
+		Visible = 0,
+		Hidden = 1,
 		Collapsed = 2,
-		Gone = 3,
-		Show = 4,
-		Hide = 5,
-		HIDDEN = 6,
-		VISIBLE = 7,
-		Floating = 8,
-		ATTR_HIDDEN = 9,
-		ATTR_INHERIT = 10,
-		NONE = 11,
-		Collapse = 12,
-		ATTR_COLLAPSED = 13,
+		VISIBLE = Visible,
+		Show = Visible,
+		HIDDEN = Hidden,
+		Hide = Hidden,
+		ATTR_HIDDEN = Hidden,
+		Collapse = Collapsed,
+		ATTR_COLLAPSED = Collapsed,
+		Gone = Collapsed,
+		Floating = 3,
+		ATTR_INHERIT = 4,
+		NONE = 5,
 	}
 }
