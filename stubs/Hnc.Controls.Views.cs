@@ -401,15 +401,15 @@ namespace Hnc.Controls.Views
 	{
 		public enum UpdatePriority
 		{
-			Immediately = 0,
+			Low = 0,
 			Normal = 1,
 			High = 2,
-			SYNC_NOW = 3,
-			HIGH = 4,
-			Max = 5,
-			Low = 6,
-			Immediate = 7,
-			FRAME1 = 8,
+			Max = 3,
+			Immediately = 4,
+			SYNC_NOW = 5,
+			FRAME1 = 6,
+			HIGH = High,
+			Immediate = Immediately,
 		}
 
 		public event System.EventHandler Closed;
