@@ -576,9 +576,17 @@ namespace Hwp
                 return false;
             }
 
+            return OpenInViewMode(filename, openAttr);
+        }
+
+        /// <summary>
+        /// Opens the path in the open mode the engine currently reports.
+        /// </summary>
+        private bool OpenInViewMode(string path, uint openFlags)
+        {
             uint openMode = 0;
             HwpEngineSiteCli.GetInstance().GetProperty(PropViewMode, ref openMode);
-            return OpenDocument(filename, openMode, openAttr);
+            return OpenDocument(path, openMode, openFlags);
         }
 
         /// <summary>
@@ -598,9 +606,7 @@ namespace Hwp
                 openFlags = (uint)set.GetUInt((int)HwpDef.HwpPromptFileParsing.Attr);
             }
 
-            uint openMode = 0;
-            HwpEngineSiteCli.GetInstance().GetProperty(PropViewMode, ref openMode);
-            return OpenDocument(path, openMode, openFlags);
+            return OpenInViewMode(path, openFlags);
         }
 
         /// <summary>
