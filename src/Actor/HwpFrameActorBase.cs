@@ -5,31 +5,17 @@ namespace Hwp.Actor
 {
     /// <summary>
     /// Base actor for commands whose own code works on the current frame: the action id is taken
-    /// once from the command, OnRun does the work, and a successful run closes the launcher and
-    /// updates the frame.
+    /// once from the command as in HwpActor, but OnRun always does the work, and a successful run
+    /// closes the launcher and updates the frame.
     /// </summary>
-    internal class HwpFrameActor : IHwpActor
+    internal class HwpFrameActor : HwpActor
     {
-        private bool isInit;
-
-        /// <summary>
-        /// -1 until the first command is bound. Subclasses may set it in their constructor; Init
-        /// then overwrites it once with the command's action id.
-        /// </summary>
-        protected int ActionId { get; set; }
-
-        public HwpFrameActor()
-        {
-            this.isInit = false;
-            this.ActionId = -1;
-        }
-
         /// <summary>
         /// Returns false when the command is not an HwpCommand or no frame is current, without
         /// calling OnRun. Otherwise the result is that of OnRun; the launcher and update steps only
         /// follow a successful run, the focus and full screen steps follow every run.
         /// </summary>
-        public virtual bool Run(RunEventArgs args)
+        public override bool Run(RunEventArgs args)
         {
             if (args == null)
                 return false;
@@ -75,46 +61,16 @@ namespace Hwp.Actor
             return result;
         }
 
-        public void Dispose()
-        {
-        }
-
-        /// <summary>
-        /// False for a null command. Only the first command's action id is kept.
-        /// </summary>
-        public bool Init(HwpCommand command)
-        {
-            if (command == null)
-                return false;
-
-            if (this.isInit)
-                return true;
-
-            this.ActionId = command.ActionId;
-
-            this.isInit = true;
-            return true;
-        }
-
         /// <summary>
         /// Runs the action id on the current frame; false when no frame is current.
         /// </summary>
-        protected virtual bool OnRun(RunEventArgs args)
+        protected override bool OnRun(RunEventArgs args)
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
             if (frame == null)
                 return false;
 
             return frame.DoAction(this.ActionId);
-        }
-
-        /// <summary>
-        /// True keeps the launcher open after a successful run; launcher actors need that because
-        /// they show their page in it.
-        /// </summary>
-        protected virtual bool OnIsShowLauncher()
-        {
-            return false;
         }
 
         /// <summary>
