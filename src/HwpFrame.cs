@@ -311,19 +311,12 @@ namespace Hwp
         }
 
         /// <summary>
-        /// The window is gone: the frame is torn down and leaves the frame list last.
+        /// The window is gone: the frame is torn down. Dispose marks it closed and drops the window
+        /// events; the editor frame's Dispose takes it off the frame list last.
         /// </summary>
         protected virtual void OnClosed(object sender, System.EventArgs e)
         {
-            FrameClosed = true;
-
-            if (isEventRegistered)
-            {
-                UnregisterEvent();
-            }
-
             Dispose();
-            HwpFrameManager.Instance.RemoveFrame(this);
         }
 
         protected virtual void OnWndProc(object sender, WindowMessageEventArgs e)
