@@ -118,7 +118,7 @@ namespace Hwp.Dlg
 		[System.Flags]
 		public enum GallaryFlag
 		{
-			PopupDlg = 0,
+			PopupDlg = 1 << 0,
 		}
 
 		public enum HwpActionID
@@ -144,14 +144,14 @@ namespace Hwp.Dlg
 		[System.Flags]
 		public enum HwpAppViewFlag
 		{
-			HAVF_NEXT_LIST = 0,
+			HAVF_NEXT_LIST = 1 << 0,
 		}
 
 		[System.Flags]
 		public enum HwpCompatibleDocHwpToWordMode
 		{
-			Letter = 0,
-			Floating = 1 << 0,
+			Letter = 1 << 0,
+			Floating = 1 << 1,
 		}
 
 		public enum HwpCompatibleDocHwpToWordParam
@@ -188,12 +188,12 @@ namespace Hwp.Dlg
 		[System.Flags]
 		public enum HwpFileFormat
 		{
-			HWP_FORMAT_DISTRIBUTE_PREVENT = 0,
-			HWP_FORMAT_DRM_PREVENT = 1 << 0,
-			HWP_FORMAT_CERTDRM_PREVENT = 1 << 1,
-			HWP_FORMAT_LIMIT_EDIT = 1 << 2,
-			HWP_FORMAT_NO_PRINT = 1 << 3,
-			HWP_FORMAT_NO_COPY = 1 << 4,
+			HWP_FORMAT_DISTRIBUTE_PREVENT = 1 << 0,
+			HWP_FORMAT_DRM_PREVENT = 1 << 1,
+			HWP_FORMAT_CERTDRM_PREVENT = 1 << 2,
+			HWP_FORMAT_LIMIT_EDIT = 1 << 3,
+			HWP_FORMAT_NO_PRINT = 1 << 4,
+			HWP_FORMAT_NO_COPY = 1 << 5,
 		}
 
 		public enum HWPFRAME_OPENDOCUMENT
@@ -209,7 +209,7 @@ namespace Hwp.Dlg
 		[System.Flags]
 		public enum HwpOpenDlgFlag
 		{
-			HWP_OPENDLG_IGNORE_MS = 0,
+			HWP_OPENDLG_IGNORE_MS = 1 << 0,
 		}
 
 		public enum HwpPromptFileParsing
@@ -227,17 +227,17 @@ namespace Hwp.Dlg
 		[System.Flags]
 		public enum HwpSaveDlgChkBits
 		{
-			HWP_SAVEDLG_BLK = 0,
-			HWP_SAVEDLG_MAIL = 1 << 0,
-			HWP_SAVEDLG_DRM = 1 << 1,
-			HWP_SAVEDLG_CERTDRM = 1 << 2,
-			HWP_SAVEDLG_AGAIN = 1 << 3,
-			HWP_SAVEDLG_PDF_AND_OPEN = 1 << 4,
-			HWP_SAVEDLG_ALLHWPPROFORMAT = 1 << 5,
-			HWP_NETFFICESTYLE_FILEDLG = 1 << 6,
-			HWP_SAVEDLG_PDF = 1 << 7,
-			HWP_SAVEDLG_MOBILE_OPT = 1 << 8,
-			HWP_SAVEDLG_HWP30 = 1 << 9,
+			HWP_SAVEDLG_BLK = 1 << 0,
+			HWP_SAVEDLG_MAIL = 1 << 1,
+			HWP_SAVEDLG_DRM = 1 << 2,
+			HWP_SAVEDLG_CERTDRM = 1 << 3,
+			HWP_SAVEDLG_AGAIN = 1 << 4,
+			HWP_SAVEDLG_PDF_AND_OPEN = 1 << 5,
+			HWP_SAVEDLG_ALLHWPPROFORMAT = 1 << 6,
+			HWP_NETFFICESTYLE_FILEDLG = 1 << 7,
+			HWP_SAVEDLG_PDF = 1 << 8,
+			HWP_SAVEDLG_MOBILE_OPT = 1 << 9,
+			HWP_SAVEDLG_HWP30 = 1 << 10,
 		}
 
 		public enum HwpScrollBarType

@@ -553,8 +553,8 @@ namespace Hnc.Controls.Widgets
 	[System.Flags]
 	public enum FileOpenMode
 	{
-		Show = 0,
-		Asltd = 1 << 0,
+		Show = 1 << 0,
+		Asltd = 1 << 1,
 	}
 
 	public partial class FontListInfoManager

@@ -192,12 +192,12 @@ namespace HwpEngineWrapper
 	[System.Flags]
 	public enum HncDocFlagId
 	{
-		HNCHmlDocflagDrm = 0,
-		HNCHmlDocflagHancertdrm = 1 << 0,
-		HNCHmlDocflagDistdoc = 1 << 1,
-		HNCHmlDocflagDigitalSignature = 1 << 2,
-		HNCHmlDocflagReadonly = 1 << 3,
-		HNCHmlDocflagPrelocked = 1 << 4,
+		HNCHmlDocflagDrm = 1 << 0,
+		HNCHmlDocflagHancertdrm = 1 << 1,
+		HNCHmlDocflagDistdoc = 1 << 2,
+		HNCHmlDocflagDigitalSignature = 1 << 3,
+		HNCHmlDocflagReadonly = 1 << 4,
+		HNCHmlDocflagPrelocked = 1 << 5,
 	}
 
 	public enum HncErrorBarType
