@@ -95,12 +95,15 @@ namespace Hwp
             CommandManager.RegisterAppCommandManager(new HwpCommandManager());
             this.ControlEngine.ActorManager.RegisterFactory(new Hwp.Actor.HwpActorFactory());
             this.ControlEngine.UpdaterManager.RegisterFactory(new Hwp.Updater.HwpUpdaterFactory());
-            this.ControlEngine.Framework = new HwpOfficeFramework();
+            this.ControlEngine.Framework = new HwpOfficeFramework() { Engine = this.ControlEngine };
+            this.ControlEngine.Framework.PropertyChanged += OnPropertyChanged;
+            this.SkinChanged += OnSkinChanged;
+            this.UxXmlChanged += OnUxXmlChanged;
             this.ControlEngine.ContextMenuManager = new HwpContextMenuManager(this.ControlEngine);
             this.ControlEngine.RecentManager = new HwpRecentManager();
             this.ControlEngine.CompatManager = new HwpCompatManager();
             this.ControlEngine.LivePreviewSite = new HwpLivePreviewSite();
-            this.ControlEngine.SpaceConfigManager = new HwpSpaceConfigManager();
+            (this.ControlEngine as Hnc.Controls.Widgets.OfficeControlEngine).HncSpaceConfigManager = new HwpSpaceConfigManager();
 
             // These loaders must be registered before any ux xml view that uses these node names
             // is loaded, or those nodes cannot be built.

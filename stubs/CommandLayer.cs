@@ -8,6 +8,7 @@ using System.Reflection;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
+using Hnc.Frame;
 
 namespace Hnc.Controls
 {
@@ -139,7 +140,7 @@ namespace Hnc.Controls
 		public Engine()
 		{
 			this.ActorManager = new Hnc.Controls.Manager.ActorManager(this);
-			this.UpdaterManager = new Hnc.Controls.Manager.UpdaterManager();
+			this.UpdaterManager = new Hnc.Controls.Manager.UpdaterManager(this);
 			this.PathManager = new Hnc.Controls.Manager.PathManager();
 			this.StringManager = new Hnc.Controls.Manager.StringManager();
 			this.ImageManager = new Hnc.Controls.Manager.ImageManager();
@@ -152,6 +153,15 @@ namespace Hnc.Controls
 		/// Where the actor manager looks a command up by name: the frame engine's command table.
 		/// </summary>
 		public Func<string, Command> CommandSource { get; set; }
+
+		/// <summary>
+		/// The program's command manager, when it is also the DRM manager, is asked before a
+		/// command runs or its controls are enabled.
+		/// </summary>
+		public IAppDRMManager DRMManager
+		{
+			get { return (this.FrameSite as FrameEngine)?.CommandManager.AppCommandManager as IAppDRMManager; }
+		}
 	}
 
 	public partial class ActorFactory : NamedTypeFactory<IActor>
@@ -204,7 +214,10 @@ namespace Hnc.Controls.Manager
 		/// </summary>
 		public bool Run(RunEventArgs args)
 		{
-			IActor actor = args == null ? null : this.Create(args.Command, null);
+			IAppDRMManager drm = this.engine.DRMManager;
+			if (args == null || drm != null && !drm.CheckExecute(args.Command, this.engine.FrameSite.CurrentFrame))
+				return false;
+			IActor actor = this.Create(args.Command, null);
 			return actor != null && actor.Run(args);
 		}
 
@@ -234,8 +247,14 @@ namespace Hnc.Controls.Manager
 
 	public partial class UpdaterManager
 	{
-		private readonly List<Widget> widgets = new List<Widget>();
+		private readonly Engine engine;
+		private readonly Dictionary<Widget, Command> widgets = new Dictionary<Widget, Command>();
 		private UpdaterFactory factory = new UpdaterFactory();
+
+		public UpdaterManager(Engine engine)
+		{
+			this.engine = engine;
+		}
 
 		public void RegisterFactory(UpdaterFactory updaterFactory)
 		{
@@ -243,12 +262,12 @@ namespace Hnc.Controls.Manager
 		}
 
 		/// <summary>
-		/// Widgets that carry a command are kept in step by the updater of that command.
+		/// A widget is kept in step by the updater of the command it carries when it is registered.
 		/// </summary>
 		public void Register(Widget widget)
 		{
-			if (widget != null && !this.widgets.Contains(widget))
-				this.widgets.Add(widget);
+			if (widget != null && widget.CommandRef != null)
+				this.widgets[widget] = widget.CommandRef;
 		}
 
 		public void Unregister(Widget widget)
@@ -257,19 +276,20 @@ namespace Hnc.Controls.Manager
 		}
 
 		/// <summary>
-		/// Sends the update flags to the updater (&lt;command name&gt;Updater) of every widget held;
-		/// the updater itself decides from the flags whether the widget changes.
+		/// Sends the update flags to the updater (&lt;command name&gt;Updater) of every widget held
+		/// whose command the DRM manager lets be enabled; the updater itself decides from the flags
+		/// whether the widget changes.
 		/// </summary>
 		public void Update(int updateFlags, Hnc.Controls.Views.FrameWindow.UpdatePriority updatePriority, bool immediately)
 		{
-			foreach (Widget widget in this.widgets.ToList())
+			IAppDRMManager drm = this.engine.DRMManager;
+			foreach (KeyValuePair<Widget, Command> entry in this.widgets.ToList())
 			{
-				Command command = widget.CommandRef as Command;
-				if (command == null)
+				if (drm != null && !drm.CheckEnable(entry.Value, updateFlags, this.engine.FrameSite.CurrentFrame))
 					continue;
-				IUpdater updater = this.factory.Create(command.Name + "Updater");
+				IUpdater updater = this.factory.Create(entry.Value.Name + "Updater");
 				if (updater != null)
-					updater.Update(widget, updateFlags);
+					updater.Update(entry.Key, updateFlags);
 			}
 		}
 	}
@@ -295,6 +315,11 @@ namespace Hnc.Frame
 		public IDictionary<string, Command> Commands
 		{
 			get { return this.commands; }
+		}
+
+		public IAppCommandManager AppCommandManager
+		{
+			get { return this.appCommandManager; }
 		}
 
 		public void RegisterFactory(ICommandFactory commandFactory)
@@ -348,7 +373,11 @@ namespace Hnc.Frame
 
 namespace Hnc.Frame
 {
-	public partial class FrameEngine
+	/// <summary>
+	/// The frame engine is the control engine's frame site: it answers the current frame of its
+	/// frame manager and the commands of its table.
+	/// </summary>
+	public partial class FrameEngine : IFrameSite
 	{
 		public FrameEngine()
 		{
@@ -356,8 +385,46 @@ namespace Hnc.Frame
 			this.UxXmlLoader = new Hnc.Frame.Loader.UxXmlLoader();
 			this.ControlEngine = new HwpEngineWrapper.HwpControlEngine();
 			this.ControlEngine.CommandSource = this.CommandManager.GetCommand;
-			this.FrameManager = new FrameManager();
+			this.ControlEngine.FrameSite = this;
+			this.FrameManager = new FrameManager(this.ControlEngine);
 			this.DataSourceManager = new DataSourceManager();
+		}
+
+		public FrameWindow CurrentFrame
+		{
+			get { return this.FrameManager.CurrentFrame; }
+		}
+
+		public bool UseOtherAppRecentFileList
+		{
+			get { return false; }
+		}
+
+		public event EventHandler SkinChanged;
+
+		public event EventHandler UxXmlChanged;
+
+		/// <summary>
+		/// The stand-in loads no skin; it tells those who listen that the skin changed.
+		/// </summary>
+		public void ChangeSkin(string skinName, bool isPreview)
+		{
+			this.SkinChanged?.Invoke(this, EventArgs.Empty);
+		}
+
+		public Command GetCommand(int actionId)
+		{
+			return this.CommandManager.GetCommand(actionId);
+		}
+
+		public Command GetCommand(string commandName)
+		{
+			return this.CommandManager.GetCommand(commandName);
+		}
+
+		public IntPtr GetSystemDialogHandle(FrameWindow frame)
+		{
+			return IntPtr.Zero;
 		}
 	}
 }

@@ -412,6 +412,46 @@ namespace Hnc.Controls.Views
 			Immediate = Immediately,
 		}
 
+		private readonly global::Hnc.Controls.Native.FrameWindowImpl impl = new global::Hnc.Controls.Native.FrameWindowImpl();
+		private bool loaded;
+		private bool closed;
+
+		/// <summary>
+		/// A frame window of the frame manager: its native window, menu bar, status bar and task
+		/// pane manager. The stand-in draws nothing in the native window.
+		/// </summary>
+		public FrameWindow(global::Hnc.Controls.Engine engine, string id)
+		{
+			this.Engine = engine;
+			this.Id = id;
+			this.Dispatcher = this.impl.Dispatcher;
+			this.MenuBar = new global::Hnc.Controls.Views.MenuBar();
+			this.StatusBarPanel = new global::Hnc.Controls.Views.StatusBarPanel();
+			this.impl.Closing += this.OnNativeClosing;
+		}
+
+		/// <summary>
+		/// Raised after Closed, once the frame's own handlers have run.
+		/// </summary>
+		internal event System.EventHandler AfterClosed;
+
+		public override global::System.Windows.FrameworkElement GetNativeImpl()
+		{
+			return this.impl;
+		}
+
+		/// <summary>
+		/// The user closes the native window: it closes the way Close does, after this message.
+		/// </summary>
+		private void OnNativeClosing(object sender, global::System.ComponentModel.CancelEventArgs e)
+		{
+			if (!this.closed)
+			{
+				e.Cancel = true;
+				this.Dispatcher.BeginInvoke(new System.Action(this.Close));
+			}
+		}
+
 		public event System.EventHandler Closed;
 
 		public event System.EventHandler<global::System.ComponentModel.CancelEventArgs> Closing;
@@ -474,8 +514,25 @@ namespace Hnc.Controls.Views
 		{
 		}
 
+		/// <summary>
+		/// Closing may cancel; otherwise the native window goes and Closed is raised.
+		/// </summary>
 		public virtual void Close()
 		{
+			if (this.closed)
+			{
+				return;
+			}
+			global::System.ComponentModel.CancelEventArgs args = new global::System.ComponentModel.CancelEventArgs();
+			this.Closing?.Invoke(this, args);
+			if (args.Cancel)
+			{
+				return;
+			}
+			this.closed = true;
+			this.impl.Close();
+			this.Closed?.Invoke(this, System.EventArgs.Empty);
+			this.AfterClosed?.Invoke(this, System.EventArgs.Empty);
 		}
 
 		public virtual void CloseNotification()
@@ -497,7 +554,7 @@ namespace Hnc.Controls.Views
 
 		public virtual System.IntPtr GetWindowHandle(bool arg1)
 		{
-			return default;
+			return new global::System.Windows.Interop.WindowInteropHelper(this.impl).EnsureHandle();
 		}
 
 		public virtual global::System.Windows.WindowState GetWindowState()
@@ -518,8 +575,18 @@ namespace Hnc.Controls.Views
 		{
 		}
 
+		/// <summary>
+		/// Shows the native window; Loaded follows once, as the dispatcher gets to it.
+		/// </summary>
 		public virtual void Show()
 		{
+			this.impl.Title = this.AppTitle;
+			this.impl.Show();
+			if (!this.loaded)
+			{
+				this.loaded = true;
+				this.Dispatcher.BeginInvoke(new System.Action(() => this.Loaded?.Invoke(this, System.EventArgs.Empty)), global::System.Windows.Threading.DispatcherPriority.Loaded);
+			}
 		}
 
 		public virtual void ShowMenuTabs(bool arg1, bool arg2)
@@ -626,7 +693,7 @@ namespace Hnc.Controls.Views
 		hbCMDWRAPPERPARAM_BAR_VERT = 0,
 	}
 
-	public partial class HwpDlgOfficeFramework : global::Hnc.Controls.Framework
+	public partial class HwpDlgOfficeFramework : global::Hnc.Controls.Framework, global::Hnc.Controls.Widgets.IOfficeFrameworkSiteCli, global::HwpEngineWrapper.IStringSiteCli
 	{
 		public virtual global::Hnc.Controls.Engine Engine { get; set; }
 
@@ -767,8 +834,10 @@ namespace Hnc.Controls.Views
 		}
 	}
 
-	public partial class HwpFrameProxy
+	public partial class HwpFrameProxy : global::Hnc.Controls.Widgets.IHwpFrameProxy
 	{
+		private readonly global::HwpAppModule.HwpUIHelper uiHelper = new global::HwpAppModule.HwpUIHelper();
+
 		public virtual bool CheckBlockMode()
 		{
 			return default;
@@ -854,7 +923,7 @@ namespace Hnc.Controls.Views
 
 		public virtual global::HwpAppModule.HwpUIHelper GetUIHelper()
 		{
-			return default;
+			return this.uiHelper;
 		}
 
 		public virtual global::Hnc.Controls.Views.HwpUIImageManager GetUIImageManager()

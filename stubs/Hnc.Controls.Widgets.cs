@@ -1997,9 +1997,25 @@ namespace Hnc.Controls.Widgets
 			this.Engine = controlEngine;
 		}
 
+		private global::Hnc.Controls.Command commandRef;
+
 		public virtual object AutomationInfo { get; set; }
 
-		public virtual global::Hnc.Controls.Command CommandRef { get; set; }
+		/// <summary>
+		/// A widget given a command is kept in step by that command's updater.
+		/// </summary>
+		public virtual global::Hnc.Controls.Command CommandRef
+		{
+			get { return this.commandRef; }
+			set
+			{
+				this.commandRef = value;
+				if (value != null && this.Engine != null)
+				{
+					this.Engine.UpdaterManager.Register(this);
+				}
+			}
+		}
 
 		public virtual global::Hnc.Controls.Engine Engine { get; set; }
 

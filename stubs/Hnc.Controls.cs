@@ -296,8 +296,6 @@ namespace Hnc.Controls
 
 		public global::Hnc.Controls.Manager.SkinManager SkinManager { get; set; }
 
-		public virtual global::Hnc.Controls.HncSpaceConfigManager SpaceConfigManager { get; set; }
-
 		public virtual global::Hnc.Controls.Manager.SmartTagManager SmartTagManager { get; set; }
 
 		public global::Hnc.Controls.Manager.StringManager StringManager { get; set; }
@@ -309,6 +307,8 @@ namespace Hnc.Controls
 
 	public partial class Framework
 	{
+		public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
 		public virtual int ErrorMessage(string message, string caption, uint type)
 		{
 			return default;

@@ -93,8 +93,23 @@ namespace Hnc.Frame
 		public delegate void HNetStatusCommunicateHandler(object sender, int status, string functionKey);
 	}
 
+	/// <summary>
+	/// Keeps the frame windows it creates: the one activated last is the current frame. The first
+	/// frame that is shown raises FirstFrameLoaded, the last one that closes AllFrameClosed.
+	/// </summary>
 	public partial class FrameManager
 	{
+		private readonly global::Hnc.Controls.Engine engine;
+		// Held as views: a list of FrameWindow would load the window's WPF types with the manager.
+		private readonly global::System.Collections.Generic.List<global::Hnc.Controls.Views.View> frames = new global::System.Collections.Generic.List<global::Hnc.Controls.Views.View>();
+		private int created;
+		private bool firstLoaded;
+
+		public FrameManager(global::Hnc.Controls.Engine engine)
+		{
+			this.engine = engine;
+		}
+
 		public event System.EventHandler AllFrameClosed;
 
 		public event System.EventHandler FirstFrameLoaded;
@@ -105,6 +120,17 @@ namespace Hnc.Frame
 
 		public virtual void Activate(object id)
 		{
+			global::Hnc.Controls.Views.FrameWindow frame = (global::Hnc.Controls.Views.FrameWindow)this.frames.Find(f => Equals(f.Id, id));
+			if (frame == null)
+			{
+				return;
+			}
+			if (this.CurrentFrame != null)
+			{
+				this.CurrentFrame.IsActive = false;
+			}
+			this.CurrentFrame = frame;
+			frame.IsActive = true;
 		}
 
 		public virtual bool ActivateSubModalFrame()
@@ -114,7 +140,38 @@ namespace Hnc.Frame
 
 		public virtual global::Hnc.Controls.Views.FrameWindow CreateFrame(string appName, bool showLauncher)
 		{
-			return default;
+			global::Hnc.Controls.Views.FrameWindow frame = new global::Hnc.Controls.Views.FrameWindow(this.engine, appName + ++this.created);
+			frame.AppTitle = appName;
+			frame.Loaded += this.OnFrameLoaded;
+			frame.AfterClosed += this.OnFrameClosed;
+			this.frames.Add(frame);
+			return frame;
+		}
+
+		private void OnFrameLoaded(object sender, System.EventArgs e)
+		{
+			if (!this.firstLoaded)
+			{
+				this.firstLoaded = true;
+				this.FirstFrameLoaded?.Invoke(sender, e);
+			}
+		}
+
+		private void OnFrameClosed(object sender, System.EventArgs e)
+		{
+			this.frames.Remove((global::Hnc.Controls.Views.View)sender);
+			if (this.CurrentFrame == sender)
+			{
+				this.CurrentFrame = null;
+				if (this.frames.Count > 0)
+				{
+					this.Activate(this.frames[this.frames.Count - 1].Id);
+				}
+			}
+			if (this.frames.Count == 0)
+			{
+				this.AllFrameClosed?.Invoke(this, e);
+			}
 		}
 
 		public virtual void DisableAllFrames()
@@ -125,19 +182,27 @@ namespace Hnc.Frame
 		{
 		}
 
+		/// <summary>
+		/// The first frame of another running copy is that process's main window.
+		/// </summary>
 		public static System.IntPtr FindFirstFrameWindowImplHandle(global::System.Diagnostics.Process process, string frameName)
 		{
-			return default;
+			return process.MainWindowHandle;
 		}
 
 		public virtual int GetCount()
 		{
-			return default;
+			return this.frames.Count;
 		}
 
 		public virtual global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.FrameWindow> GetFrames()
 		{
-			return new global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.FrameWindow>();
+			global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.FrameWindow> frames = new global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.FrameWindow>();
+			foreach (global::Hnc.Controls.Views.FrameWindow frame in this.frames)
+			{
+				frames.Add(frame.Id, frame);
+			}
+			return frames;
 		}
 
 		public virtual void OpenFrame(uint fileVersion, int arg2, int arg3, bool arg4, int arg5, string documentPath)
@@ -155,5 +220,8 @@ namespace Hnc.Frame
 
 	public partial interface IAppDRMManager
 	{
+		bool CheckExecute(global::Hnc.Controls.Command command, global::Hnc.Controls.Views.FrameWindow currentFrame);
+
+		bool CheckEnable(global::Hnc.Controls.Command command, int flag, global::Hnc.Controls.Views.FrameWindow currentFrame);
 	}
 }

@@ -51,7 +51,7 @@ namespace Hnc.Office.Util
 
 		public static bool HasHncSpaceConfigManager(global::Hnc.Controls.Engine controlEngine)
 		{
-			return default;
+			return (controlEngine as global::Hnc.Controls.Widgets.OfficeControlEngine)?.HncSpaceConfigManager != null;
 		}
 
 		public static void Logout(global::Hnc.Controls.Engine controlEngine)

@@ -327,14 +327,20 @@ namespace HwpAppModule
 		{
 		}
 
+		/// <summary>
+		/// The stand-in engine starts as the native one does when nothing fails.
+		/// </summary>
 		public virtual bool InitInstance(bool embedded)
 		{
-			return default;
+			return true;
 		}
 
+		/// <summary>
+		/// -1: the engine is not busy.
+		/// </summary>
 		public virtual int IsCrtBusy()
 		{
-			return default;
+			return -1;
 		}
 
 		public virtual bool OnIdle(int idleCount)
@@ -344,7 +350,7 @@ namespace HwpAppModule
 
 		public virtual bool PostInitInstance()
 		{
-			return default;
+			return true;
 		}
 
 		public virtual void ProcessError()

@@ -363,45 +363,61 @@ namespace HwpEngineWrapper
 		}
 	}
 
-	public partial class HwpControlEngine : global::Hnc.Controls.Engine
+	public partial class HwpControlEngine : global::Hnc.Controls.Widgets.OfficeControlEngine
 	{
+		private static global::HwpEngineWrapper.HwpControlEngine owner;
+
 		public virtual global::HwpEngineWrapper.XDialogManager XDialogManager { get; set; }
 
 		public static void CreateXDialogManager(global::HwpEngineWrapper.HwpControlEngine controlEngine)
 		{
+			CreateXDialogManager(new global::HwpEngineWrapper.HwpXControlManager(), controlEngine);
 		}
 
+		/// <summary>
+		/// The engine keeps the dialog manager built over the given control manager until it is released.
+		/// </summary>
 		public static void CreateXDialogManager(global::HwpEngineWrapper.HwpXControlManager manager, global::HwpEngineWrapper.HwpControlEngine controlEngine)
 		{
+			owner = controlEngine;
+			owner.XDialogManager = new global::HwpEngineWrapper.XDialogManager(manager);
 		}
 
 		public static void ReleaseXDialogManager()
 		{
+			if (owner != null)
+			{
+				owner.XDialogManager = null;
+				owner = null;
+			}
 		}
 	}
 
+	/// <summary>
+	/// No distribution-protected document is open in the stand-in: every action is allowed.
+	/// </summary>
 	public partial class HwpDRMManagerCli
 	{
 		public static global::HwpEngineWrapper.HwpDRMManagerCli Instance { get; } = new global::HwpEngineWrapper.HwpDRMManagerCli();
 
 		public virtual bool CheckActionEnable(int actionId)
 		{
-			return default;
+			return true;
 		}
 
 		public virtual bool CheckActionExecute(int actionId)
 		{
-			return default;
+			return true;
 		}
 
 		public virtual bool CheckActionExecute(string name, System.IntPtr hWnd)
 		{
-			return default;
+			return true;
 		}
 
 		public virtual bool CheckInsertEnabled(string filename)
 		{
-			return default;
+			return true;
 		}
 
 		public virtual void NotifyDocumentOpened(object document, System.IntPtr hView)
@@ -769,9 +785,14 @@ namespace HwpEngineWrapper
 		{
 		}
 
+		/// <summary>
+		/// The program sets the dialog up in OnInitDialog; the stand-in shows no native dialog, so
+		/// no file is chosen.
+		/// </summary>
 		public virtual bool ShowDialog(System.IntPtr hWnd)
 		{
-			return default;
+			this.OnInitDialog();
+			return false;
 		}
 	}
 
@@ -926,9 +947,6 @@ namespace HwpEngineWrapper
 	}
 
 	/// <summary>
-	/// Settings store of the recent manager; it keeps nothing: Get answers 0 or null.
-	/// </summary>
-	/// <summary>
 	/// Keeps what the recent manager writes: xml elements listed under an application and a group,
 	/// and values kept under an application, group, item and key.
 	/// </summary>
@@ -1048,14 +1066,22 @@ namespace HwpEngineWrapper
 
 	public partial class XDialogManager
 	{
+		private readonly global::HwpEngineWrapper.HwpXControlManager manager;
+		private readonly global::HwpEngineWrapper.XControlAgent agent = new global::HwpEngineWrapper.XControlAgent();
+
+		public XDialogManager(global::HwpEngineWrapper.HwpXControlManager manager)
+		{
+			this.manager = manager;
+		}
+
 		public virtual global::HwpEngineWrapper.XControlAgent GetXControlAgent()
 		{
-			return default;
+			return this.agent;
 		}
 
 		public virtual global::HwpEngineWrapper.HwpXControlManager GetXControlManager()
 		{
-			return default;
+			return this.manager;
 		}
 	}
 
