@@ -209,14 +209,15 @@ namespace Hwp.Dlg
 		[System.Flags]
 		public enum HwpOpenDlgFlag
 		{
-			HWP_OPENDLG_IGNORE_MS = 1 << 0,
+			HWP_OPENDLG_IGNORE_MS = 1 << 17,
 		}
 
 		public enum HwpPromptFileParsing
 		{
-			FilePath = 0,
-			Attr = 1,
-			Format = 2,
+			// The items the file actors write the dialog's answer under.
+			FilePath = HncParameterSetModule.HncPsiNote.Item_sFile,
+			Attr = HncParameterSetModule.HncPsiNote.Item_nFormat,
+			Format = HncParameterSetModule.HncPsiNote.Item_sTitle,
 		}
 
 		public enum HwpProperty
@@ -227,23 +228,25 @@ namespace Hwp.Dlg
 		[System.Flags]
 		public enum HwpSaveDlgChkBits
 		{
+			// The save dialog's bits (HwpFileSaveDialog) keep their values; the others take bits
+			// it does not use.
 			HWP_SAVEDLG_BLK = 1 << 0,
-			HWP_SAVEDLG_MAIL = 1 << 1,
+			HWP_SAVEDLG_MAIL = 1 << 18,
 			HWP_SAVEDLG_DRM = 1 << 2,
-			HWP_SAVEDLG_CERTDRM = 1 << 3,
-			HWP_SAVEDLG_AGAIN = 1 << 4,
-			HWP_SAVEDLG_PDF_AND_OPEN = 1 << 5,
-			HWP_SAVEDLG_ALLHWPPROFORMAT = 1 << 6,
-			HWP_NETFFICESTYLE_FILEDLG = 1 << 7,
-			HWP_SAVEDLG_PDF = 1 << 8,
-			HWP_SAVEDLG_MOBILE_OPT = 1 << 9,
-			HWP_SAVEDLG_HWP30 = 1 << 10,
+			HWP_SAVEDLG_CERTDRM = 1 << 13,
+			HWP_SAVEDLG_AGAIN = 1 << 19,
+			HWP_SAVEDLG_PDF_AND_OPEN = 1 << 20,
+			HWP_SAVEDLG_ALLHWPPROFORMAT = 1 << 21,
+			HWP_NETFFICESTYLE_FILEDLG = 1 << 22,
+			HWP_SAVEDLG_PDF = 1 << 14,
+			HWP_SAVEDLG_MOBILE_OPT = 1 << 15,
+			HWP_SAVEDLG_HWP30 = 1 << 1,
 		}
 
 		public enum HwpScrollBarType
 		{
-			Vert = 0,
-			Hz = 1,
+			Vert = 1,
+			Hz = 0,
 		}
 
 		public enum HwpSmartTagNotify
@@ -328,16 +331,19 @@ namespace Hwp.Dlg
 
 		public enum SplitViewState
 		{
-			RIGHT_RIGHT_TOP = 0,
+			// A new tab starts at NONE. Callers from another version name the memo split, the
+			// four-pane split and the column split differently; those names share the value the
+			// tab item stores for that split.
+			RIGHT_RIGHT_TOP = 3,
 			LEFT_LEFT_TOP = 1,
 			RIGHT_RIGHT_TOP_LEFT_RIGHT_BOTTOM = 2,
-			NONE = 3,
+			NONE = 0,
 			LEFT_LEFT = 4,
 			None = NONE,
-			SPLIT_FREEVIEW = 6,
-			MEMO = 7,
-			HORIZ_VERT = 8,
-			Vert = 9,
+			SPLIT_FREEVIEW = RIGHT_RIGHT_TOP,
+			MEMO = RIGHT_RIGHT_TOP,
+			HORIZ_VERT = RIGHT_RIGHT_TOP_LEFT_RIGHT_BOTTOM,
+			Vert = LEFT_LEFT,
 		}
 
 		public enum TranslateStatus

@@ -172,7 +172,12 @@ namespace Hwp
         /// </summary>
         public virtual void Create(HwpDef.FrameModeFlag mode, bool isShow = true, bool isLoadBatang = true, bool showLauncher = false)
         {
-            FrameMode = mode;
+            // The creation flags are not a mode: the frame stays in the normal mode unless it is
+            // created for a diff or a document tree.
+            if (mode == HwpDef.FrameModeFlag.FrameModeFlag_Diff || mode == HwpDef.FrameModeFlag.FrameModeFlag_DocTree)
+            {
+                FrameMode = mode;
+            }
 
             frameWindow = HwpApp.FrameManager.CreateFrame(HwpAppMain.AppName, showLauncher);
 

@@ -156,12 +156,10 @@ namespace Hwp
 
 		public void DeleteAll()
 		{
-			// The count is taken once; every frame is disposed before the list is emptied.
-			for (int i = 0, count = this.frames.Count; i < count; i++)
+			// Each frame's Dispose takes it off the list, so a copy is walked.
+			foreach (HwpFrame frame in this.frames.ToArray())
 			{
-				HwpFrame frame = this.GetAt(i);
 				frame.Dispose();
-				frame = null;
 			}
 			this.frames.Clear();
 		}

@@ -298,9 +298,8 @@ namespace Hwp
         #region FrameView Infomation
         public void SaveFrameViewInfo(Dictionary<string, bool> infos)
         {
-            // Clears under hwpAppName but adds under PathManager.AppName. The save clears existing
-            // entries first so the list is not duplicated.
-            IniManager.Clear(HwpDlgRecentManager.hwpAppName, "FrameViewInfos", "FrameViewInfo", false);
+            // The save clears existing entries first so the list is not duplicated.
+            IniManager.Clear(PathManager.AppName, "FrameViewInfos", "FrameViewInfo", false);
             foreach (var item in infos)
             {
                 IniManager.AddData(PathManager.AppName, "FrameViewInfos", VisibleInfoToXml("FrameViewInfo", item.Key, item.Value), false);

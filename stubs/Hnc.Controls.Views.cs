@@ -623,7 +623,7 @@ namespace Hnc.Controls.Views
 
 	public enum HNCOSDEM
 	{
-		hbCMDWRAPPERPARAM_BAR_VERT = 0,
+		hbCMDWRAPPERPARAM_BAR_VERT = 1,
 	}
 
 	public partial class HwpDlgOfficeFramework : global::Hnc.Controls.Framework

@@ -156,16 +156,16 @@ namespace HncParameterSetModule
 	{
 		public const int Item_sFile = 0;
 		public const int Type_Item_String = 1 << 0;
-		public const int FORMAT_PDF = 1 << 1;
-		public const int FORMAT_ANOTHER_LOCATION = 1 << 2;
+		public const int FORMAT_PDF = 1 << 14;
+		public const int FORMAT_ANOTHER_LOCATION = 1 << 23;
 		public const int Item_sTitle = 1 << 3;
 		public const int Item_nFormat = 1 << 4;
 		public const int Type_Item_Int_Hex = 1 << 5;
-		public const int FORMAT_COPY = 1 << 6;
+		public const int FORMAT_COPY = 1 << 15;
 		public const int Item_bReadOnly = 1 << 7;
-		public const int FORMAT_PDF2OFFICE_FILE = 1 << 8;
-		public const int FORMAT_AUTO_DETECTED = 1 << 9;
-		public const int FORMAT_MRU = 1 << 10;
+		public const int FORMAT_PDF2OFFICE_FILE = 1 << 24;
+		public const int FORMAT_AUTO_DETECTED = 1 << 25;
+		public const int FORMAT_MRU = 1 << 26;
 	}
 
 	public enum HncSetPropType

@@ -106,6 +106,7 @@ namespace Hwp.Tests
             Command command = HwpApp.CommandManager.GetCommand("BookmarkWSMove");
             Assert.IsType<BookmarkWSMoveActor>(HwpApp.ActorManager.Create(command, null));
             Assert.IsType<HwpActor>(HwpApp.ActorManager.Create(HwpApp.CommandManager.GetCommand("Bold"), null));
+            Assert.IsType<CompatibleDoc07Actor>(HwpApp.ActorManager.Create(HwpApp.CommandManager.GetCommand("CompatibleDoc07"), null));
         }
     }
 
@@ -118,6 +119,7 @@ namespace Hwp.Tests
             HwpUpdaterFactory factory = new HwpUpdaterFactory();
             Assert.IsType<BookmarkWSMoveUpdater>(factory.Create("BookmarkWSMoveUpdater"));
             Assert.IsType<HwpUpdater>(factory.Create("BoldUpdater"));
+            Assert.IsType<ShapeGlowTransparencyUpdater>(factory.Create("ShapeGlowTransparencyUpdater"));
         }
     }
 }

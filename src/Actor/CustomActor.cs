@@ -223,7 +223,7 @@ namespace Hwp.Actor
 		}
 	}
 
-	class CompatibleDoc07 : HwpActionImplFrameActor
+	class CompatibleDoc07Actor : HwpActionImplFrameActor
 	{
 		public override bool OnExecute(HncParameterSet set)
 		{

@@ -775,7 +775,7 @@ namespace Hwp.Actor
             if (sideMenu != null && sideMenu.VisibilityStatus == Hnc.Controls.AttrType.Visibility.Visible)
             {
                 if (isLogin != null)
-                    HwpApp.ControlEngine.Framework.ExecuteCommand("TalretecChatBot_LogInNetffice", isLogin.ToString());
+                    HwpApp.ControlEngine.Framework.ExecuteCommand("HncChatBot_LogInNetffice", isLogin.ToString());
             }
             return true;
         }

@@ -70,7 +70,7 @@ namespace Hwp.Updater
     #endregion
 
     #region 네온 - 투명도
-    class ShapeGlowTransparencypdater : NotWorkingUpdater
+    class ShapeGlowTransparencyUpdater : NotWorkingUpdater
     {
     }
     #endregion
