@@ -690,7 +690,7 @@ namespace Hnc.Controls.Views
 
 	public enum HNCOSDEM
 	{
-		hbCMDWRAPPERPARAM_BAR_VERT = 0,
+		hbCMDWRAPPERPARAM_BAR_VERT = 1,
 	}
 
 	public partial class HwpDlgOfficeFramework : global::Hnc.Controls.Framework, global::Hnc.Controls.Widgets.IOfficeFrameworkSiteCli, global::HwpEngineWrapper.IStringSiteCli
