@@ -319,8 +319,16 @@ namespace Hwp
             Dispose();
         }
 
+        /// <summary>
+        /// A second instance hands its command line over with UM_FILE_OPEN; lParam names the
+        /// memory-mapped file it wrote the arguments to (0: none).
+        /// </summary>
         protected virtual void OnWndProc(object sender, WindowMessageEventArgs e)
         {
+            if (e.Msg == HwpAppMain.UM_FILE_OPEN)
+            {
+                HwpApp.Instance.AppMain.OpenFromOtherInstance(e.LParam.ToInt64());
+            }
         }
 
         protected abstract void OnDocumentClosing(object sender, System.Windows.RoutedEventArgs e);

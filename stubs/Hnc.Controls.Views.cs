@@ -1183,6 +1183,10 @@ namespace Hnc.Controls.Views
 	public partial class WindowMessageEventArgs : System.EventArgs
 	{
 		public virtual int Msg { get; set; }
+
+		public virtual System.IntPtr WParam { get; set; }
+
+		public virtual System.IntPtr LParam { get; set; }
 	}
 
 	public partial class Workspace : global::Hnc.Controls.Views.View
