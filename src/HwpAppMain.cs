@@ -831,6 +831,13 @@ namespace Hwp
 		void FrameManager_FirstFrameLoaded(object sender, System.EventArgs e)
 		{
 			ProfileUtil.Current("프레임 출력");
+			// The first frame is up: a second instance waiting in Run may now post to it.
+			if (HwpAppMain.FrameMutex != null)
+			{
+				HwpAppMain.FrameMutex.ReleaseMutex();
+				HwpAppMain.FrameMutex.Dispose();
+				HwpAppMain.FrameMutex = null;
+			}
 			if (sender != null)
 			{
 				// App.Run 직후 Splash를 없앨 때 이벤트가 호출되는 데 위치를 잡는 데 사용함
