@@ -58,9 +58,16 @@ namespace Hnc.Controls.Native
 			return default;
 		}
 
+		/// <summary>
+		/// Posts the message to the window through user32, as the native helper does.
+		/// </summary>
 		public static void PostMessage(System.IntPtr hWnd, uint uM_FILE_OPEN, System.IntPtr zero, System.IntPtr zero2)
 		{
+			PostMessageW(hWnd, uM_FILE_OPEN, zero, zero2);
 		}
+
+		[global::System.Runtime.InteropServices.DllImport("user32.dll")]
+		private static extern bool PostMessageW(System.IntPtr hWnd, uint msg, System.IntPtr wParam, System.IntPtr lParam);
 
 		public static void ScreenToClient(System.IntPtr hwnd, ref global::Hnc.Controls.Native.POINT pt)
 		{

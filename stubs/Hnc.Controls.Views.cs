@@ -428,6 +428,21 @@ namespace Hnc.Controls.Views
 			this.MenuBar = new global::Hnc.Controls.Views.MenuBar();
 			this.StatusBarPanel = new global::Hnc.Controls.Views.StatusBarPanel();
 			this.impl.Closing += this.OnNativeClosing;
+			this.impl.SourceInitialized += this.OnNativeSourceInitialized;
+		}
+
+		/// <summary>
+		/// Every message of the native window reaches WndProc.
+		/// </summary>
+		private void OnNativeSourceInitialized(object sender, System.EventArgs e)
+		{
+			global::System.Windows.Interop.HwndSource.FromHwnd(new global::System.Windows.Interop.WindowInteropHelper(this.impl).Handle).AddHook(this.OnNativeMessage);
+		}
+
+		private System.IntPtr OnNativeMessage(System.IntPtr hwnd, int msg, System.IntPtr wParam, System.IntPtr lParam, ref bool handled)
+		{
+			this.WndProc?.Invoke(this, new global::Hnc.Controls.Views.WindowMessageEventArgs { Msg = msg, WParam = wParam, LParam = lParam });
+			return System.IntPtr.Zero;
 		}
 
 		/// <summary>
@@ -676,7 +691,14 @@ namespace Hnc.Controls.Views
 
 	public partial class StatusBarPanel : global::Hnc.Controls.Views.View
 	{
+		private readonly global::System.Windows.Controls.Grid impl = new global::System.Windows.Controls.Grid();
+
 		public virtual string CurrentStatusBarId { get; set; }
+
+		public override global::System.Windows.FrameworkElement GetNativeImpl()
+		{
+			return this.impl;
+		}
 
 		public virtual void LoadCurrent()
 		{
