@@ -1336,13 +1336,14 @@ namespace HwpEngineWrapper
 	[System.Flags]
 	public enum SaveFlag : uint
 	{
-		ODAT_SAVEAS = 1,
-		ODAT_ABSTRACT_PDF = 2,
-		ODAT_ABSTRACT_MOBILE = 4,
-		ODAT_ABSTRACT_MSWORD = 8,
-		ODAT_SAVEAS_DRMDISTRIBUTE = 16,
-		ODAT_SAVEAS_HUML = 32,
-		ODAT_SAVEAS_EPUB = 64,
+		// Read from the frame's save bits: PDF and mobile share theirs, the others take free bits.
+		ODAT_SAVEAS = 1u << 27,
+		ODAT_ABSTRACT_PDF = 1u << 14,
+		ODAT_ABSTRACT_MOBILE = 1u << 15,
+		ODAT_ABSTRACT_MSWORD = 1u << 28,
+		ODAT_SAVEAS_DRMDISTRIBUTE = 1u << 29,
+		ODAT_SAVEAS_HUML = 1u << 30,
+		ODAT_SAVEAS_EPUB = 1u << 31,
 	}
 
 	[System.Flags]
