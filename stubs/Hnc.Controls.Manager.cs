@@ -98,7 +98,7 @@ namespace Hnc.Controls.Manager
 
 		public virtual string CultureName { get; set; }
 
-		public static string DefaultUxXmlName { get; set; }
+		public static string DefaultUxXmlName { get; set; } = "Default";
 
 		public virtual string DramezaDocsSubscriptionUrl { get; set; }
 

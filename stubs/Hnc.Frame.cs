@@ -47,14 +47,21 @@ namespace Hnc.Frame
 		}
 
 		/// <summary>
-		/// The stand-in has no ux xml, skin or culture to load: it keeps the names and succeeds, so
-		/// that the product engine can register its own parts.
+		/// The stand-in has no ux xml, skin or culture to load: it hands the names to the path
+		/// manager (the default ux when none is given) and succeeds, so that the product engine can
+		/// register its own parts.
 		/// </summary>
 		public virtual bool Init(string productName, string versionName, string appName, string uxXmlName = null, string skinName = null, string cultureName = null, string helpMainUrl = null)
 		{
 			this.ProductName = productName;
 			this.VersionName = versionName;
 			this.AppName = appName;
+			global::Hnc.Controls.Manager.PathManager paths = this.ControlEngine.PathManager;
+			paths.AppName = appName;
+			paths.VersionName = versionName;
+			paths.UxXmlName = uxXmlName ?? global::Hnc.Controls.Manager.PathManager.DefaultUxXmlName;
+			paths.SkinName = skinName;
+			paths.CultureName = cultureName;
 			return true;
 		}
 
