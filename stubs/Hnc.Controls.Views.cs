@@ -384,16 +384,18 @@ namespace Hnc.Controls.Views
 		{
 		}
 
+		// Callers name each pane two ways (the scroll handlers Up/Down, the panes Top/Bottom); the
+		// names of one pane share its value.
 		public enum ViewPos
 		{
 			LeftBottom = 0,
 			LeftTop = 1,
 			RightTop = 2,
 			RightBottom = 3,
-			RightUp = 4,
-			LeftUp = 5,
-			RightDown = 6,
-			LeftDown = 7,
+			RightUp = RightTop,
+			LeftUp = LeftTop,
+			RightDown = RightBottom,
+			LeftDown = LeftBottom,
 		}
 	}
 

@@ -779,11 +779,11 @@ namespace HwpEngineWrapper
 	{
 		public const int BAR_VERT = 1;
 
-		public const int DOC_ORIGIN = 1;
+		public const int DOC_ORIGIN = 0;
 
-		public const int DOC_TARGET = 2;
+		public const int DOC_TARGET = 1;
 
-		public const int DOC_MERGE = 3;
+		public const int DOC_MERGE = 2;
 
 		public const int FRAME_UPDATE_TEMP_INFO = 1;
 
