@@ -146,6 +146,7 @@ namespace Hnc.Controls
 			this.DlgManager = new Hnc.Controls.Manager.DlgManager();
 			this.LogManager = new Hnc.Controls.Manager.LogManager();
 			this.SmartTagManager = new Hnc.Controls.Manager.SmartTagManager();
+			this.SkinManager = new Hnc.Controls.Manager.SkinManager();
 		}
 
 		/// <summary>

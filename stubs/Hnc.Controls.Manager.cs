@@ -190,7 +190,15 @@ namespace Hnc.Controls.Manager
 
 		public static string DarkTheme { get; set; }
 
-		public virtual global::System.Windows.ResourceDictionary Dic { get; set; }
+		// The skin's resources; none are loaded here, so the dictionary starts empty. It is held
+		// untyped and made when first read, so that an engine can be made where WPF does not load.
+		private global::System.Collections.IDictionary dic;
+
+		public virtual global::System.Windows.ResourceDictionary Dic
+		{
+			get { return (global::System.Windows.ResourceDictionary)(this.dic ?? (this.dic = new global::System.Windows.ResourceDictionary())); }
+			set { this.dic = value; }
+		}
 
 		public static string DramezaTheme { get; set; }
 

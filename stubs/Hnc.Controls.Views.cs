@@ -205,8 +205,15 @@ namespace Hnc.Controls.Views
 
 	public partial class DocumentTab
 	{
+		private readonly global::System.Collections.Generic.List<global::Hnc.Controls.Views.DocumentTabItem> items = new global::System.Collections.Generic.List<global::Hnc.Controls.Views.DocumentTabItem>();
+
+		private int selectedIndex = -1;
+
+		private global::System.Windows.FrameworkElement nativeImpl;
+
 		public DocumentTab(global::Hnc.Controls.Engine controlEngine)
 		{
+			this.Engine = controlEngine;
 		}
 
 		public event System.EventHandler<global::System.Windows.RoutedEventArgs> Adding;
@@ -241,18 +248,43 @@ namespace Hnc.Controls.Views
 
 		public virtual global::Hnc.Controls.Views.ContextMenu MenuContextMenu2 { get; set; }
 
-		public virtual int SelectedIndex { get; set; }
+		/// <summary>
+		/// Selecting a tab raises SelectionChanged with the tab now selected.
+		/// </summary>
+		public virtual int SelectedIndex
+		{
+			get { return this.selectedIndex; }
+			set
+			{
+				this.selectedIndex = value;
+				if (this.SelectionChanged != null)
+				{
+					this.SelectionChanged(this, new global::Hnc.Controls.Views.TabSelectionChangedEventArgs { SelectedTabItem = this.SelectedItem });
+				}
+			}
+		}
 
-		public virtual object SelectedItem { get; set; }
+		public virtual object SelectedItem
+		{
+			get { return this.selectedIndex >= 0 && this.selectedIndex < this.items.Count ? this.items[this.selectedIndex] : null; }
+		}
 
-		public virtual int TabCount { get; set; }
+		public virtual int TabCount
+		{
+			get { return this.items.Count; }
+		}
 
 		public virtual bool VertScrollBarVisibility { get; set; }
 
 		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
-		public virtual void Add(global::Hnc.Controls.Views.DocumentTabItem tabItem, bool arg2)
+		public virtual void Add(global::Hnc.Controls.Views.DocumentTabItem tabItem, bool select)
 		{
+			this.items.Add(tabItem);
+			if (select)
+			{
+				this.SelectedIndex = this.items.Count - 1;
+			}
 		}
 
 		public void Dispose()
@@ -266,7 +298,7 @@ namespace Hnc.Controls.Views
 
 		public virtual global::Hnc.Controls.Views.DocumentTabItem GetAt(int i)
 		{
-			return default;
+			return this.items[i];
 		}
 
 		public virtual global::System.Windows.Controls.Primitives.ScrollBar GetHorizScrollBar(int arg1)
@@ -274,9 +306,12 @@ namespace Hnc.Controls.Views
 			return default;
 		}
 
+		/// <summary>
+		/// The element the frame window shows for the tab strip; made once and kept.
+		/// </summary>
 		public virtual global::System.Windows.FrameworkElement GetNativeImpl()
 		{
-			return default;
+			return this.nativeImpl ?? (this.nativeImpl = new global::System.Windows.Controls.Grid());
 		}
 
 		public virtual global::System.Windows.Controls.Primitives.ScrollBar GetVertScrollBar(int arg1)
@@ -292,12 +327,31 @@ namespace Hnc.Controls.Views
 		{
 		}
 
+		/// <summary>
+		/// When the selected tab is removed, the tab that takes its place is selected (the new last
+		/// one when it was last).
+		/// </summary>
 		public virtual void Remove(global::Hnc.Controls.Views.DocumentTabItem tabItem)
 		{
+			int index = this.items.IndexOf(tabItem);
+			if (index < 0)
+			{
+				return;
+			}
+			this.items.RemoveAt(index);
+			if (index < this.selectedIndex)
+			{
+				this.selectedIndex--;
+			}
+			else if (index == this.selectedIndex)
+			{
+				this.SelectedIndex = global::System.Math.Min(index, this.items.Count - 1);
+			}
 		}
 
-		public virtual void SelectItem(int arg1)
+		public virtual void SelectItem(int index)
 		{
+			this.SelectedIndex = index;
 		}
 
 		public virtual void SetFocusedView()
@@ -337,6 +391,7 @@ namespace Hnc.Controls.Views
 	{
 		public DocumentTabItem(global::Hnc.Controls.Engine controlEngine)
 		{
+			this.Engine = controlEngine;
 		}
 
 		public event global::System.Windows.RoutedEventHandler Closing;
