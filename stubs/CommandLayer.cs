@@ -381,7 +381,9 @@ namespace Hnc.Frame.Loader
 	{
 		private readonly Dictionary<string, object> loaders = new Dictionary<string, object>();
 
-		public IWorkspaceItemFactory WorkspaceItemFactory { get; private set; }
+		// One factory for the process: the workspace manager of every frame window builds its items
+		// through it.
+		public static IWorkspaceItemFactory WorkspaceItemFactory { get; private set; }
 
 		public void Register(NodeType nodeType, string nodeName, object loader)
 		{
@@ -396,12 +398,12 @@ namespace Hnc.Frame.Loader
 
 		public void RegisterWorkspaceItemFactory(IWorkspaceItemFactory factory)
 		{
-			this.WorkspaceItemFactory = factory;
+			WorkspaceItemFactory = factory;
 		}
 
-		public WorkspaceItem CreateWorkspaceItem(string id)
+		public static WorkspaceItem CreateWorkspaceItem(string id)
 		{
-			return this.WorkspaceItemFactory == null ? null : this.WorkspaceItemFactory.Create(id);
+			return WorkspaceItemFactory == null ? null : WorkspaceItemFactory.Create(id);
 		}
 	}
 }

@@ -521,7 +521,16 @@ namespace Hnc.Controls.Views
 
 		public virtual global::System.Windows.WindowState WindowState { get; set; }
 
-		public virtual global::Hnc.Controls.Widgets.WorkspaceManager WorkspaceManager { get; set; }
+		private global::Hnc.Controls.Widgets.WorkspaceManager workspaceManager;
+
+		/// <summary>
+		/// Each frame window has its workspace manager, made when first asked for.
+		/// </summary>
+		public virtual global::Hnc.Controls.Widgets.WorkspaceManager WorkspaceManager
+		{
+			get { return this.workspaceManager ?? (this.workspaceManager = new global::Hnc.Controls.Widgets.WorkspaceManager { frameWindow = this }); }
+			set { this.workspaceManager = value; }
+		}
 
 		public virtual void Activate()
 		{
@@ -1247,7 +1256,7 @@ namespace Hnc.Controls.Views
 		public virtual bool Floating { get; set; }
 	}
 
-	public partial class WorkspaceItem
+	public partial class WorkspaceItem : global::Hnc.Controls.Views.IView
 	{
 		// Constants the engine and the framework share with workspace items.
 		public static class Consts
@@ -1428,9 +1437,18 @@ namespace Hnc.Controls.Views
 
 		public WorkspaceItem(global::Hnc.Controls.Engine controlEngine)
 		{
+			this.Engine = controlEngine;
 		}
 
 		public event System.EventHandler Initialized;
+
+		internal void RaiseInitialized()
+		{
+			if (this.Initialized != null)
+			{
+				this.Initialized(this, System.EventArgs.Empty);
+			}
+		}
 
 		public event System.EventHandler Loaded;
 

@@ -2090,6 +2090,8 @@ namespace Hnc.Controls.Widgets
 
 	public partial class WorkspaceManager : global::Hnc.Controls.Widgets.Widget
 	{
+		private readonly global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.WorkspaceItem> items = new global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.WorkspaceItem>();
+
 		public event System.EventHandler<global::System.Windows.Input.MouseEventArgs> EdgeDrag;
 
 		public event System.EventHandler<global::System.Windows.Input.MouseEventArgs> EdgeDragEnd;
@@ -2104,6 +2106,33 @@ namespace Hnc.Controls.Widgets
 
 		public virtual void CloseAllWorkspaces()
 		{
+		}
+
+		/// <summary>
+		/// The workspace item of that id: the one kept, or one made once through the workspace item
+		/// factory registered with the ux loader, which then gets this manager and its Initialized,
+		/// where the pane sets itself up.
+		/// </summary>
+		public override global::Hnc.Controls.Views.IView Find(string id, bool descendant)
+		{
+			global::Hnc.Controls.Views.WorkspaceItem item;
+			if (!this.items.TryGetValue(id, out item))
+			{
+				item = global::Hnc.Frame.Loader.UxXmlLoader.CreateWorkspaceItem(id);
+				if (item == null)
+				{
+					return null;
+				}
+				this.items.Add(id, item);
+				item.WorkspaceManager = this;
+				item.RaiseInitialized();
+			}
+			return item;
+		}
+
+		public override global::Hnc.Controls.Views.IView Find(string id)
+		{
+			return this.Find(id, false);
 		}
 
 		public virtual bool IsOpenWorkspaceItem()

@@ -175,7 +175,7 @@ namespace HwpEngineWrapper
 
 		public const string VIEW_SOFTEDGE = "VIEW_SOFTEDGE";
 
-		public const string WORKSPACE_OBJECT = "WORKSPACE_OBJECT";
+		public const string WORKSPACE_OBJECT = "IDC_ObjectProperty";
 	}
 
 	public partial class DlgDef
