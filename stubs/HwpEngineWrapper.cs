@@ -175,7 +175,7 @@ namespace HwpEngineWrapper
 
 		public const string VIEW_SOFTEDGE = "VIEW_SOFTEDGE";
 
-		public const string WORKSPACE_OBJECT = "WORKSPACE_OBJECT";
+		public const string WORKSPACE_OBJECT = "IDC_ObjectProperty";
 	}
 
 	public partial class DlgDef
@@ -800,11 +800,11 @@ namespace HwpEngineWrapper
 	{
 		public const int BAR_VERT = 1;
 
-		public const int DOC_ORIGIN = 1;
+		public const int DOC_ORIGIN = 0;
 
-		public const int DOC_TARGET = 2;
+		public const int DOC_TARGET = 1;
 
-		public const int DOC_MERGE = 3;
+		public const int DOC_MERGE = 2;
 
 		public const int FRAME_UPDATE_TEMP_INFO = 1;
 
