@@ -111,6 +111,19 @@ namespace Hwp.Tests
     }
 
     [Collection("engine")]
+    public class DrmTests
+    {
+        // The command manager, as DRM manager, refuses a command while no frame is current, so the
+        // actor is never made.
+        [Fact]
+        public void The_drm_manager_is_asked_before_a_command_runs()
+        {
+            Assert.Null(HwpApp.FrameManager.CurrentFrame);
+            Assert.False(HwpApp.ActorManager.Run("BookmarkWSMove", null));
+        }
+    }
+
+    [Collection("engine")]
     public class UpdaterTests
     {
         [Fact]
