@@ -1359,26 +1359,52 @@ namespace Hnc.Controls.Widgets
 
 		public virtual object Tag { get; set; }
 
+		private readonly global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> items = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget>();
+
 		public virtual void Add(global::Hnc.Controls.Widgets.Widget item)
 		{
+			item.Parent = this;
+			this.items.Add(item);
 		}
 
 		public virtual void Add(global::Hnc.Controls.Widgets.Widget item, string arg2)
 		{
+			this.Add(item);
 		}
 
+		/// <summary>
+		/// Adds an item with that caption, bound to the command of that name when one is given
+		/// (an item without one holds a submenu).
+		/// </summary>
 		public virtual global::Hnc.Controls.Widgets.MenuItemBase Add(string caption, string name)
 		{
-			return default;
+			global::Hnc.Controls.Widgets.MenuItemBase item = new global::Hnc.Controls.Widgets.MenuItemBase(this.Engine) { Caption = caption };
+			if (!string.IsNullOrEmpty(name))
+			{
+				item.CommandRef = this.Engine.FrameSite.GetCommand(name);
+			}
+			this.Add(item);
+			return item;
 		}
 
+		/// <summary>
+		/// The items go, and no longer get updates.
+		/// </summary>
 		public virtual void Clear()
 		{
+			foreach (global::Hnc.Controls.Widgets.Widget item in this.items)
+			{
+				if (this.Engine != null)
+				{
+					this.Engine.UpdaterManager.Unregister(item);
+				}
+			}
+			this.items.Clear();
 		}
 
 		public virtual int FindIndex(global::Hnc.Controls.Widgets.Widget item)
 		{
-			return default;
+			return this.items.IndexOf(item);
 		}
 
 		public virtual int FindIndexById(string arg1)
