@@ -3,8 +3,10 @@
 // named <Command>Actor / <Command>Updater in the program's assembly and run it.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
@@ -442,15 +444,27 @@ namespace Hnc.Frame.Loader
 {
 	/// <summary>
 	/// Keeps the loaders registered for ux xml node names and the workspace item factory, and builds
-	/// a workspace item by id through that factory.
+	/// a workspace item by id through that factory, with the controls the loaded ux lists for it.
 	/// </summary>
 	public partial class UxXmlLoader
 	{
 		private readonly Dictionary<string, object> loaders = new Dictionary<string, object>();
 
-		// One factory for the process: the workspace manager of every frame window builds its items
-		// through it.
+		// One factory and one ux for the process: the workspace manager of every frame window builds
+		// its items through them.
 		public static IWorkspaceItemFactory WorkspaceItemFactory { get; private set; }
+
+		private static XElement ux;
+
+		/// <summary>
+		/// Loads the ux of that name from the Ux folder beside the program; without the file no
+		/// controls are built.
+		/// </summary>
+		public void Load(string uxXmlName)
+		{
+			string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ux", uxXmlName + ".xml");
+			ux = File.Exists(path) ? XDocument.Load(path).Root : null;
+		}
 
 		public void Register(NodeType nodeType, string nodeName, object loader)
 		{
@@ -470,7 +484,30 @@ namespace Hnc.Frame.Loader
 
 		public static WorkspaceItem CreateWorkspaceItem(string id)
 		{
-			return WorkspaceItemFactory == null ? null : WorkspaceItemFactory.Create(id);
+			WorkspaceItem item = WorkspaceItemFactory == null ? null : WorkspaceItemFactory.Create(id);
+			XElement pane = ux == null ? null : ux.Elements("WorkspaceItem").FirstOrDefault(e => (string)e.Attribute("Id") == id);
+			if (item != null && pane != null)
+			{
+				Build(pane, item.Engine, item.UxChildren);
+			}
+			return item;
+		}
+
+		/// <summary>
+		/// Makes each control listed under the node by its type name (given the engine when its type
+		/// takes one), sets its id, builds its own listed controls into it and keeps it in children.
+		/// </summary>
+		private static void Build(XElement node, Engine engine, List<Widget> children)
+		{
+			foreach (XElement element in node.Elements())
+			{
+				Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(element.Name.LocalName)).First(t => t != null);
+				ConstructorInfo withEngine = type.GetConstructor(new[] { typeof(Engine) });
+				Widget widget = (Widget)(withEngine != null ? withEngine.Invoke(new object[] { engine }) : Activator.CreateInstance(type));
+				widget.Id = (string)element.Attribute("Id");
+				Build(element, engine, widget.UxChildren);
+				children.Add(widget);
+			}
 		}
 	}
 }

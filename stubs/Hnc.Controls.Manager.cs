@@ -172,7 +172,7 @@ namespace Hnc.Controls.Manager
 
 		public virtual global::System.Collections.Generic.List<string> GetSearchHistory(string arg1, string arg2, string arg3)
 		{
-			return default;
+			return new global::System.Collections.Generic.List<string>();
 		}
 
 		public virtual void RemoveHistory(string arg1, string arg2)

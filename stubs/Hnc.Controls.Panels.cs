@@ -18,11 +18,6 @@ namespace Hnc.Controls.Panels
 
 	public partial class Linear : global::Hnc.Controls.Panels.Panel
 	{
-		public virtual global::Hnc.Controls.Views.IView Find(string id)
-		{
-			return default;
-		}
-
 		public virtual T FindAncestor<T>() where T : global::Hnc.Controls.Widgets.Widget
 		{
 			return global::Hnc.Controls.Util.FindAncestor<T>(this);

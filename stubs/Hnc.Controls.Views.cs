@@ -1573,14 +1573,19 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual global::Hnc.Controls.Views.IView Find(string arg1, bool arg2)
+		/// <summary>
+		/// The controls the ux builds into this item before its Initialized, which Find answers.
+		/// </summary>
+		internal readonly global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> UxChildren = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget>();
+
+		public virtual global::Hnc.Controls.Views.IView Find(string id, bool descendant)
 		{
-			return default;
+			return global::Hnc.Controls.Widgets.Widget.FindIn(this.UxChildren, id, descendant);
 		}
 
 		public virtual global::Hnc.Controls.Views.IView Find(string id)
 		{
-			return default;
+			return this.Find(id, true);
 		}
 
 		public virtual void NotifyClose()

@@ -39,13 +39,11 @@ namespace Hnc.Controls.Widgets
 		public virtual bool IsEventLock { get; set; }
 	}
 
-	public partial class AttributeGrid
+	public partial class AttributeGrid : global::Hnc.Controls.Widgets.Widget
 	{
 		public event global::System.Windows.RoutedEventHandler DlgRunnerClicked;
 
 		public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-
-		public virtual bool IsEnabled { get; set; }
 
 		public virtual bool IsGroup { get; set; }
 
@@ -114,7 +112,16 @@ namespace Hnc.Controls.Widgets
 
 		public virtual global::Hnc.Controls.Image Image { get; set; }
 
-		public virtual global::System.Windows.FrameworkElement Impl { get; set; }
+		private global::System.Windows.FrameworkElement impl;
+
+		/// <summary>
+		/// The button's native element, made when first read.
+		/// </summary>
+		public virtual global::System.Windows.FrameworkElement Impl
+		{
+			get { return this.impl ?? (this.impl = new global::System.Windows.Controls.Button()); }
+			set { this.impl = value; }
+		}
 
 		public virtual bool IsSupportMnemonic { get; set; }
 
@@ -1265,7 +1272,7 @@ namespace Hnc.Controls.Widgets
 
 		public event global::System.Windows.Input.MouseButtonEventHandler MouseRightButtonUp;
 
-		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.ListViewHeaderData> Header { get; set; }
+		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.ListViewHeaderData> Header { get; set; } = new System.Collections.Generic.List<global::Hnc.Controls.Widgets.ListViewHeaderData>();
 
 		public virtual bool IsEventLock { get; set; }
 
@@ -2040,14 +2047,35 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
+		/// <summary>
+		/// The controls the ux builds into this widget, which Find answers.
+		/// </summary>
+		internal readonly global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> UxChildren = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget>();
+
 		public virtual global::Hnc.Controls.Views.IView Find(string id)
 		{
-			return default;
+			return this.Find(id, true);
 		}
 
 		public virtual global::Hnc.Controls.Views.IView Find(string id, bool descendant)
 		{
-			return default;
+			return FindIn(this.UxChildren, id, descendant);
+		}
+
+		/// <summary>
+		/// The kept child of that id or, when descendants are asked for, the first one found below it.
+		/// </summary>
+		internal static global::Hnc.Controls.Views.IView FindIn(global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> children, string id, bool descendant)
+		{
+			foreach (global::Hnc.Controls.Widgets.Widget child in children)
+			{
+				global::Hnc.Controls.Views.IView found = child.Id == id ? child : descendant ? child.Find(id, true) : null;
+				if (found != null)
+				{
+					return found;
+				}
+			}
+			return null;
 		}
 
 		public virtual global::System.Windows.FrameworkElement GetNativeImpl()

@@ -47,9 +47,9 @@ namespace Hnc.Frame
 		}
 
 		/// <summary>
-		/// The stand-in has no ux xml, skin or culture to load: it hands the names to the path
-		/// manager (the default ux when none is given) and succeeds, so that the product engine can
-		/// register its own parts.
+		/// The stand-in has no skin or culture to load: it hands the names to the path manager (the
+		/// default ux when none is given), has its ux loader load that ux and succeeds, so that the
+		/// product engine can register its own parts.
 		/// </summary>
 		public virtual bool Init(string productName, string versionName, string appName, string uxXmlName = null, string skinName = null, string cultureName = null, string helpMainUrl = null)
 		{
@@ -62,6 +62,7 @@ namespace Hnc.Frame
 			paths.UxXmlName = uxXmlName ?? global::Hnc.Controls.Manager.PathManager.DefaultUxXmlName;
 			paths.SkinName = skinName;
 			paths.CultureName = cultureName;
+			this.UxXmlLoader.Load(paths.UxXmlName);
 			return true;
 		}
 
