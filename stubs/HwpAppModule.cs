@@ -141,11 +141,6 @@ namespace HwpAppModule
 			return default;
 		}
 
-		public virtual global::HwpEngineWrapper.HwpDocProxy GetHwpDocument()
-		{
-			return default;
-		}
-
 		public virtual int GetId()
 		{
 			return default;

@@ -1085,26 +1085,36 @@ namespace HwpEngineWrapper
 		}
 	}
 
+	/// <summary>
+	/// A document of the stand-in engine: it keeps one of each of its managers and hands it back.
+	/// </summary>
 	public partial class HwpDocProxy
 	{
+		private readonly global::Hnc.Controls.Widgets.HwpBookmarkManagerCli bookmarkManager = new global::Hnc.Controls.Widgets.HwpBookmarkManagerCli();
+		private readonly global::Hnc.Controls.Widgets.HwpFormObjectManagerCli formObjectManager = new global::Hnc.Controls.Widgets.HwpFormObjectManagerCli();
+		private readonly global::Hnc.Controls.Widgets.HwpStyleManagerCli styleManager = new global::Hnc.Controls.Widgets.HwpStyleManagerCli();
+		private readonly global::HwpEngineWrapper.HwpTranslateManagerCli translateManager = new global::HwpEngineWrapper.HwpTranslateManagerCli();
+		private readonly global::Hnc.Controls.Widgets.HwpXmlInstanceManagerCli xmlInstanceManager = new global::Hnc.Controls.Widgets.HwpXmlInstanceManagerCli();
+		private readonly global::Hnc.Controls.Widgets.HwpXmlSchemaProcessorCli xmlSchemaProcessor = new global::Hnc.Controls.Widgets.HwpXmlSchemaProcessorCli();
+
 		public virtual global::Hnc.Controls.Widgets.HwpBookmarkManagerCli GetBookmarkManager()
 		{
-			return default;
+			return this.bookmarkManager;
 		}
 
 		public virtual global::Hnc.Controls.Widgets.HwpFormObjectManagerCli GetFormObjectManager()
 		{
-			return default;
+			return this.formObjectManager;
 		}
 
 		public virtual global::Hnc.Controls.Widgets.HwpStyleManagerCli GetStyleManager()
 		{
-			return default;
+			return this.styleManager;
 		}
 
 		public virtual global::HwpEngineWrapper.HwpTranslateManagerCli GetTranslateManager()
 		{
-			return default;
+			return this.translateManager;
 		}
 
 		public virtual global::HwpEngineWrapper.HwpViewCon GetViewCon()
@@ -1114,17 +1124,19 @@ namespace HwpEngineWrapper
 
 		public virtual global::Hnc.Controls.Widgets.HwpXmlInstanceManagerCli GetXmlInstanceManager()
 		{
-			return default;
+			return this.xmlInstanceManager;
 		}
 
 		public virtual global::Hnc.Controls.Widgets.HwpXmlSchemaProcessorCli GetXmlSchemaProcessor()
 		{
-			return default;
+			return this.xmlSchemaProcessor;
 		}
 	}
 
 	public partial class HwpDocument
 	{
+		private readonly global::HwpEngineWrapper.HwpDocProxy document = new global::HwpEngineWrapper.HwpDocProxy();
+
 		public virtual uint GetDRMAuthority()
 		{
 			return default;
@@ -1137,7 +1149,7 @@ namespace HwpEngineWrapper
 
 		public virtual global::HwpEngineWrapper.HwpDocProxy GetHwpDocument()
 		{
-			return default;
+			return this.document;
 		}
 
 		public virtual string GetTitle()
