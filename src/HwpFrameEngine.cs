@@ -102,7 +102,6 @@ namespace Hwp
             this.ControlEngine.ContextMenuManager = new HwpContextMenuManager(this.ControlEngine);
             this.ControlEngine.RecentManager = new HwpRecentManager();
             this.ControlEngine.CompatManager = new HwpCompatManager();
-            this.ControlEngine.LivePreviewSite = new HwpLivePreviewSite();
             (this.ControlEngine as Hnc.Controls.Widgets.OfficeControlEngine).HncSpaceConfigManager = new HwpSpaceConfigManager();
 
             // These loaders must be registered before any ux xml view that uses these node names

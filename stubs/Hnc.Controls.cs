@@ -288,8 +288,6 @@ namespace Hnc.Controls
 
 		public virtual global::Hnc.Controls.Manager.LogManager LogManager { get; set; }
 
-		public virtual global::Hnc.Controls.Views.ILivePreviewSite LivePreviewSite { get; set; }
-
 		public virtual global::Hnc.Controls.Manager.PathManager PathManager { get; set; }
 
 		public global::Hnc.Controls.Manager.RecentManager RecentManager { get; set; }
