@@ -286,9 +286,10 @@ namespace Hnc.Controls.Manager
 		public void Update(int updateFlags, Hnc.Controls.Views.FrameWindow.UpdatePriority updatePriority, bool immediately)
 		{
 			IAppDRMManager drm = this.engine.DRMManager;
+			FrameWindow currentFrame = drm == null ? null : this.engine.FrameSite.CurrentFrame;
 			foreach (KeyValuePair<Widget, Command> entry in this.widgets.ToList())
 			{
-				if (drm != null && !drm.CheckEnable(entry.Value, updateFlags, this.engine.FrameSite.CurrentFrame))
+				if (drm != null && !drm.CheckEnable(entry.Value, updateFlags, currentFrame))
 					continue;
 				IUpdater updater = this.factory.Create(entry.Value.Name + "Updater");
 				if (updater != null)

@@ -53,9 +53,6 @@ namespace Hnc.Frame
 		/// </summary>
 		public virtual bool Init(string productName, string versionName, string appName, string uxXmlName = null, string skinName = null, string cultureName = null, string helpMainUrl = null)
 		{
-			this.ProductName = productName;
-			this.VersionName = versionName;
-			this.AppName = appName;
 			global::Hnc.Controls.Manager.PathManager paths = this.ControlEngine.PathManager;
 			paths.AppName = appName;
 			paths.VersionName = versionName;
@@ -65,12 +62,6 @@ namespace Hnc.Frame
 			this.UxXmlLoader.Load(paths.UxXmlName);
 			return true;
 		}
-
-		public string ProductName { get; private set; }
-
-		public string VersionName { get; private set; }
-
-		public string AppName { get; private set; }
 
 		public virtual bool IsConnectedStatus()
 		{
