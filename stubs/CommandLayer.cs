@@ -495,6 +495,24 @@ namespace Hnc.Frame.Loader
 		}
 
 		/// <summary>
+		/// Makes the view the ux lists under its type name with that id (a context menu, the launcher),
+		/// with its listed controls; null when the ux does not list it.
+		/// </summary>
+		public static T CreateView<T>(string id, Engine engine) where T : View, new()
+		{
+			XElement node = ux == null ? null : ux.Elements(typeof(T).Name).FirstOrDefault(e => (string)e.Attribute("Id") == id);
+			if (node == null)
+			{
+				return null;
+			}
+			T view = new T();
+			view.Engine = engine;
+			view.Id = id;
+			Build(node, engine, view.UxChildren);
+			return view;
+		}
+
+		/// <summary>
 		/// Makes each control listed under the node by its type name (given the engine when its type
 		/// takes one), sets its id, builds its own listed controls into it and keeps it in children.
 		/// </summary>
@@ -508,6 +526,7 @@ namespace Hnc.Frame.Loader
 				widget.Id = (string)element.Attribute("Id");
 				Build(element, engine, widget.UxChildren);
 				children.Add(widget);
+				FrameManager.AddEventHandlers(widget);
 			}
 		}
 	}

@@ -14,7 +14,7 @@ namespace Hnc.Controls.Manager
 
 		public virtual global::Hnc.Controls.Views.ContextMenu LazyLoad(string arg1, bool arg2)
 		{
-			return default;
+			return this.Load(arg1, arg2);
 		}
 
 		public virtual global::Hnc.Controls.Views.ContextMenu Load(string arg1, bool arg2)
@@ -24,15 +24,17 @@ namespace Hnc.Controls.Manager
 
 		public virtual global::Hnc.Controls.Views.ContextMenu Load(string arg1)
 		{
-			return default;
+			return this.Load(arg1, false);
 		}
 
 		public virtual void Open(global::Hnc.Controls.Views.ContextMenu contextMenu, global::Hnc.Controls.Widgets.Widget parent, global::Hnc.Controls.Widgets.Widget parent2)
 		{
+			contextMenu.IsOpen = true;
 		}
 
 		public virtual void Open(string arg1, global::Hnc.Controls.Widgets.Widget widget, global::Hnc.Controls.Widgets.Widget arg3)
 		{
+			this.Open(this.Load(arg1), widget, arg3);
 		}
 
 		public virtual void RegisterFactory(global::Hnc.Office.Controls.Manager.ContextMenuFactory arg1)

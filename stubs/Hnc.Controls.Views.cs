@@ -70,7 +70,7 @@ namespace Hnc.Controls.Views
 
 		public virtual global::Hnc.Controls.Widgets.MenuItemBase FindMenuItem(string arg1)
 		{
-			return default;
+			return this.Find(arg1, true) as global::Hnc.Controls.Widgets.MenuItemBase;
 		}
 
 		public virtual void HideCommandItem(string arg1, bool arg2)
@@ -703,8 +703,17 @@ namespace Hnc.Controls.Views
 		}
 	}
 
+	/// <summary>
+	/// Keeps the body panels set in it and whether it is shown. Its categories are the controls the
+	/// ux lists for it: showing it runs the command of the category asked for, else of the first,
+	/// whose actor sets that category's body panel.
+	/// </summary>
 	public partial class Launcher : global::Hnc.Controls.Views.View
 	{
+		private readonly global::System.Collections.Generic.Dictionary<global::Hnc.Controls.Native.LauncherBodyType, global::Hnc.Controls.Widgets.Widget> bodyPanels = new global::System.Collections.Generic.Dictionary<global::Hnc.Controls.Native.LauncherBodyType, global::Hnc.Controls.Widgets.Widget>();
+
+		private bool isShow;
+
 		public event System.EventHandler Closed;
 
 		public virtual bool IsAppLoading { get; set; }
@@ -715,16 +724,24 @@ namespace Hnc.Controls.Views
 
 		public virtual void Close()
 		{
+			if (this.isShow)
+			{
+				this.isShow = false;
+				if (this.Closed != null)
+				{
+					this.Closed(this, System.EventArgs.Empty);
+				}
+			}
 		}
 
 		public virtual bool ContainBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType)
 		{
-			return default;
+			return this.bodyPanels.ContainsKey(bodyType);
 		}
 
 		public virtual bool IsShow()
 		{
-			return default;
+			return this.isShow;
 		}
 
 		public virtual void SetBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType)
@@ -733,10 +750,18 @@ namespace Hnc.Controls.Views
 
 		public virtual void SetBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType, global::Hnc.Controls.Widgets.Widget panel)
 		{
+			this.bodyPanels[bodyType] = panel;
 		}
 
 		public virtual void Show(string category, bool isAppLoading)
 		{
+			this.IsAppLoading = isAppLoading;
+			this.isShow = true;
+			global::Hnc.Controls.Widgets.Widget categoryWidget = this.UxChildren.Find(child => category == null || child.CommandRef != null && child.CommandRef.Name == category);
+			if (categoryWidget != null)
+			{
+				this.Engine.ActorManager.Run(categoryWidget);
+			}
 		}
 	}
 
@@ -832,6 +857,15 @@ namespace Hnc.Controls.Views
 
 		public virtual void PopupMenu(int arg1, int arg2, int arg3)
 		{
+			this.PopupMenu(arg1);
+		}
+
+		/// <summary>
+		/// Opens the context menu the engine's context menu manager maps to that flag.
+		/// </summary>
+		public override void PopupMenu(int arg1)
+		{
+			((global::Hnc.Controls.Views.OfficeContextMenuManager)this.Engine.ContextMenuManager).PopupMenu(arg1);
 		}
 
 		public virtual void RemoveAppSplashDelegate()
@@ -1255,10 +1289,46 @@ namespace Hnc.Controls.Views
 		public virtual global::Hnc.Controls.Widgets.Widget Sender { get; set; }
 	}
 
+	/// <summary>
+	/// Asks the program once for its map of context menu flags to menu ids and keeps it. A menu is
+	/// built as the ux lists it each time it is loaded; one the map names is handed to OnModify with
+	/// its flag.
+	/// </summary>
 	public partial class OfficeContextMenuManager : global::Hnc.Controls.Manager.ContextMenuManager
 	{
+		private readonly global::Hnc.Controls.Engine engine;
+
+		private readonly global::System.Collections.Generic.Dictionary<int, string> menuMap = new global::System.Collections.Generic.Dictionary<int, string>();
+
 		public OfficeContextMenuManager(global::Hnc.Controls.Engine engine)
 		{
+			this.engine = engine;
+			this.OnInit(this.menuMap);
+		}
+
+		public override global::Hnc.Controls.Views.ContextMenu Load(string arg1, bool arg2)
+		{
+			global::Hnc.Controls.Views.ContextMenu menu = global::Hnc.Frame.Loader.UxXmlLoader.CreateView<global::Hnc.Controls.Views.ContextMenu>(arg1, this.engine);
+			foreach (global::System.Collections.Generic.KeyValuePair<int, string> entry in this.menuMap)
+			{
+				if (entry.Value == arg1)
+				{
+					this.OnModify(menu, entry.Key, 0);
+				}
+			}
+			return menu;
+		}
+
+		/// <summary>
+		/// Opens the menu mapped to that flag.
+		/// </summary>
+		internal void PopupMenu(int flag)
+		{
+			string id;
+			if (this.menuMap.TryGetValue(flag, out id))
+			{
+				this.Open(id, null, null);
+			}
 		}
 
 		protected virtual void OnInit(global::System.Collections.Generic.IDictionary<int, string> menuMap)
@@ -1269,10 +1339,12 @@ namespace Hnc.Controls.Views
 		{
 		}
 
+		// The program passes three flags as numbers of its own: the status bar menus as its mnemonic
+		// ids 0 and 1 (HwpDef.MnemonicId), the translate account menu as 42.
 		public enum ContextMenuFlag
 		{
-			BODY_BLOCK = 0,
-			CAPTION = 1,
+			BODY_BLOCK = 43,
+			CAPTION = 41,
 			CELL_BLOCK = 2,
 			CHART_AREA_MENU = 3,
 			CHART_AXIS_MENU = 4,
@@ -1312,12 +1384,12 @@ namespace Hnc.Controls.Views
 			PRESENT = 38,
 			PRESENT_FREEDRAW = 39,
 			PREVIEW = 40,
-			PREVIEW_STATUS_BAR = 41,
-			RULER_MENU = 42,
-			STATUS_BAR = 43,
+			PREVIEW_STATUS_BAR = 1,
+			RULER_MENU = 46,
+			STATUS_BAR = 0,
 			TABLE = 44,
 			TEXTBOX = 45,
-			TRANSLATE_ACCOUNT = 46,
+			TRANSLATE_ACCOUNT = 42,
 			XML_INSTANCE = 47,
 			XML_SCHEMA = 48,
 		}
@@ -1421,10 +1493,11 @@ namespace Hnc.Controls.Views
 			}
 		}
 
+		// Past the context menu flags: the program maps no menu to these.
 		public enum MAIN
 		{
-			CXMENU_METATAG = 1,
-			CXMENU_METATAG_EXCEPT_DOC = 2,
+			CXMENU_METATAG = 49,
+			CXMENU_METATAG_EXCEPT_DOC = 50,
 		}
 
 		public enum ScrollMask

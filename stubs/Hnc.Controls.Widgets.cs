@@ -1666,6 +1666,11 @@ namespace Hnc.Controls.Widgets
 
 	public partial class RightCaptionButton : global::Hnc.Controls.Widgets.Widget
 	{
+		public RightCaptionButton(global::Hnc.Controls.Engine engine)
+			: base(engine)
+		{
+		}
+
 		public virtual string Caption { get; set; }
 
 		public virtual bool IsChecked { get; set; }

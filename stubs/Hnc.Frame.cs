@@ -103,6 +103,8 @@ namespace Hnc.Frame
 		private readonly global::System.Collections.Generic.List<global::Hnc.Controls.Views.View> frames = new global::System.Collections.Generic.List<global::Hnc.Controls.Views.View>();
 		private int created;
 		private bool firstLoaded;
+		// The handlers the program registers by widget id and event name, for every frame's widgets.
+		private static readonly global::System.Collections.Generic.List<global::System.Tuple<string, string, global::Hnc.Controls.Widgets.ViewEventHandler>> eventHandlers = new global::System.Collections.Generic.List<global::System.Tuple<string, string, global::Hnc.Controls.Widgets.ViewEventHandler>>();
 
 		public FrameManager(global::Hnc.Controls.Engine engine)
 		{
@@ -143,6 +145,7 @@ namespace Hnc.Frame
 			frame.AppTitle = appName;
 			frame.Loaded += this.OnFrameLoaded;
 			frame.AfterClosed += this.OnFrameClosed;
+			frame.Launcher = showLauncher ? global::Hnc.Frame.Loader.UxXmlLoader.CreateView<global::Hnc.Controls.Views.Launcher>(null, this.engine) : null;
 			this.frames.Add(frame);
 			return frame;
 		}
@@ -210,6 +213,23 @@ namespace Hnc.Frame
 
 		public virtual void RegisterEventHandler(string widgetId, string eventName, global::Hnc.Controls.Widgets.ViewEventHandler handler)
 		{
+			eventHandlers.Add(global::System.Tuple.Create(widgetId, eventName, handler));
+		}
+
+		/// <summary>
+		/// A widget the ux builds gets the handlers registered for its id, each on its event of the
+		/// registered name.
+		/// </summary>
+		internal static void AddEventHandlers(global::Hnc.Controls.Widgets.Widget widget)
+		{
+			foreach (global::System.Tuple<string, string, global::Hnc.Controls.Widgets.ViewEventHandler> entry in eventHandlers)
+			{
+				global::System.Reflection.EventInfo info = widget.GetType().GetEvent(entry.Item2);
+				if (entry.Item1 == widget.Id && info != null)
+				{
+					info.AddEventHandler(widget, System.Delegate.CreateDelegate(info.EventHandlerType, entry.Item3.Target, entry.Item3.Method));
+				}
+			}
 		}
 
 		public virtual void Update(int updateFlags, global::Hnc.Controls.Views.FrameWindow.UpdatePriority priority)
