@@ -495,6 +495,18 @@ namespace Hnc.Frame.Loader
 		}
 
 		/// <summary>
+		/// Builds the controls the loaded ux lists for the dialog of that ux path into children.
+		/// </summary>
+		internal static void BuildDialog(string uxXmlPath, Engine engine, List<Widget> children)
+		{
+			XElement dialog = ux == null ? null : ux.Elements("Dialog").FirstOrDefault(e => (string)e.Attribute("Id") == uxXmlPath);
+			if (dialog != null)
+			{
+				Build(dialog, engine, children);
+			}
+		}
+
+		/// <summary>
 		/// Makes each control listed under the node by its type name (given the engine when its type
 		/// takes one), sets its id, builds its own listed controls into it and keeps it in children.
 		/// </summary>

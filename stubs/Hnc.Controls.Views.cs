@@ -84,10 +84,19 @@ namespace Hnc.Controls.Views
 
 	public partial class Dialog
 	{
+		/// <summary>
+		/// The dialog is made with the controls the ux lists for its ux path.
+		/// </summary>
 		public Dialog(global::Hnc.Controls.Engine engine, string uxXmlPath)
 		{
 			this.Engine = engine;
+			global::Hnc.Frame.Loader.UxXmlLoader.BuildDialog(uxXmlPath, engine, this.UxChildren);
 		}
+
+		/// <summary>
+		/// The controls the ux builds into this dialog, which Find answers.
+		/// </summary>
+		internal readonly global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> UxChildren = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget>();
 
 		public virtual string Caption { get; set; }
 
@@ -97,7 +106,7 @@ namespace Hnc.Controls.Views
 
 		public virtual global::Hnc.Controls.Views.IView Find(string id)
 		{
-			return default;
+			return global::Hnc.Controls.Widgets.Widget.FindIn(this.UxChildren, id, true);
 		}
 
 		protected virtual void OnInitDialog()
@@ -108,21 +117,32 @@ namespace Hnc.Controls.Views
 		{
 		}
 
+		/// <summary>
+		/// The dialog is set up as it opens; nothing is shown, so it is not confirmed.
+		/// </summary>
 		public virtual global::System.Nullable<bool> ShowDialog()
 		{
+			this.OnInitDialog();
 			return default;
 		}
 	}
 
 	public partial class DlgFactory
 	{
+		private readonly global::Hnc.Controls.Engine controlEngine;
+
 		public DlgFactory(global::Hnc.Controls.Engine controlEngine)
 		{
+			this.controlEngine = controlEngine;
 		}
 
+		/// <summary>
+		/// The engine's office framework makes the dialog of that name.
+		/// </summary>
 		public virtual global::Hnc.Office.Dlg.ParameterSetDlg Create(string dlgName)
 		{
-			return default;
+			global::Hnc.Controls.Views.HwpDlgOfficeFramework framework = this.controlEngine.Framework as global::Hnc.Controls.Views.HwpDlgOfficeFramework;
+			return framework != null ? framework.CreateDlg(dlgName, null) : null;
 		}
 	}
 
@@ -823,6 +843,14 @@ namespace Hnc.Controls.Views
 		protected virtual global::Hnc.Office.Dlg.ParameterSetDlg OnCreateDlg(string key, global::HncParameterSetModule.HncParameterSet set)
 		{
 			return default;
+		}
+
+		/// <summary>
+		/// The dialog factory has the framework make a dialog through this.
+		/// </summary>
+		internal global::Hnc.Office.Dlg.ParameterSetDlg CreateDlg(string key, global::HncParameterSetModule.HncParameterSet set)
+		{
+			return this.OnCreateDlg(key, set);
 		}
 
 		protected virtual bool OnVerifyOption(string key)

@@ -171,10 +171,6 @@ namespace Hnc.Office.Dlg
 			this.Dispose(true);
 		}
 
-		public virtual void LoadOrgList(global::Hnc.Controls.Widgets.List orgFontList, int comboIdx)
-		{
-		}
-
 		public virtual void Show()
 		{
 		}
