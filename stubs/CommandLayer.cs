@@ -486,7 +486,7 @@ namespace Hnc.Frame.Loader
 		public static WorkspaceItem CreateWorkspaceItem(string id)
 		{
 			WorkspaceItem item = WorkspaceItemFactory == null ? null : WorkspaceItemFactory.Create(id);
-			XElement pane = ux == null ? null : ux.Elements("WorkspaceItem").FirstOrDefault(e => (string)e.Attribute("Id") == id);
+			XElement pane = Listed("WorkspaceItem", id);
 			if (item != null && pane != null)
 			{
 				Build(pane, item.Engine, item.UxChildren);
@@ -500,7 +500,7 @@ namespace Hnc.Frame.Loader
 		/// </summary>
 		public static T CreateView<T>(string id, Engine engine) where T : View, new()
 		{
-			XElement node = ux == null ? null : ux.Elements(typeof(T).Name).FirstOrDefault(e => (string)e.Attribute("Id") == id);
+			XElement node = Listed(typeof(T).Name, id);
 			if (node == null)
 			{
 				return null;
@@ -510,6 +510,26 @@ namespace Hnc.Frame.Loader
 			view.Id = id;
 			Build(node, engine, view.UxChildren);
 			return view;
+		}
+
+		/// <summary>
+		/// Builds the controls the loaded ux lists for the dialog of that ux path into children.
+		/// </summary>
+		internal static void BuildDialog(string uxXmlPath, Engine engine, List<Widget> children)
+		{
+			XElement dialog = Listed("Dialog", uxXmlPath);
+			if (dialog != null)
+			{
+				Build(dialog, engine, children);
+			}
+		}
+
+		/// <summary>
+		/// The element of that name and id in the loaded ux; null without one.
+		/// </summary>
+		private static XElement Listed(string elementName, string id)
+		{
+			return ux == null ? null : ux.Elements(elementName).FirstOrDefault(e => (string)e.Attribute("Id") == id);
 		}
 
 		/// <summary>
