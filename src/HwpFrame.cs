@@ -18,7 +18,7 @@ namespace Hwp
     /// rulers, scroll bars and status bar. The editor frame (HwpEditorFrame) supplies the layout,
     /// the save flow, the modes and the updates.
     /// </summary>
-    public abstract class HwpFrame : IDisposable
+    public abstract class HwpFrame : IDisposable, IHwpFrameSiteCli
     {
         #region nested types
 
@@ -184,6 +184,7 @@ namespace Hwp
             // The native frame needs the window handle; documents and views are created on it.
             FrameProxy = new HwpFrameProxy();
             FrameProxy.Create(GetWindowHandle());
+            FrameProxy.SetFrameSiteCli(this);
 
             CreateFrameAutomationSite();
             RegisterEvent();

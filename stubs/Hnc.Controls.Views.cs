@@ -925,6 +925,7 @@ namespace Hnc.Controls.Views
 	public partial class HwpFrameProxy : global::Hnc.Controls.Widgets.IHwpFrameProxy
 	{
 		private readonly global::HwpAppModule.HwpUIHelper uiHelper = new global::HwpAppModule.HwpUIHelper();
+		private global::Hnc.Controls.Views.IHwpFrameSiteCli frameSite;
 
 		public virtual bool CheckBlockMode()
 		{
@@ -1144,6 +1145,11 @@ namespace Hnc.Controls.Views
 		{
 		}
 
+		public virtual void SetFrameSiteCli(global::Hnc.Controls.Views.IHwpFrameSiteCli frameSiteCli)
+		{
+			this.frameSite = frameSiteCli;
+		}
+
 		public virtual void SetPrintPaper(int selectedIndex)
 		{
 		}
@@ -1234,6 +1240,26 @@ namespace Hnc.Controls.Views
 		{
 			return default;
 		}
+	}
+
+	/// <summary>
+	/// The frame's call-backs, which the native frame asks of the site it is handed.
+	/// </summary>
+	public partial interface IHwpFrameSiteCli
+	{
+		global::HwpAppModule.HwpAppDocProxy GetDiffFrameAppDoc();
+
+		global::Hnc.Controls.Views.HwpFrameProxy OnDiffDocs(string srcpath, string targetpath, bool splitview, bool diffDoc);
+
+		void OnEndPreviewFrameMode();
+
+		bool OnIsShowWorkspaceItem(int aid);
+
+		void OnStartPreviewFrameMode(global::HncParameterSetModule.HncParameterSet set, bool isMailMerge, global::HwpEngineWrapper.HwpDocProxy docProxy);
+
+		void ShowWorkSpace(int aid, bool show);
+
+		bool StartServiceFrameMode();
 	}
 
 	public partial interface ILivePreviewSite

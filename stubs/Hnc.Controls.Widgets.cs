@@ -1039,6 +1039,11 @@ namespace Hnc.Controls.Widgets
 
 	public partial interface IOfficeFrameworkSiteCli
 	{
+		bool Execute(int actionId, global::HncParameterSetModule.HncParameterSet engineSet, global::System.Nullable<System.IntPtr> marker);
+
+		bool GetDefault(int actionId, ref global::HncParameterSetModule.HncParameterSet engineSet, global::System.Nullable<System.IntPtr> marker);
+
+		int Modify(int actionId, ref global::HncParameterSetModule.HncParameterSet engineSet, global::System.Nullable<System.IntPtr> marker);
 	}
 
 	public partial interface IProgressEngineSite

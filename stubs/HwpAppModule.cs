@@ -284,6 +284,11 @@ namespace HwpAppModule
 	{
 		private static readonly global::HwpAppModule.HwpAppProxy instance = new global::HwpAppModule.HwpAppProxy();
 
+		/// <summary>
+		/// The office framework handed over at CreateInstance; the action manager calls it back.
+		/// </summary>
+		internal global::Hnc.Controls.Widgets.IOfficeFrameworkSiteCli Framework { get; private set; }
+
 		public static global::HwpAppModule.HwpAppProxy GetInstance()
 		{
 			return instance;
@@ -303,6 +308,7 @@ namespace HwpAppModule
 
 		public virtual void CreateInstance(global::Hnc.Controls.Widgets.IHwpFrameManagerUISiteCli frameManager, global::Hnc.Controls.Widgets.IOfficeFrameworkSiteCli framework, global::Hnc.Office.Util.ShapeEngineResSite shapeResSite, global::Hnc.Office.Util.EditorResSite editorResSite, global::Hnc.Office.Util.UIEngineResSite uiResSite, global::Hnc.Office.Util.ChartResSite chartResSite)
 		{
+			this.Framework = framework;
 		}
 
 		public virtual void Dispose()

@@ -342,9 +342,25 @@ namespace HwpEngineWrapper
 		{
 		}
 
+		/// <summary>
+		/// An action the program's framework takes (GetDefault answers true) runs its dialog on a new
+		/// set and, when that answers 1, its execution: the answer is the dialog's, or -1 when the
+		/// execution fails. Any other action is the engine's own.
+		/// </summary>
 		public virtual int DoAction(long actionId)
 		{
-			return default;
+			global::Hnc.Controls.Widgets.IOfficeFrameworkSiteCli framework = global::HwpAppModule.HwpAppProxy.GetInstance().Framework;
+			global::HncParameterSetModule.HncParameterSet set = new global::HncParameterSetModule.HncParameterSet(0);
+			if (framework == null || !framework.GetDefault((int)actionId, ref set, null))
+			{
+				return default;
+			}
+			int result = framework.Modify((int)actionId, ref set, null);
+			if (result == 1 && !framework.Execute((int)actionId, set, null))
+			{
+				return -1;
+			}
+			return result;
 		}
 
 		public virtual bool GetToolTipString(int actionId, ref string toolTip, bool arg3, bool arg4)
