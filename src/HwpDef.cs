@@ -203,7 +203,7 @@ namespace Hwp.Dlg
 
 		public enum HwpFrameUpdateFlag
 		{
-			eTitleBar = 0,
+			eTitleBar = Hwp.Updater.UpdateFlag.DocTitleChanged,
 		}
 
 		[System.Flags]

@@ -466,7 +466,7 @@ namespace Hwp
                 bool retVal = dlg.ShowDialog() == true ? true : false;
                 // Configuration is downloaded only after a successful sign-in, and only when a
                 // config archive exists for this version name.
-                if (retVal && proxy.IsConfigExist("TalretecSpaceConfig", "Windows/" + HwpApp.ControlEngine.PathManager.VersionName + "/Configs.zip"))
+                if (retVal && proxy.IsConfigExist("HncSpaceConfig", "Windows/" + HwpApp.ControlEngine.PathManager.VersionName + "/Configs.zip"))
                 {
                     HncSpaceConfigUtil.DownloadConfigs(HwpApp.ControlEngine);
                 }

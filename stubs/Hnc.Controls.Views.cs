@@ -538,7 +538,14 @@ namespace Hnc.Controls.Views
 
 		public event System.EventHandler<global::Hnc.Controls.Views.WindowMessageEventArgs> WndProc;
 
-		public virtual string AppTitle { get; set; }
+		/// <summary>
+		/// The title of the native window, shown or not.
+		/// </summary>
+		public virtual string AppTitle
+		{
+			get { return this.impl.Title; }
+			set { this.impl.Title = value; }
+		}
 
 		public virtual global::System.Windows.Threading.Dispatcher Dispatcher { get; set; }
 
@@ -587,8 +594,18 @@ namespace Hnc.Controls.Views
 			set { this.workspaceManager = value; }
 		}
 
+		/// <summary>
+		/// Raised when the frame window is activated; the frame manager makes it its current frame.
+		/// </summary>
+		internal event System.EventHandler Activated;
+
 		public virtual void Activate()
 		{
+			this.impl.Activate();
+			if (this.Activated != null)
+			{
+				this.Activated(this, System.EventArgs.Empty);
+			}
 		}
 
 		public virtual void ActivateFrame()
@@ -628,9 +645,11 @@ namespace Hnc.Controls.Views
 		{
 		}
 
+		private global::Hnc.Controls.AttrType.Visibility statusBarVisibility;
+
 		public virtual global::Hnc.Controls.AttrType.Visibility GetStatusBarVisibility()
 		{
-			return default;
+			return this.statusBarVisibility;
 		}
 
 		public virtual System.IntPtr GetWindowHandle(bool arg1)
@@ -678,8 +697,9 @@ namespace Hnc.Controls.Views
 		{
 		}
 
-		public virtual void ShowStatusBar(bool arg1)
+		public virtual void ShowStatusBar(bool show)
 		{
+			this.statusBarVisibility = show ? global::Hnc.Controls.AttrType.Visibility.Visible : global::Hnc.Controls.AttrType.Visibility.Hidden;
 		}
 
 		public virtual void ShowToolBar(bool arg1)
@@ -1049,7 +1069,7 @@ namespace Hnc.Controls.Views
 
 		public virtual string MakeNewFileName()
 		{
-			return default;
+			return string.Empty;
 		}
 
 		public virtual int MakePrinterPaperListBtn(global::System.Collections.Generic.List<string> paperList)
@@ -1563,7 +1583,26 @@ namespace Hnc.Controls.Views
 
 		public virtual global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
-		public virtual global::Hnc.Controls.AttrType.Visibility VisibilityStatus { get; set; }
+		private global::Hnc.Controls.AttrType.Visibility visibilityStatus = global::Hnc.Controls.AttrType.Visibility.Hidden;
+		private bool shown;
+
+		/// <summary>
+		/// A workspace item starts hidden; the first time it is shown, it is placed in the workspace
+		/// and raises Initialized, where the pane sets itself up.
+		/// </summary>
+		public virtual global::Hnc.Controls.AttrType.Visibility VisibilityStatus
+		{
+			get { return this.visibilityStatus; }
+			set
+			{
+				this.visibilityStatus = value;
+				if (value == global::Hnc.Controls.AttrType.Visibility.Visible && !this.shown)
+				{
+					this.shown = true;
+					this.RaiseInitialized();
+				}
+			}
+		}
 
 		public virtual global::Hnc.Controls.Views.Workspace Workspace { get; set; }
 

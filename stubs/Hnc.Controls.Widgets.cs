@@ -1803,7 +1803,31 @@ namespace Hnc.Controls.Widgets
 
 		public virtual int SelectedIndex { get; set; }
 
-		public virtual global::Hnc.Controls.Widgets.TabItem SelectedTabItem { get; set; }
+		/// <summary>
+		/// The tab item at the selected index: the first until another is selected.
+		/// </summary>
+		public virtual global::Hnc.Controls.Widgets.TabItem SelectedTabItem
+		{
+			get
+			{
+				global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TabItem> items = this.TabItems();
+				return this.SelectedIndex >= 0 && this.SelectedIndex < items.Count ? items[this.SelectedIndex] : null;
+			}
+			set { this.SelectedIndex = this.TabItems().IndexOf(value); }
+		}
+
+		private global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TabItem> TabItems()
+		{
+			global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TabItem> items = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TabItem>();
+			foreach (global::Hnc.Controls.Widgets.Widget child in this.UxChildren)
+			{
+				if (child is global::Hnc.Controls.Widgets.TabItem)
+				{
+					items.Add((global::Hnc.Controls.Widgets.TabItem)child);
+				}
+			}
+			return items;
+		}
 	}
 
 	public partial class TabItem : global::Hnc.Controls.Widgets.Widget
@@ -1816,7 +1840,7 @@ namespace Hnc.Controls.Widgets
 
 		public static global::Hnc.Controls.Widgets.ThemeInfo CreateThemeInfo(string appName, string versionName)
 		{
-			return default;
+			return new global::Hnc.Controls.Widgets.ThemeInfo();
 		}
 	}
 
@@ -2035,7 +2059,8 @@ namespace Hnc.Controls.Widgets
 		public virtual object AutomationInfo { get; set; }
 
 		/// <summary>
-		/// A widget given a command is kept in step by that command's updater.
+		/// A widget given a command is kept in step by that command's updater; one whose command is
+		/// taken away is no longer.
 		/// </summary>
 		public virtual global::Hnc.Controls.Command CommandRef
 		{
@@ -2046,6 +2071,10 @@ namespace Hnc.Controls.Widgets
 				if (value != null && this.Engine != null)
 				{
 					this.Engine.UpdaterManager.Register(this);
+				}
+				else if (this.Engine != null)
+				{
+					this.Engine.UpdaterManager.Unregister(this);
 				}
 			}
 		}
@@ -2180,23 +2209,36 @@ namespace Hnc.Controls.Widgets
 
 		/// <summary>
 		/// The workspace item of that id: the one kept, or one made once through the workspace item
-		/// factory registered with the ux loader, which then gets this manager and its Initialized,
-		/// where the pane sets itself up.
+		/// factory registered with the ux loader, which then gets this manager (it is set up when it
+		/// is first shown). With descendants, the kept item or the control of that id inside the kept
+		/// items; nothing is made.
 		/// </summary>
 		public override global::Hnc.Controls.Views.IView Find(string id, bool descendant)
 		{
 			global::Hnc.Controls.Views.WorkspaceItem item;
-			if (!this.items.TryGetValue(id, out item))
+			if (this.items.TryGetValue(id, out item))
 			{
-				item = global::Hnc.Frame.Loader.UxXmlLoader.CreateWorkspaceItem(id);
-				if (item == null)
-				{
-					return null;
-				}
-				this.items.Add(id, item);
-				item.WorkspaceManager = this;
-				item.RaiseInitialized();
+				return item;
 			}
+			if (descendant)
+			{
+				foreach (global::Hnc.Controls.Views.WorkspaceItem kept in this.items.Values)
+				{
+					global::Hnc.Controls.Views.IView found = kept.Find(id, true);
+					if (found != null)
+					{
+						return found;
+					}
+				}
+				return null;
+			}
+			item = global::Hnc.Frame.Loader.UxXmlLoader.CreateWorkspaceItem(id);
+			if (item == null)
+			{
+				return null;
+			}
+			this.items.Add(id, item);
+			item.WorkspaceManager = this;
 			return item;
 		}
 

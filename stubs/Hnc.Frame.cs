@@ -143,6 +143,8 @@ namespace Hnc.Frame
 			frame.AppTitle = appName;
 			frame.Loaded += this.OnFrameLoaded;
 			frame.AfterClosed += this.OnFrameClosed;
+			frame.Activated += (sender, e) => this.Activate(frame.Id);
+			((global::System.Windows.Window)frame.GetNativeImpl()).Activated += (sender, e) => this.Activate(frame.Id);
 			this.frames.Add(frame);
 			return frame;
 		}

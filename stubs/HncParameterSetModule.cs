@@ -154,16 +154,16 @@ namespace HncParameterSetModule
 
 	public static class HncPsiNote
 	{
-		public const int Item_sFile = 0;
+		public const int Item_sFile = 28673;
 		public const int Type_Item_String = 1 << 0;
 		public const int FORMAT_PDF = 1 << 14;
 		public const int FORMAT_ANOTHER_LOCATION = 1 << 23;
-		public const int Item_sTitle = 1 << 3;
-		public const int Item_nFormat = 1 << 4;
+		public const int Item_sTitle = 28674;
+		public const int Item_nFormat = 28676;
 		public const int Type_Item_Int_Hex = 1 << 5;
 		public const int FORMAT_COPY = 1 << 15;
 		public const int Item_bReadOnly = 1 << 7;
-		public const int FORMAT_PDF2OFFICE_FILE = 1 << 24;
+		public const int FORMAT_PDF2OFFICE_FILE = 1 << 16;
 		public const int FORMAT_AUTO_DETECTED = 1 << 25;
 		public const int FORMAT_MRU = 1 << 26;
 	}

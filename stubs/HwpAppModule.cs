@@ -68,6 +68,8 @@ namespace HwpAppModule
 
 	public partial class HwpAppDocProxy : global::HwpEngineWrapper.HwpDocument
 	{
+		private string title;
+
 		public HwpAppDocProxy(global::Hnc.Controls.Views.HwpFrameProxy frameProxy)
 		{
 		}
@@ -158,7 +160,7 @@ namespace HwpAppModule
 
 		public virtual string GetPathName()
 		{
-			return default;
+			return string.Empty;
 		}
 
 		public virtual string GetSchemaName()
@@ -178,12 +180,12 @@ namespace HwpAppModule
 
 		public virtual string GetTitle()
 		{
-			return default;
+			return this.title;
 		}
 
 		public virtual string GetUserTitle()
 		{
-			return default;
+			return string.Empty;
 		}
 
 		public virtual string GetWritePassword()
@@ -213,12 +215,12 @@ namespace HwpAppModule
 
 		public virtual bool IsDocumentEmpty()
 		{
-			return default;
+			return true;
 		}
 
 		public virtual bool IsEmpty()
 		{
-			return default;
+			return true;
 		}
 
 		public virtual int IsModified()
@@ -276,6 +278,7 @@ namespace HwpAppModule
 
 		public virtual void SetTitle(string title)
 		{
+			this.title = title;
 		}
 
 	}
@@ -379,6 +382,8 @@ namespace HwpAppModule
 
 	public partial class HwpAppViewProxy : global::HwpAppModule.IHwpAppViewCli
 	{
+		private readonly global::Hnc.Controls.Widgets.HwpMarker marker = new global::Hnc.Controls.Widgets.HwpMarker();
+
 		public virtual int GetContextID(int arg1, int arg2)
 		{
 			return default;
@@ -386,7 +391,7 @@ namespace HwpAppModule
 
 		public virtual global::Hnc.Controls.Widgets.HwpMarker GetMarker()
 		{
-			return default;
+			return this.marker;
 		}
 
 		public HwpAppViewProxy(global::HwpAppModule.HwpAppDocProxy doc)
@@ -536,6 +541,8 @@ namespace HwpAppModule
 
 	public partial class HwpFrameCompViewCli : global::HwpAppModule.IHwpAppViewCli
 	{
+		private readonly global::Hnc.Controls.Widgets.HwpMarker marker = new global::Hnc.Controls.Widgets.HwpMarker();
+
 		public virtual int GetContextID(int arg1, int arg2)
 		{
 			return default;
@@ -543,7 +550,7 @@ namespace HwpAppModule
 
 		public virtual global::Hnc.Controls.Widgets.HwpMarker GetMarker()
 		{
-			return default;
+			return this.marker;
 		}
 
 		public virtual uint GetViewFlag()

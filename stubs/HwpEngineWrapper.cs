@@ -482,9 +482,18 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
+		/// <summary>
+		/// The values of the items kept in the group under the application's name.
+		/// </summary>
 		public virtual global::System.Collections.Generic.List<string> GetItem(string group, string item)
 		{
-			return new global::System.Collections.Generic.List<string>();
+			global::System.Collections.Generic.List<string> values = new global::System.Collections.Generic.List<string>();
+			int count = this.IniManager.GetElementCount(hwpAppName, group, item, false);
+			for (int i = 0; i < count; i++)
+			{
+				values.Add(global::System.Xml.Linq.XElement.Parse(this.IniManager.GetElement(hwpAppName, group, item, i, false)).Value);
+			}
+			return values;
 		}
 
 		public virtual int GetItemCount(string group, string ctrlid)
@@ -504,7 +513,7 @@ namespace HwpEngineWrapper
 
 		public static string ItemToXml(string item, string value)
 		{
-			return default;
+			return new global::System.Xml.Linq.XElement(item, value).ToString();
 		}
 
 		public virtual void ResetItem(string group, string ctrlid)
@@ -1094,6 +1103,7 @@ namespace HwpEngineWrapper
 		private readonly global::Hnc.Controls.Widgets.HwpFormObjectManagerCli formObjectManager = new global::Hnc.Controls.Widgets.HwpFormObjectManagerCli();
 		private readonly global::Hnc.Controls.Widgets.HwpStyleManagerCli styleManager = new global::Hnc.Controls.Widgets.HwpStyleManagerCli();
 		private readonly global::HwpEngineWrapper.HwpTranslateManagerCli translateManager = new global::HwpEngineWrapper.HwpTranslateManagerCli();
+		private readonly global::HwpEngineWrapper.HwpViewCon viewCon = new global::HwpEngineWrapper.HwpViewCon();
 		private readonly global::Hnc.Controls.Widgets.HwpXmlInstanceManagerCli xmlInstanceManager = new global::Hnc.Controls.Widgets.HwpXmlInstanceManagerCli();
 		private readonly global::Hnc.Controls.Widgets.HwpXmlSchemaProcessorCli xmlSchemaProcessor = new global::Hnc.Controls.Widgets.HwpXmlSchemaProcessorCli();
 
@@ -1119,7 +1129,7 @@ namespace HwpEngineWrapper
 
 		public virtual global::HwpEngineWrapper.HwpViewCon GetViewCon()
 		{
-			return default;
+			return this.viewCon;
 		}
 
 		public virtual global::Hnc.Controls.Widgets.HwpXmlInstanceManagerCli GetXmlInstanceManager()
@@ -1342,7 +1352,8 @@ namespace HwpEngineWrapper
 	[System.Flags]
 	public enum OpenFlag : uint
 	{
-		ABST_PDF = 1,
+		// The open attribute's PDF-only bit, as the program's open dialog tests it.
+		ABST_PDF = 1u << 16,
 	}
 
 	[System.Flags]

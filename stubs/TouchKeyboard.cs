@@ -14,11 +14,13 @@ namespace TouchKeyboard
 
 	public partial class TouchKeyboardManager
 	{
+		private static readonly global::TouchKeyboard.TouchKeyboardManager instance = new global::TouchKeyboard.TouchKeyboardManager();
+
 		public virtual object FrameworkInputPane { get; set; }
 
 		public static global::TouchKeyboard.TouchKeyboardManager GetInstance()
 		{
-			return default;
+			return instance;
 		}
 	}
 }

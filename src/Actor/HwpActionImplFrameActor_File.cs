@@ -760,7 +760,7 @@ namespace Hwp.Actor
                 {
                     // After login, stored settings are downloaded only when a config archive
                     // exists for this version name.
-                    if (proxy.IsConfigExist("TalretecSpaceConfig", string.Format("Windows/{0}/Configs.zip", HwpApp.ControlEngine.PathManager.VersionName)))
+                    if (proxy.IsConfigExist("HncSpaceConfig", string.Format("Windows/{0}/Configs.zip", HwpApp.ControlEngine.PathManager.VersionName)))
                         HncSpaceConfigUtil.DownloadConfigs(HwpApp.ControlEngine);
 
                     // Update flag 4096 is sent at high priority so the frame reflects the new
