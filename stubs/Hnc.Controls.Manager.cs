@@ -223,33 +223,36 @@ namespace Hnc.Controls.Manager
 		}
 	}
 
+	/// <summary>
+	/// No strings are loaded here: every string asked for is the empty string.
+	/// </summary>
 	public partial class StringManager
 	{
 		public virtual string AppName { get; set; }
 
 		public virtual string GetFormatString(string arg1)
 		{
-			return default;
+			return string.Empty;
 		}
 
 		public virtual string GetFormatString(string arg1, global::Hnc.Controls.ContainerType arg2)
 		{
-			return default;
+			return string.Empty;
 		}
 
 		public string GetString(string resource, bool arg2)
 		{
-			return default;
+			return string.Empty;
 		}
 
 		public virtual string GetString(string arg1)
 		{
-			return default;
+			return string.Empty;
 		}
 
 		public virtual string GetString(string arg1, global::Hnc.Controls.ContainerType iNFOMESSAGEBOX, bool arg3)
 		{
-			return default;
+			return string.Empty;
 		}
 	}
 

@@ -76,6 +76,20 @@ namespace Hwp.Tests
     }
 
     [Collection("engine")]
+    public class HwpRecentManagerTests
+    {
+        [Fact]
+        public void Toggle_options_of_one_group_are_stored_and_read_back()
+        {
+            HwpApp.RecentManager.SetToggleOption("ScreenShotOptions", "AsChar", true);
+            HwpApp.RecentManager.SetToggleOption("ScreenShotOptions", "CreateDrag", false);
+            HwpApp.RecentManager.SetToggleOption("ScreenShotOptions", "CreateDrag", true);
+            Assert.True(HwpApp.RecentManager.GetToggleOption("ScreenShotOptions", "AsChar"));
+            Assert.True(HwpApp.RecentManager.GetToggleOption("ScreenShotOptions", "CreateDrag"));
+        }
+    }
+
+    [Collection("engine")]
     public class CommandTableTests
     {
         [Fact]
