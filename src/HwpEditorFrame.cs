@@ -2511,7 +2511,7 @@ namespace Hwp
             {
                 return null;
             }
-            return FrameWindow.StatusBarPanel.Find(id, true /* recursive */) as View;
+            return FrameWindow.StatusBarPanel.Find(id, true /* recursive */);
                     
         }
         

@@ -495,8 +495,22 @@ namespace Hnc.Frame.Loader
 		}
 
 		/// <summary>
+		/// Builds the controls the loaded ux lists under its element of that name (the menu bar, the
+		/// status bar) into the frame window's view.
+		/// </summary>
+		internal static void Build(string elementName, Engine engine, Widget view)
+		{
+			XElement bar = ux == null ? null : ux.Element(elementName);
+			if (bar != null)
+			{
+				Build(bar, engine, view.UxChildren);
+			}
+		}
+
+		/// <summary>
 		/// Makes each control listed under the node by its type name (given the engine when its type
-		/// takes one), sets its id, builds its own listed controls into it and keeps it in children.
+		/// takes one), sets its id and engine, binds it to the command it lists (which registers it
+		/// for updates), builds its own listed controls into it and keeps it in children.
 		/// </summary>
 		private static void Build(XElement node, Engine engine, List<Widget> children)
 		{
@@ -506,6 +520,12 @@ namespace Hnc.Frame.Loader
 				ConstructorInfo withEngine = type.GetConstructor(new[] { typeof(Engine) });
 				Widget widget = (Widget)(withEngine != null ? withEngine.Invoke(new object[] { engine }) : Activator.CreateInstance(type));
 				widget.Id = (string)element.Attribute("Id");
+				widget.Engine = engine;
+				string command = (string)element.Attribute("Command");
+				if (command != null)
+				{
+					widget.CommandRef = engine.FrameSite.GetCommand(command);
+				}
 				Build(element, engine, widget.UxChildren);
 				children.Add(widget);
 			}

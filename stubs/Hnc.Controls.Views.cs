@@ -474,16 +474,20 @@ namespace Hnc.Controls.Views
 		private bool closed;
 
 		/// <summary>
-		/// A frame window of the frame manager: its native window, menu bar, status bar and task
-		/// pane manager. The stand-in draws nothing in the native window.
+		/// A frame window of the frame manager: its native window, status bar and menu bar as the ux
+		/// lists them (the menu bar's children are its menu items), and task pane manager. The
+		/// stand-in draws nothing in the native window.
 		/// </summary>
 		public FrameWindow(global::Hnc.Controls.Engine engine, string id)
 		{
 			this.Engine = engine;
 			this.Id = id;
 			this.Dispatcher = this.impl.Dispatcher;
-			this.MenuBar = new global::Hnc.Controls.Views.MenuBar();
 			this.StatusBarPanel = new global::Hnc.Controls.Views.StatusBarPanel();
+			global::Hnc.Frame.Loader.UxXmlLoader.Build("StatusBar", engine, this.StatusBarPanel);
+			this.MenuBar = new global::Hnc.Controls.Views.MenuBar();
+			global::Hnc.Frame.Loader.UxXmlLoader.Build("MenuBar", engine, this.MenuBar);
+			this.MenuBar.Children = global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Where(this.MenuBar.UxChildren, child => child is global::Hnc.Controls.Widgets.MenuItemBase));
 			this.impl.Closing += this.OnNativeClosing;
 			this.impl.SourceInitialized += this.OnNativeSourceInitialized;
 		}
@@ -760,6 +764,14 @@ namespace Hnc.Controls.Views
 		private readonly global::System.Windows.Controls.Grid impl = new global::System.Windows.Controls.Grid();
 
 		public virtual string CurrentStatusBarId { get; set; }
+
+		/// <summary>
+		/// The status bar's controls are views: what is found is answered as one.
+		/// </summary>
+		public new global::Hnc.Controls.Views.View Find(string id, bool descendant)
+		{
+			return (global::Hnc.Controls.Views.View)base.Find(id, descendant);
+		}
 
 		public override global::System.Windows.FrameworkElement GetNativeImpl()
 		{

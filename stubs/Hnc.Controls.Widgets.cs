@@ -115,12 +115,26 @@ namespace Hnc.Controls.Widgets
 		private global::System.Windows.FrameworkElement impl;
 
 		/// <summary>
-		/// The button's native element, made when first read.
+		/// The button's native element, made when first read: a click on it runs the button's command.
 		/// </summary>
 		public virtual global::System.Windows.FrameworkElement Impl
 		{
-			get { return this.impl ?? (this.impl = new global::System.Windows.Controls.Button()); }
+			get
+			{
+				if (this.impl == null)
+				{
+					global::System.Windows.Controls.Button button = new global::System.Windows.Controls.Button();
+					button.Click += this.OnClick;
+					this.impl = button;
+				}
+				return this.impl;
+			}
 			set { this.impl = value; }
+		}
+
+		public override global::System.Windows.FrameworkElement GetNativeImpl()
+		{
+			return this.Impl;
 		}
 
 		public virtual bool IsSupportMnemonic { get; set; }
@@ -159,7 +173,7 @@ namespace Hnc.Controls.Widgets
 		Checked = 1,
 	}
 
-	public partial class Check : global::Hnc.Controls.Widgets.Widget
+	public partial class Check : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.ICheckable, global::Hnc.Controls.Widgets.IHncCheckable
 	{
 		public event System.EventHandler Commanding;
 
@@ -1130,7 +1144,7 @@ namespace Hnc.Controls.Widgets
 		CUSTOM = 6,
 	}
 
-	public partial class Label : global::Hnc.Controls.Widgets.Widget
+	public partial class Label : global::Hnc.Controls.Views.View
 	{
 		public virtual string Caption { get; set; }
 
@@ -1173,7 +1187,7 @@ namespace Hnc.Controls.Widgets
 		Zoom = 3,
 	}
 
-	public partial class List : global::Hnc.Controls.Widgets.Widget
+	public partial class List : global::Hnc.Controls.Views.View
 	{
 		public event global::System.EventHandler Commanding;
 
@@ -1345,15 +1359,15 @@ namespace Hnc.Controls.Widgets
 		MainMenuItemStyle_Toolbox = 2,
 	}
 
-	public partial class MenuItemBase : global::Hnc.Controls.Widgets.Widget
+	public partial class MenuItemBase : global::Hnc.Controls.Views.View, global::Hnc.Controls.Widgets.ICheckable, global::Hnc.Controls.Widgets.IHncCheckable
 	{
 		public MenuItemBase()
 		{
 		}
 
 		public MenuItemBase(global::Hnc.Controls.Engine engine)
-			: base(engine)
 		{
+			this.Engine = engine;
 		}
 
 		public event System.EventHandler Commanding;
@@ -1362,9 +1376,35 @@ namespace Hnc.Controls.Widgets
 
 		public virtual string Caption { get; set; }
 
-		public virtual bool IsChecked { get; set; }
+		public virtual bool? IsChecked { get; set; }
 
 		public virtual object Tag { get; set; }
+
+		private global::System.Windows.Controls.MenuItem impl;
+
+		/// <summary>
+		/// The item's native element, made when first asked for: a click on it runs the item's command.
+		/// </summary>
+		public override global::System.Windows.FrameworkElement GetNativeImpl()
+		{
+			if (this.impl == null)
+			{
+				this.impl = new global::System.Windows.Controls.MenuItem();
+				this.impl.Click += this.OnClick;
+			}
+			return this.impl;
+		}
+
+		/// <summary>
+		/// A clicked item or button runs the command bound to it through the actor manager, as its sender.
+		/// </summary>
+		protected void OnClick(object sender, global::System.Windows.RoutedEventArgs e)
+		{
+			if (this.CommandRef != null)
+			{
+				this.Engine.ActorManager.Run(this);
+			}
+		}
 
 		private readonly global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> items = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget>();
 
@@ -1708,11 +1748,11 @@ namespace Hnc.Controls.Widgets
 		public virtual double ViewportSize { get; set; }
 	}
 
-	public partial class Separator : global::Hnc.Controls.Widgets.Widget
+	public partial class Separator : global::Hnc.Controls.Views.View
 	{
 		public Separator(global::Hnc.Controls.Engine controlEngine)
-			: base(controlEngine)
 		{
+			this.Engine = controlEngine;
 		}
 
 		public virtual string Caption { get; set; }
@@ -1739,7 +1779,7 @@ namespace Hnc.Controls.Widgets
 		PICTURE = 2,
 	}
 
-	public partial class Slider : global::Hnc.Controls.Widgets.Widget
+	public partial class Slider : global::Hnc.Controls.Views.View
 	{
 		public event System.EventHandler Commanding;
 
