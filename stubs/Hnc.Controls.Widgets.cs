@@ -1709,16 +1709,12 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
-	public partial class RightCaptionButton : global::Hnc.Controls.Widgets.Widget
+	public partial class RightCaptionButton : global::Hnc.Controls.Widgets.MenuItemBase
 	{
 		public RightCaptionButton(global::Hnc.Controls.Engine engine)
 			: base(engine)
 		{
 		}
-
-		public virtual string Caption { get; set; }
-
-		public virtual bool IsChecked { get; set; }
 
 		public virtual string RightCaption { get; set; }
 	}

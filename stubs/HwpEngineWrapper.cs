@@ -373,9 +373,12 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
+		/// <summary>
+		/// Every action is enabled: a frame with its document is open.
+		/// </summary>
 		public virtual bool IsEnabledAction(int actionId)
 		{
-			return default;
+			return true;
 		}
 	}
 
