@@ -163,7 +163,11 @@ namespace Hnc.Controls
 		/// </summary>
 		public IAppDRMManager DRMManager
 		{
-			get { return (this.FrameSite as FrameEngine)?.CommandManager.AppCommandManager as IAppDRMManager; }
+			get
+			{
+				FrameEngine frameEngine = this.FrameSite as FrameEngine;
+				return frameEngine == null ? null : frameEngine.CommandManager.AppCommandManager as IAppDRMManager;
+			}
 		}
 	}
 
@@ -413,7 +417,10 @@ namespace Hnc.Frame
 		/// </summary>
 		public void ChangeSkin(string skinName, bool isPreview)
 		{
-			this.SkinChanged?.Invoke(this, EventArgs.Empty);
+			if (this.SkinChanged != null)
+			{
+				this.SkinChanged(this, EventArgs.Empty);
+			}
 		}
 
 		public Command GetCommand(int actionId)

@@ -522,7 +522,10 @@ namespace Hnc.Controls.Views
 
 		private System.IntPtr OnNativeMessage(System.IntPtr hwnd, int msg, System.IntPtr wParam, System.IntPtr lParam, ref bool handled)
 		{
-			this.WndProc?.Invoke(this, new global::Hnc.Controls.Views.WindowMessageEventArgs { Msg = msg, WParam = wParam, LParam = lParam });
+			if (this.WndProc != null)
+			{
+				this.WndProc(this, new global::Hnc.Controls.Views.WindowMessageEventArgs { Msg = msg, WParam = wParam, LParam = lParam });
+			}
 			return System.IntPtr.Zero;
 		}
 
@@ -646,15 +649,24 @@ namespace Hnc.Controls.Views
 				return;
 			}
 			global::System.ComponentModel.CancelEventArgs args = new global::System.ComponentModel.CancelEventArgs();
-			this.Closing?.Invoke(this, args);
+			if (this.Closing != null)
+			{
+				this.Closing(this, args);
+			}
 			if (args.Cancel)
 			{
 				return;
 			}
 			this.closed = true;
 			this.impl.Close();
-			this.Closed?.Invoke(this, System.EventArgs.Empty);
-			this.AfterClosed?.Invoke(this, System.EventArgs.Empty);
+			if (this.Closed != null)
+			{
+				this.Closed(this, System.EventArgs.Empty);
+			}
+			if (this.AfterClosed != null)
+			{
+				this.AfterClosed(this, System.EventArgs.Empty);
+			}
 		}
 
 		public virtual void CloseNotification()
@@ -704,12 +716,19 @@ namespace Hnc.Controls.Views
 		/// </summary>
 		public virtual void Show()
 		{
-			this.impl.Title = this.AppTitle;
 			this.impl.Show();
 			if (!this.loaded)
 			{
 				this.loaded = true;
-				this.Dispatcher.BeginInvoke(new System.Action(() => this.Loaded?.Invoke(this, System.EventArgs.Empty)), global::System.Windows.Threading.DispatcherPriority.Loaded);
+				this.Dispatcher.BeginInvoke(new System.Action(this.RaiseLoaded), global::System.Windows.Threading.DispatcherPriority.Loaded);
+			}
+		}
+
+		private void RaiseLoaded()
+		{
+			if (this.Loaded != null)
+			{
+				this.Loaded(this, System.EventArgs.Empty);
 			}
 		}
 

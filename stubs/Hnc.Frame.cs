@@ -157,7 +157,10 @@ namespace Hnc.Frame
 			if (!this.firstLoaded)
 			{
 				this.firstLoaded = true;
-				this.FirstFrameLoaded?.Invoke(sender, e);
+				if (this.FirstFrameLoaded != null)
+				{
+					this.FirstFrameLoaded(sender, e);
+				}
 			}
 		}
 
@@ -174,7 +177,10 @@ namespace Hnc.Frame
 			}
 			if (this.frames.Count == 0)
 			{
-				this.AllFrameClosed?.Invoke(this, e);
+				if (this.AllFrameClosed != null)
+				{
+					this.AllFrameClosed(this, e);
+				}
 			}
 		}
 

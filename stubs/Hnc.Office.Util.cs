@@ -51,7 +51,8 @@ namespace Hnc.Office.Util
 
 		public static bool HasHncSpaceConfigManager(global::Hnc.Controls.Engine controlEngine)
 		{
-			return (controlEngine as global::Hnc.Controls.Widgets.OfficeControlEngine)?.HncSpaceConfigManager != null;
+			global::Hnc.Controls.Widgets.OfficeControlEngine officeEngine = controlEngine as global::Hnc.Controls.Widgets.OfficeControlEngine;
+			return officeEngine != null && officeEngine.HncSpaceConfigManager != null;
 		}
 
 		public static void Logout(global::Hnc.Controls.Engine controlEngine)
