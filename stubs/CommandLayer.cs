@@ -489,7 +489,7 @@ namespace Hnc.Frame.Loader
 			XElement pane = Listed("WorkspaceItem", id);
 			if (item != null && pane != null)
 			{
-				Build(pane, item.Engine, item.UxChildren);
+				Build(pane, item.Engine, null, item.UxChildren);
 			}
 			return item;
 		}
@@ -508,7 +508,7 @@ namespace Hnc.Frame.Loader
 			T view = new T();
 			view.Engine = engine;
 			view.Id = id;
-			Build(node, engine, view.UxChildren);
+			Build(node, engine, view, view.UxChildren);
 			return view;
 		}
 
@@ -520,7 +520,7 @@ namespace Hnc.Frame.Loader
 			XElement dialog = Listed("Dialog", uxXmlPath);
 			if (dialog != null)
 			{
-				Build(dialog, engine, children);
+				Build(dialog, engine, null, children);
 			}
 		}
 
@@ -533,7 +533,7 @@ namespace Hnc.Frame.Loader
 			XElement bar = ux == null ? null : ux.Element(elementName);
 			if (bar != null)
 			{
-				Build(bar, engine, view.UxChildren);
+				Build(bar, engine, view, view.UxChildren);
 			}
 		}
 
@@ -547,10 +547,10 @@ namespace Hnc.Frame.Loader
 
 		/// <summary>
 		/// Makes each control listed under the node by its type name (given the engine when its type
-		/// takes one), sets its id and engine, binds it to the command it lists (which registers it
-		/// for updates), builds its own listed controls into it and keeps it in children.
+		/// takes one), sets its id, engine and parent, binds it to the command it lists (which
+		/// registers it for updates), builds its own listed controls into it and keeps it in children.
 		/// </summary>
-		private static void Build(XElement node, Engine engine, List<Widget> children)
+		private static void Build(XElement node, Engine engine, Widget parent, List<Widget> children)
 		{
 			foreach (XElement element in node.Elements())
 			{
@@ -559,12 +559,13 @@ namespace Hnc.Frame.Loader
 				Widget widget = (Widget)(withEngine != null ? withEngine.Invoke(new object[] { engine }) : Activator.CreateInstance(type));
 				widget.Id = (string)element.Attribute("Id");
 				widget.Engine = engine;
+				widget.Parent = parent;
 				string command = (string)element.Attribute("Command");
 				if (command != null)
 				{
 					widget.CommandRef = engine.FrameSite.GetCommand(command);
 				}
-				Build(element, engine, widget.UxChildren);
+				Build(element, engine, widget, widget.UxChildren);
 				children.Add(widget);
 				FrameManager.AddEventHandlers(widget);
 			}

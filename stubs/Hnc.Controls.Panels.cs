@@ -26,6 +26,9 @@ namespace Hnc.Controls.Panels
 
 	public partial class Panel : global::Hnc.Controls.Widgets.Widget
 	{
-		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
+		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children
+		{
+			get { return this.UxChildren; }
+		}
 	}
 }

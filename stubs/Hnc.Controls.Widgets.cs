@@ -102,7 +102,13 @@ namespace Hnc.Controls.Widgets
 
 		public virtual global::Hnc.Controls.Widgets.ButtonStyle ButtonStyle { get; set; }
 
-		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
+		/// <summary>
+		/// The items the button keeps.
+		/// </summary>
+		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children
+		{
+			get { return this.items; }
+		}
 
 		public virtual global::Hnc.Controls.ContainerType ContainerType { get; set; }
 
@@ -1379,7 +1385,7 @@ namespace Hnc.Controls.Widgets
 
 		public event System.EventHandler SubmenuOpend;
 
-		public virtual string Caption { get; set; }
+		public virtual string Caption { get; set; } = "";
 
 		public virtual bool? IsChecked { get; set; }
 
@@ -1411,7 +1417,7 @@ namespace Hnc.Controls.Widgets
 			}
 		}
 
-		private readonly global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> items = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget>();
+		protected readonly global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> items = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget>();
 
 		public virtual void Add(global::Hnc.Controls.Widgets.Widget item)
 		{
@@ -1625,9 +1631,12 @@ namespace Hnc.Controls.Widgets
 
 		public virtual bool IsChecked { get; set; }
 
+		/// <summary>
+		/// The radios kept beside this one under its parent.
+		/// </summary>
 		public virtual global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio> GetSiblings()
 		{
-			return default;
+			return this.Parent == null ? new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Radio>() : global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.OfType<global::Hnc.Controls.Widgets.Radio>(this.Parent.UxChildren));
 		}
 	}
 
@@ -1849,7 +1858,10 @@ namespace Hnc.Controls.Widgets
 
 	public partial class Tab : global::Hnc.Controls.Widgets.Widget
 	{
-		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
+		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children
+		{
+			get { return this.UxChildren; }
+		}
 
 		public virtual int SelectedIndex { get; set; }
 
@@ -2031,6 +2043,8 @@ namespace Hnc.Controls.Widgets
 
 	public partial class UndoRedo : global::Hnc.Controls.Widgets.Widget
 	{
+		private readonly global::Hnc.Controls.Widgets.UndoRedoImpl impl = new global::Hnc.Controls.Widgets.UndoRedoImpl();
+
 		public virtual int SelectedIndex { get; set; }
 
 		public virtual void AddItem(string title)
@@ -2039,7 +2053,7 @@ namespace Hnc.Controls.Widgets
 
 		public virtual global::Hnc.Controls.Widgets.UndoRedoImpl GetImpl()
 		{
-			return default;
+			return this.impl;
 		}
 	}
 

@@ -552,9 +552,12 @@ namespace Hnc.Controls
 			return default;
 		}
 
+		/// <summary>
+		/// An image with no source yet, which asks for one through RequestSource.
+		/// </summary>
 		public static global::Hnc.Controls.Image CreateNullImage(global::Hnc.Controls.Engine controlEngine, int previewContentCx, int previewContentCy)
 		{
-			return default;
+			return new global::Hnc.Controls.Image();
 		}
 
 		public virtual void Dispose()

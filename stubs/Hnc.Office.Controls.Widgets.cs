@@ -5,7 +5,7 @@ namespace Hnc.Office.Controls.Widgets
 	{
 		public event System.EventHandler ExecuteContextMenu;
 
-		public virtual global::Hnc.Office.Controls.Widgets.DicManager DicManager { get; set; }
+		public virtual global::Hnc.Office.Controls.Widgets.DicManager DicManager { get; set; } = new global::Hnc.Office.Controls.Widgets.DicManager();
 
 		public virtual global::System.Windows.Documents.TextSelection Selection { get; set; }
 

@@ -822,7 +822,7 @@ namespace HwpAppModule
 
 		public virtual global::System.Collections.Generic.Dictionary<int, string> GetChartFormsIndex()
 		{
-			return default;
+			return new global::System.Collections.Generic.Dictionary<int, string>();
 		}
 
 		public virtual int GetChartLayoutCount()
