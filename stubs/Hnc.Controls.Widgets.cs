@@ -379,6 +379,27 @@ namespace Hnc.Controls.Widgets
 		public virtual void SelectAll()
 		{
 		}
+
+		private global::System.Windows.Controls.ComboBox impl;
+
+		/// <summary>
+		/// The combo's native element, made when first asked for: opening its list raises DropDownOpened.
+		/// </summary>
+		public override global::System.Windows.FrameworkElement GetNativeImpl()
+		{
+			if (this.impl == null)
+			{
+				this.impl = new global::System.Windows.Controls.ComboBox();
+				this.impl.DropDownOpened += (sender, e) =>
+				{
+					if (this.DropDownOpened != null)
+					{
+						this.DropDownOpened(this, e);
+					}
+				};
+			}
+			return this.impl;
+		}
 	}
 
 	public partial class ComboData

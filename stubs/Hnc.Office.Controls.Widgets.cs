@@ -44,7 +44,7 @@ namespace Hnc.Office.Controls.Widgets
 		}
 	}
 
-	public partial class FontNameCombo : global::Hnc.Controls.Widgets.Widget
+	public partial class FontNameCombo : global::Hnc.Controls.Widgets.Combo
 	{
 		public virtual bool IsDropDownOpen { get; set; }
 	}
