@@ -560,7 +560,7 @@ namespace Hnc.Controls.Widgets
 
 		public virtual int MaxLength { get; set; }
 
-		public virtual string Text { get; set; }
+		public virtual string Text { get; set; } = "";
 
 		public static global::Hnc.Controls.Widgets.Edit Create(global::Hnc.Controls.Engine engine)
 		{
@@ -1330,7 +1330,7 @@ namespace Hnc.Controls.Widgets
 
 		public virtual int SelectedIndex { get; set; }
 
-		public virtual global::System.Collections.Generic.IList<int> SelectedIndexes { get; set; }
+		public virtual global::System.Collections.Generic.IList<int> SelectedIndexes { get; set; } = new global::System.Collections.Generic.List<int>();
 
 		public virtual bool SupportSort { get; set; }
 

@@ -3,9 +3,20 @@ namespace Hnc.Frame
 {
 	public partial class DataSourceManager
 	{
+		private readonly global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.DataSource> dataSources = new global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.DataSource>();
+
+		/// <summary>
+		/// The data source of that name, kept from the first time it is asked for; empty until filled.
+		/// </summary>
 		public virtual global::Hnc.Controls.DataSource GetAt(string name)
 		{
-			return default;
+			global::Hnc.Controls.DataSource dataSource;
+			if (!this.dataSources.TryGetValue(name, out dataSource))
+			{
+				dataSource = new global::Hnc.Controls.DataSource(null) { Name = name };
+				this.dataSources.Add(name, dataSource);
+			}
+			return dataSource;
 		}
 	}
 

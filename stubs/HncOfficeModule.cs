@@ -141,7 +141,7 @@ namespace HncOfficeModule
 
 		public static global::System.Collections.Generic.IList<global::System.Collections.Generic.KeyValuePair<string, System.IntPtr>> EnumWindows()
 		{
-			return default;
+			return new global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<string, System.IntPtr>>();
 		}
 	}
 }
