@@ -955,9 +955,12 @@ namespace HwpAppModule
 			return default;
 		}
 
+		/// <summary>
+		/// -1: the stand-in document holds no chart, so no chart form is selected.
+		/// </summary>
 		public virtual int GetSelectedChartForm()
 		{
-			return default;
+			return -1;
 		}
 
 		public virtual int GetSelectedItemIndex(int actionId, int arg2)
