@@ -1396,8 +1396,8 @@ namespace Hnc.Controls.Views
 
 	/// <summary>
 	/// Asks the program once for its map of context menu flags to menu ids and keeps it. A menu is
-	/// built as the ux lists it each time it is loaded; one the map names is handed to OnModify with
-	/// its flag.
+	/// built as the ux lists it when it is first loaded and kept; each time one the map names is
+	/// loaded, it is handed to OnModify with its flag.
 	/// </summary>
 	public partial class OfficeContextMenuManager : global::Hnc.Controls.Manager.ContextMenuManager
 	{
@@ -1411,9 +1411,16 @@ namespace Hnc.Controls.Views
 			this.OnInit(this.menuMap);
 		}
 
+		private readonly global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.ContextMenu> menus = new global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.ContextMenu>();
+
 		public override global::Hnc.Controls.Views.ContextMenu Load(string arg1, bool arg2)
 		{
-			global::Hnc.Controls.Views.ContextMenu menu = global::Hnc.Frame.Loader.UxXmlLoader.CreateView<global::Hnc.Controls.Views.ContextMenu>(arg1, this.engine);
+			global::Hnc.Controls.Views.ContextMenu menu;
+			if (!this.menus.TryGetValue(arg1, out menu))
+			{
+				menu = global::Hnc.Frame.Loader.UxXmlLoader.CreateView<global::Hnc.Controls.Views.ContextMenu>(arg1, this.engine);
+				this.menus[arg1] = menu;
+			}
 			foreach (global::System.Collections.Generic.KeyValuePair<int, string> entry in this.menuMap)
 			{
 				if (entry.Value == arg1)
