@@ -1752,8 +1752,8 @@ namespace Hnc.Controls.Views
 		private bool shown;
 
 		/// <summary>
-		/// A workspace item starts hidden; the first time it is shown, it is placed in the workspace
-		/// and raises Initialized, where the pane sets itself up.
+		/// A workspace item starts hidden; the first time it is shown (docked or floating), it is placed
+		/// in the workspace and raises Initialized, where the pane sets itself up.
 		/// </summary>
 		public virtual global::Hnc.Controls.AttrType.Visibility VisibilityStatus
 		{
@@ -1761,7 +1761,7 @@ namespace Hnc.Controls.Views
 			set
 			{
 				this.visibilityStatus = value;
-				if (value == global::Hnc.Controls.AttrType.Visibility.Visible && !this.shown)
+				if ((value == global::Hnc.Controls.AttrType.Visibility.Visible || value == global::Hnc.Controls.AttrType.Visibility.Floating) && !this.shown)
 				{
 					this.shown = true;
 					this.RaiseInitialized();
