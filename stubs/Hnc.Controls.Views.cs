@@ -510,6 +510,7 @@ namespace Hnc.Controls.Views
 			this.MenuBar.Children = global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Where(this.MenuBar.UxChildren, child => child is global::Hnc.Controls.Widgets.MenuItemBase));
 			this.impl.Closing += this.OnNativeClosing;
 			this.impl.SourceInitialized += this.OnNativeSourceInitialized;
+			this.impl.Activated += this.OnNativeActivated;
 		}
 
 		/// <summary>
@@ -622,13 +623,19 @@ namespace Hnc.Controls.Views
 		}
 
 		/// <summary>
-		/// Raised when the frame window is activated; the frame manager makes it its current frame.
+		/// Raised when the frame window or its native window is activated; the frame manager makes it
+		/// its current frame.
 		/// </summary>
 		internal event System.EventHandler Activated;
 
 		public virtual void Activate()
 		{
 			this.impl.Activate();
+			this.OnNativeActivated(this, System.EventArgs.Empty);
+		}
+
+		private void OnNativeActivated(object sender, System.EventArgs e)
+		{
 			if (this.Activated != null)
 			{
 				this.Activated(this, System.EventArgs.Empty);
@@ -1405,13 +1412,13 @@ namespace Hnc.Controls.Views
 
 		private readonly global::System.Collections.Generic.Dictionary<int, string> menuMap = new global::System.Collections.Generic.Dictionary<int, string>();
 
+		private readonly global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.ContextMenu> menus = new global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.ContextMenu>();
+
 		public OfficeContextMenuManager(global::Hnc.Controls.Engine engine)
 		{
 			this.engine = engine;
 			this.OnInit(this.menuMap);
 		}
-
-		private readonly global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.ContextMenu> menus = new global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.ContextMenu>();
 
 		public override global::Hnc.Controls.Views.ContextMenu Load(string arg1, bool arg2)
 		{

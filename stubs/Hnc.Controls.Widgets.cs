@@ -1897,15 +1897,7 @@ namespace Hnc.Controls.Widgets
 
 		private global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TabItem> TabItems()
 		{
-			global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TabItem> items = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TabItem>();
-			foreach (global::Hnc.Controls.Widgets.Widget child in this.UxChildren)
-			{
-				if (child is global::Hnc.Controls.Widgets.TabItem)
-				{
-					items.Add((global::Hnc.Controls.Widgets.TabItem)child);
-				}
-			}
-			return items;
+			return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.OfType<global::Hnc.Controls.Widgets.TabItem>(this.UxChildren));
 		}
 	}
 

@@ -158,7 +158,6 @@ namespace Hnc.Frame
 			frame.AfterClosed += this.OnFrameClosed;
 			frame.Launcher = showLauncher ? global::Hnc.Frame.Loader.UxXmlLoader.CreateView<global::Hnc.Controls.Views.Launcher>(null, this.engine) : null;
 			frame.Activated += (sender, e) => this.Activate(frame.Id);
-			((global::System.Windows.Window)frame.GetNativeImpl()).Activated += (sender, e) => this.Activate(frame.Id);
 			this.frames.Add(frame);
 			return frame;
 		}
