@@ -161,7 +161,7 @@ namespace HwpEngineWrapper
 
 		public const string BUTTON_TEXTARTOUTLINEEMPTY = "BUTTON_TEXTARTOUTLINEEMPTY";
 
-		public const string TABDLG_OBJECT = "TABDLG_OBJECT";
+		public const string TABDLG_OBJECT = "IDC_ShapeProperty";
 
 		public const string VIEW_BEVEL = "VIEW_BEVEL";
 
