@@ -281,7 +281,7 @@ namespace Hnc.Controls.Widgets
 		ACCENT6 = 9,
 	}
 
-	public partial class Combo : global::Hnc.Controls.Widgets.Widget
+	public partial class Combo : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.ISelectEditable, global::Hnc.Controls.Widgets.ITextEditable
 	{
 		public event global::System.EventHandler Commanding;
 
@@ -544,7 +544,7 @@ namespace Hnc.Controls.Widgets
 		HncDicView_Reference = 1 << 7,
 	}
 
-	public partial class Edit : global::Hnc.Controls.Widgets.Widget
+	public partial class Edit : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.ITextEditable
 	{
 		public event System.EventHandler<global::System.Windows.RoutedEventArgs> GotFocus;
 
@@ -1219,7 +1219,7 @@ namespace Hnc.Controls.Widgets
 		Zoom = 3,
 	}
 
-	public partial class List : global::Hnc.Controls.Views.View
+	public partial class List : global::Hnc.Controls.Views.View, global::Hnc.Controls.Widgets.IMultiSelectEditable
 	{
 		public event global::System.EventHandler Commanding;
 
@@ -1301,6 +1301,27 @@ namespace Hnc.Controls.Widgets
 
 		public virtual void SetNoList(string arg1)
 		{
+		}
+
+		private global::System.Windows.Controls.ListBox impl;
+
+		/// <summary>
+		/// The list's native element, made when first asked for: a right-click on it raises ExecuteContextMenu.
+		/// </summary>
+		public override global::System.Windows.FrameworkElement GetNativeImpl()
+		{
+			if (this.impl == null)
+			{
+				this.impl = new global::System.Windows.Controls.ListBox();
+				this.impl.MouseRightButtonUp += (sender, e) =>
+				{
+					if (this.ExecuteContextMenu != null)
+					{
+						this.ExecuteContextMenu(this, e);
+					}
+				};
+			}
+			return this.impl;
 		}
 	}
 
@@ -1815,7 +1836,7 @@ namespace Hnc.Controls.Widgets
 		PICTURE = 2,
 	}
 
-	public partial class Slider : global::Hnc.Controls.Views.View
+	public partial class Slider : global::Hnc.Controls.Views.View, global::Hnc.Controls.Widgets.INumberEditable
 	{
 		public event System.EventHandler Commanding;
 
@@ -1826,7 +1847,7 @@ namespace Hnc.Controls.Widgets
 		public virtual double Value { get; set; }
 	}
 
-	public partial class Spin : global::Hnc.Controls.Widgets.Widget
+	public partial class Spin : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.INumberEditable
 	{
 		public event System.EventHandler Commanding;
 
@@ -1843,7 +1864,7 @@ namespace Hnc.Controls.Widgets
 		public virtual double Value { get; set; }
 	}
 
-	public partial class SpinCombo : global::Hnc.Controls.Widgets.Widget
+	public partial class SpinCombo : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.INumberEditable
 	{
 		public virtual int BaseUnit { get; set; }
 
@@ -1917,6 +1938,28 @@ namespace Hnc.Controls.Widgets
 
 	public partial class ToolBoxGallery : global::Hnc.Controls.Widgets.Widget
 	{
+		public event System.EventHandler ExecuteContextMenu;
+
+		private global::System.Windows.Controls.ItemsControl impl;
+
+		/// <summary>
+		/// The gallery's native element, made when first asked for: a right-click on it raises ExecuteContextMenu.
+		/// </summary>
+		public override global::System.Windows.FrameworkElement GetNativeImpl()
+		{
+			if (this.impl == null)
+			{
+				this.impl = new global::System.Windows.Controls.ItemsControl();
+				this.impl.MouseRightButtonUp += (sender, e) =>
+				{
+					if (this.ExecuteContextMenu != null)
+					{
+						this.ExecuteContextMenu(this, e);
+					}
+				};
+			}
+			return this.impl;
+		}
 	}
 
 	public partial class TranslateData

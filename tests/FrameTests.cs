@@ -161,3 +161,29 @@ namespace Hwp.Tests
         }
     }
 }
+
+namespace Hwp.Tests
+{
+    using Hnc.Controls.Panels;
+    using Hnc.Controls.Widgets;
+    using Hwp.Updater;
+
+    public class EditableWidgetTests
+    {
+        // An effect panel without an effect set puts the number controls in it into the
+        // don't-care state (ShadowEffectUpdater and the other effect updaters): the spins and
+        // sliders the ux builds are the number controls the program casts them to.
+        [Fact]
+        public void An_effect_panel_puts_its_spins_and_sliders_into_the_dont_care_state()
+        {
+            Linear panel = new Linear();
+            Spin spin = new Spin();
+            Slider slider = new Slider();
+            panel.Children.Add(spin);
+            panel.Children.Add(slider);
+            DonCareMaker.Set(panel);
+            Assert.True(spin.IsDontCare);
+            Assert.True(slider.IsDontCare);
+        }
+    }
+}
