@@ -532,6 +532,18 @@ namespace Hnc.Frame.Loader
 		}
 
 		/// <summary>
+		/// Builds the controls the loaded ux lists for the launcher panel of that ux path into it.
+		/// </summary>
+		internal static void BuildLauncherPanel(string uxXmlPath, Engine engine, Widget panel)
+		{
+			XElement node = Listed("LauncherPanel", uxXmlPath);
+			if (node != null)
+			{
+				Build(node, engine, panel, panel.UxChildren);
+			}
+		}
+
+		/// <summary>
 		/// Builds the controls the loaded ux lists under its element of that name (the menu bar, the
 		/// status bar) into the frame window's view.
 		/// </summary>

@@ -495,8 +495,8 @@ namespace Hnc.Controls.Views
 
 		/// <summary>
 		/// A frame window of the frame manager: its native window, status bar and menu bar as the ux
-		/// lists them (the menu bar's children are its menu items), and task pane manager. The
-		/// stand-in draws nothing in the native window.
+		/// lists them (the menu bar's children are its menu items), and task pane manager. The native
+		/// window shows the menu bar's items and the status bar, nothing of the document.
 		/// </summary>
 		public FrameWindow(global::Hnc.Controls.Engine engine, string id)
 		{
@@ -642,8 +642,12 @@ namespace Hnc.Controls.Views
 			}
 		}
 
+		/// <summary>
+		/// Activates the frame as Activate does: the frame manager makes it its current frame.
+		/// </summary>
 		public virtual void ActivateFrame()
 		{
+			this.Activate();
 		}
 
 		/// <summary>
@@ -666,6 +670,12 @@ namespace Hnc.Controls.Views
 			}
 			this.closed = true;
 			this.impl.Close();
+			this.Unregister(this.StatusBarPanel);
+			this.Unregister(this.MenuBar);
+			if (this.Launcher != null)
+			{
+				this.Unregister(this.Launcher);
+			}
 			if (this.Closed != null)
 			{
 				this.Closed(this, System.EventArgs.Empty);
@@ -673,6 +683,18 @@ namespace Hnc.Controls.Views
 			if (this.AfterClosed != null)
 			{
 				this.AfterClosed(this, System.EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// The controls the ux built into that view, and theirs, are no longer kept in step.
+		/// </summary>
+		private void Unregister(global::Hnc.Controls.Widgets.Widget view)
+		{
+			foreach (global::Hnc.Controls.Widgets.Widget child in view.UxChildren)
+			{
+				this.Engine.UpdaterManager.Unregister(child);
+				this.Unregister(child);
 			}
 		}
 
@@ -719,15 +741,59 @@ namespace Hnc.Controls.Views
 		}
 
 		/// <summary>
-		/// Shows the native window; Loaded follows once, as the dispatcher gets to it.
+		/// Shows the native window, holding the bars; Loaded follows once, as the dispatcher gets to it.
 		/// </summary>
 		public virtual void Show()
 		{
+			if (this.impl.Content == null)
+			{
+				this.impl.Content = this.MakeContent();
+			}
 			this.impl.Show();
 			if (!this.loaded)
 			{
 				this.loaded = true;
 				this.Dispatcher.BeginInvoke(new System.Action(this.RaiseLoaded), global::System.Windows.Threading.DispatcherPriority.Loaded);
+			}
+		}
+
+		/// <summary>
+		/// The menu bar's items at the top and the status bar at the bottom; the document area between
+		/// stays empty.
+		/// </summary>
+		private global::System.Windows.Controls.DockPanel MakeContent()
+		{
+			global::System.Windows.Controls.DockPanel content = new global::System.Windows.Controls.DockPanel { LastChildFill = false };
+			global::System.Windows.FrameworkElement statusBar = this.StatusBarPanel.GetNativeImpl();
+			global::System.Windows.Controls.DockPanel.SetDock(statusBar, global::System.Windows.Controls.Dock.Bottom);
+			content.Children.Add(statusBar);
+			global::System.Windows.Controls.WrapPanel menuBar = new global::System.Windows.Controls.WrapPanel();
+			AddNativeImpls(menuBar, this.MenuBar.Children);
+			global::System.Windows.Controls.DockPanel.SetDock(menuBar, global::System.Windows.Controls.Dock.Top);
+			content.Children.Add(menuBar);
+			return content;
+		}
+
+		/// <summary>
+		/// Adds the native element of each widget that has one to the panel, showing the widget's
+		/// caption, or its command's name while the caption is empty.
+		/// </summary>
+		internal static void AddNativeImpls(global::System.Windows.Controls.Panel panel, global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> widgets)
+		{
+			foreach (global::Hnc.Controls.Widgets.Widget widget in widgets)
+			{
+				global::System.Windows.FrameworkElement element = widget.GetNativeImpl();
+				if (element != null)
+				{
+					global::Hnc.Controls.Widgets.MenuItemBase item = widget as global::Hnc.Controls.Widgets.MenuItemBase;
+					string caption = item != null ? item.Caption : null;
+					if (string.IsNullOrEmpty(caption) && widget.CommandRef != null)
+					{
+						caption = widget.CommandRef.Name;
+					}
+					element.SetValue(element is global::System.Windows.Controls.HeaderedItemsControl ? global::System.Windows.Controls.HeaderedItemsControl.HeaderProperty : global::System.Windows.Controls.ContentControl.ContentProperty, caption);
+					panel.Children.Add(element);
+				}
 			}
 		}
 
@@ -818,9 +884,17 @@ namespace Hnc.Controls.Views
 		{
 		}
 
+		/// <summary>
+		/// Keeps the panel; a launcher panel is set up as it is handed over.
+		/// </summary>
 		public virtual void SetBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType, global::Hnc.Controls.Widgets.Widget panel)
 		{
 			this.bodyPanels[bodyType] = panel;
+			global::Hnc.Controls.Widgets.LauncherPanel launcherPanel = panel as global::Hnc.Controls.Widgets.LauncherPanel;
+			if (launcherPanel != null)
+			{
+				launcherPanel.SetUp();
+			}
 		}
 
 		public virtual void Show(string category, bool isAppLoading)
@@ -852,7 +926,7 @@ namespace Hnc.Controls.Views
 
 	public partial class StatusBarPanel : global::Hnc.Controls.Views.View
 	{
-		private readonly global::System.Windows.Controls.Grid impl = new global::System.Windows.Controls.Grid();
+		private global::System.Windows.Controls.WrapPanel impl;
 
 		public virtual string CurrentStatusBarId { get; set; }
 
@@ -864,8 +938,17 @@ namespace Hnc.Controls.Views
 			return (global::Hnc.Controls.Views.View)base.Find(id, descendant);
 		}
 
+		/// <summary>
+		/// The status bar's native element, made when first asked for: a panel holding its controls'
+		/// native elements, the mouse over it anywhere on the bar.
+		/// </summary>
 		public override global::System.Windows.FrameworkElement GetNativeImpl()
 		{
+			if (this.impl == null)
+			{
+				this.impl = new global::System.Windows.Controls.WrapPanel { Background = global::System.Windows.Media.Brushes.Transparent };
+				global::Hnc.Controls.Views.FrameWindow.AddNativeImpls(this.impl, this.UxChildren);
+			}
 			return this.impl;
 		}
 

@@ -1197,9 +1197,22 @@ namespace Hnc.Controls.Widgets
 
 	public partial class LauncherPanel : global::Hnc.Controls.Widgets.Widget
 	{
-		public LauncherPanel(global::Hnc.Controls.Engine engine, string arg2)
+		/// <summary>
+		/// The panel is made with the controls the ux lists for its ux path.
+		/// </summary>
+		public LauncherPanel(global::Hnc.Controls.Engine engine, string uxXmlPath)
 			: base(engine)
 		{
+			global::Hnc.Frame.Loader.UxXmlLoader.BuildLauncherPanel(uxXmlPath, engine, this);
+		}
+
+		/// <summary>
+		/// The launcher sets the panel up when it is handed it.
+		/// </summary>
+		internal void SetUp()
+		{
+			this.OninitPanel();
+			this.OnLoaded();
 		}
 
 		protected virtual void OnLoaded()

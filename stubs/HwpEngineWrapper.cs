@@ -1058,7 +1058,8 @@ namespace HwpEngineWrapper
 
 	public partial class OfficeCommand
 	{
-		public const int FileNewBlank = 0;
+		// The blank document is the New command's action (0xd000).
+		public const int FileNewBlank = 53248;
 	}
 
 	public enum PROPID
