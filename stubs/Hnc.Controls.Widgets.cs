@@ -544,7 +544,7 @@ namespace Hnc.Controls.Widgets
 		HncDicView_Reference = 1 << 7,
 	}
 
-	public partial class Edit : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.ITextEditable
+	public partial class Edit : global::Hnc.Controls.Views.View, global::Hnc.Controls.Widgets.ITextEditable
 	{
 		public event System.EventHandler<global::System.Windows.RoutedEventArgs> GotFocus;
 
@@ -592,9 +592,12 @@ namespace Hnc.Controls.Widgets
 
 	public static partial class EventUtil
 	{
+		/// <summary>
+		/// "MouseClick" for a mouse button's event, which a list's item click passes on; null otherwise.
+		/// </summary>
 		public static string GetEventName(global::System.EventArgs e)
 		{
-			return default;
+			return e is global::System.Windows.Input.MouseButtonEventArgs ? "MouseClick" : null;
 		}
 	}
 
@@ -1258,7 +1261,20 @@ namespace Hnc.Controls.Widgets
 
 		public virtual int ItemsCount { get; set; }
 
-		public virtual global::Hnc.Controls.DataSource ItemsSource { get; set; }
+		private global::Hnc.Controls.DataSource itemsSource;
+
+		public virtual global::Hnc.Controls.DataSource ItemsSource
+		{
+			get { return this.itemsSource; }
+			set
+			{
+				this.itemsSource = value;
+				if (this.impl != null)
+				{
+					this.impl.ItemsSource = value;
+				}
+			}
+		}
 
 		public virtual int MaxHeight { get; set; }
 
@@ -1319,18 +1335,38 @@ namespace Hnc.Controls.Widgets
 		private global::System.Windows.Controls.ListBox impl;
 
 		/// <summary>
-		/// The list's native element, made when first asked for: a right-click on it raises ExecuteContextMenu.
+		/// The list's native element, made when first asked for, showing the list's items source: a
+		/// right-click on it raises ExecuteContextMenu; a click on an item selects it, raises ItemClick
+		/// and runs the command bound to the list, with the list as sender.
 		/// </summary>
 		public override global::System.Windows.FrameworkElement GetNativeImpl()
 		{
 			if (this.impl == null)
 			{
 				this.impl = new global::System.Windows.Controls.ListBox();
+				this.impl.ItemsSource = this.ItemsSource;
 				this.impl.MouseRightButtonUp += (sender, e) =>
 				{
 					if (this.ExecuteContextMenu != null)
 					{
 						this.ExecuteContextMenu(this, e);
+					}
+				};
+				this.impl.MouseLeftButtonUp += (sender, e) =>
+				{
+					if (this.impl.SelectedIndex == -1)
+					{
+						return;
+					}
+					this.SelectedIndex = this.impl.SelectedIndex;
+					this.ExecuteIndex = this.impl.SelectedIndex;
+					if (this.ItemClick != null)
+					{
+						this.ItemClick(this, e);
+					}
+					if (this.CommandRef != null)
+					{
+						this.Engine.ActorManager.Run(this);
 					}
 				};
 			}
@@ -1860,7 +1896,7 @@ namespace Hnc.Controls.Widgets
 		public virtual double Value { get; set; }
 	}
 
-	public partial class Spin : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.INumberEditable
+	public partial class Spin : global::Hnc.Controls.Views.View, global::Hnc.Controls.Widgets.INumberEditable
 	{
 		public event System.EventHandler Commanding;
 
