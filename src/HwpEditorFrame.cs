@@ -2316,6 +2316,10 @@ namespace Hwp
             {
                 wsOfficeTalk = FindWorkspace("IDC_ChatBot");
             }
+            if (wsCommunicator == null)
+            {
+                wsCommunicator = FindWorkspace("IDC_Communicator");
+            }
             if (wsNavigation == null)
             {
                 wsNavigation = FindWorkspace("IDC_WS_Navigation");

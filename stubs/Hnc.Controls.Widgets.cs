@@ -2274,7 +2274,33 @@ namespace Hnc.Controls.Widgets
 
 		public virtual bool IsValid { get; set; }
 
-		public global::Hnc.Controls.Views.FrameWindow frameWindow { get; set; }
+		private global::Hnc.Controls.Views.FrameWindow window;
+
+		/// <summary>
+		/// The frame window whose panes this manager keeps: once it has loaded, the manager is valid
+		/// and raises LoadChildrenCompleted.
+		/// </summary>
+		public global::Hnc.Controls.Views.FrameWindow frameWindow
+		{
+			get { return this.window; }
+			set
+			{
+				this.window = value;
+				if (value != null)
+				{
+					value.Loaded += this.OnFrameWindowLoaded;
+				}
+			}
+		}
+
+		private void OnFrameWindowLoaded(object sender, System.EventArgs e)
+		{
+			this.IsValid = true;
+			if (this.LoadChildrenCompleted != null)
+			{
+				this.LoadChildrenCompleted(this, System.EventArgs.Empty);
+			}
+		}
 
 		public virtual void CloseAllWorkspaces()
 		{
