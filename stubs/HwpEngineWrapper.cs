@@ -488,8 +488,13 @@ namespace HwpEngineWrapper
 		{
 		}
 
+		/// <summary>
+		/// Keeps a recent numbering entry of the control after the ones kept before it, in the store
+		/// GetItem reads.
+		/// </summary>
 		public virtual void AddNumberItem(string group, string ctrlid, string groupIndex, string itemIndex)
 		{
+			this.IniManager.AddData(hwpAppName, group, ctrlid, new string[] { "GroupIndex", "ItemIndex" }, new string[] { groupIndex, itemIndex }, false);
 		}
 
 		public virtual void GetAutoFillInfo(ref bool bNone, ref int nCount)
@@ -515,9 +520,12 @@ namespace HwpEngineWrapper
 			return values;
 		}
 
+		/// <summary>
+		/// The number of recent numbering entries kept for the control.
+		/// </summary>
 		public virtual int GetItemCount(string group, string ctrlid)
 		{
-			return default;
+			return this.IniManager.GetElementCount(hwpAppName, group, ctrlid, false);
 		}
 
 		public virtual bool GetLauncherDontShowAgain(string appName)
@@ -525,9 +533,19 @@ namespace HwpEngineWrapper
 			return default;
 		}
 
+		/// <summary>
+		/// The recent numbering entries kept for the control, in the order they were added.
+		/// </summary>
 		public virtual global::System.Collections.Generic.List<global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem> GetNumberItem(string group, string ctrlid)
 		{
-			return new global::System.Collections.Generic.List<global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem>();
+			global::System.Collections.Generic.List<global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem> items = new global::System.Collections.Generic.List<global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem>();
+			int count = this.GetItemCount(group, ctrlid);
+			for (int i = 0; i < count; i++)
+			{
+				global::System.Xml.Linq.XElement element = global::System.Xml.Linq.XElement.Parse(this.IniManager.GetElement(hwpAppName, group, ctrlid, i, false));
+				items.Add(new global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem((string)element.Attribute("GroupIndex"), (string)element.Attribute("ItemIndex")));
+			}
+			return items;
 		}
 
 		public static string ItemToXml(string item, string value)
@@ -535,8 +553,12 @@ namespace HwpEngineWrapper
 			return new global::System.Xml.Linq.XElement(item, value).ToString();
 		}
 
+		/// <summary>
+		/// Drops the recent numbering entries kept for the control.
+		/// </summary>
 		public virtual void ResetItem(string group, string ctrlid)
 		{
+			this.IniManager.Clear(hwpAppName, group, ctrlid, false);
 		}
 
 		/// <summary>

@@ -87,6 +87,20 @@ namespace Hwp.Tests
             Assert.True(HwpApp.RecentManager.GetToggleOption("ScreenShotOptions", "AsChar"));
             Assert.True(HwpApp.RecentManager.GetToggleOption("ScreenShotOptions", "CreateDrag"));
         }
+
+        // As the bullet gallery adds its picks: the latest comes first, a repeated pick moves up
+        // instead of being listed twice.
+        [Fact]
+        public void Numbering_picks_come_back_latest_first_without_repeats()
+        {
+            HwpApp.RecentManager.AddNumbering(HwpEngineWrapper.DlgDef.IDC_Bullet, 2, 5, Hwp.Dlg.HwpDef.MaxRecentNumberingCount);
+            HwpApp.RecentManager.AddNumbering(HwpEngineWrapper.DlgDef.IDC_Bullet, 1, 3, Hwp.Dlg.HwpDef.MaxRecentNumberingCount);
+            HwpApp.RecentManager.AddNumbering(HwpEngineWrapper.DlgDef.IDC_Bullet, 2, 5, Hwp.Dlg.HwpDef.MaxRecentNumberingCount);
+            var numbering = HwpApp.RecentManager.GetNumbering(HwpEngineWrapper.DlgDef.IDC_Bullet);
+            Assert.Equal(2, numbering.Count);
+            Assert.True(numbering[0].IsEqual(2, 5));
+            Assert.True(numbering[1].IsEqual(1, 3));
+        }
     }
 
     [Collection("engine")]
