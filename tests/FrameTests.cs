@@ -137,13 +137,15 @@ namespace Hwp.Tests
             Assert.IsType<CompatibleDoc07Actor>(HwpApp.ActorManager.Create(HwpApp.CommandManager.GetCommand("CompatibleDoc07"), null));
         }
 
-        // The engine calls back the framework the app hands it: FullScreen's actor gets its dialog
-        // and execute steps, and its execution fails while no frame is current (FullScreenKey is
-        // refused); Bold is the engine's own action.
+        // The engine calls back the framework the app hands it, which runs each action's own actor:
+        // DramezaAssetDlg's execution succeeds (no download dialog is usable, so it opens nothing),
+        // FullScreen's fails while no frame is current (its OnExecute runs FullScreenKey, which is
+        // refused), where the default execution succeeds; Bold is the engine's own action.
         [Fact]
         public void The_engine_runs_the_program_actions_through_the_framework_it_is_handed()
         {
             HwpApp.Instance.CreateInstance();
+            Assert.Equal(1, HwpEngineWrapper.HwpActionManager.GetInstance().DoAction(HwpCommandManager.GetActionId("DramezaAssetDlg")));
             Assert.Equal(-1, HwpEngineWrapper.HwpActionManager.GetInstance().DoAction(HwpCommandManager.GetActionId("FullScreen")));
             Assert.Equal(0, HwpEngineWrapper.HwpActionManager.GetInstance().DoAction(HwpCommandManager.GetActionId("Bold")));
         }
