@@ -87,6 +87,20 @@ namespace Hwp.Tests
             Assert.True(HwpApp.RecentManager.GetToggleOption("ScreenShotOptions", "AsChar"));
             Assert.True(HwpApp.RecentManager.GetToggleOption("ScreenShotOptions", "CreateDrag"));
         }
+
+        // As the bullet gallery adds its picks: the latest comes first, a repeated pick moves up
+        // instead of being listed twice.
+        [Fact]
+        public void Numbering_picks_come_back_latest_first_without_repeats()
+        {
+            HwpApp.RecentManager.AddNumbering(HwpEngineWrapper.DlgDef.IDC_Bullet, 2, 5, Hwp.Dlg.HwpDef.MaxRecentNumberingCount);
+            HwpApp.RecentManager.AddNumbering(HwpEngineWrapper.DlgDef.IDC_Bullet, 1, 3, Hwp.Dlg.HwpDef.MaxRecentNumberingCount);
+            HwpApp.RecentManager.AddNumbering(HwpEngineWrapper.DlgDef.IDC_Bullet, 2, 5, Hwp.Dlg.HwpDef.MaxRecentNumberingCount);
+            var numbering = HwpApp.RecentManager.GetNumbering(HwpEngineWrapper.DlgDef.IDC_Bullet);
+            Assert.Equal(2, numbering.Count);
+            Assert.True(numbering[0].IsEqual(2, 5));
+            Assert.True(numbering[1].IsEqual(1, 3));
+        }
     }
 
     [Collection("engine")]
@@ -123,13 +137,15 @@ namespace Hwp.Tests
             Assert.IsType<CompatibleDoc07Actor>(HwpApp.ActorManager.Create(HwpApp.CommandManager.GetCommand("CompatibleDoc07"), null));
         }
 
-        // The engine calls back the framework the app hands it: FullScreen's actor gets its dialog
-        // and execute steps, and its execution fails while no frame is current (FullScreenKey is
-        // refused); Bold is the engine's own action.
+        // The engine calls back the framework the app hands it, which runs each action's own actor:
+        // DramezaAssetDlg's execution succeeds (no download dialog is usable, so it opens nothing),
+        // FullScreen's fails while no frame is current (its OnExecute runs FullScreenKey, which is
+        // refused), where the default execution succeeds; Bold is the engine's own action.
         [Fact]
         public void The_engine_runs_the_program_actions_through_the_framework_it_is_handed()
         {
             HwpApp.Instance.CreateInstance();
+            Assert.Equal(1, HwpEngineWrapper.HwpActionManager.GetInstance().DoAction(HwpCommandManager.GetActionId("DramezaAssetDlg")));
             Assert.Equal(-1, HwpEngineWrapper.HwpActionManager.GetInstance().DoAction(HwpCommandManager.GetActionId("FullScreen")));
             Assert.Equal(0, HwpEngineWrapper.HwpActionManager.GetInstance().DoAction(HwpCommandManager.GetActionId("Bold")));
         }
