@@ -141,19 +141,19 @@ namespace HwpEngineWrapper
 
 	public partial class CtrlNameDef
 	{
-		public const string GALLERY_GRADATION_BRIGHT = "GALLERY_GRADATION_BRIGHT";
+		public const string GALLERY_GRADATION_BRIGHT = "IDC_Bright";
 
-		public const string GALLERY_GRADATION_DARK = "GALLERY_GRADATION_DARK";
+		public const string GALLERY_GRADATION_DARK = "IDC_Dark";
 
-		public const string GALLERY_OVERLAY_SAMPLE = "GALLERY_OVERLAY_SAMPLE";
+		public const string GALLERY_OVERLAY_SAMPLE = "IDC_Sample";
 
-		public const string GALLERY_OVERLAY_USER = "GALLERY_OVERLAY_USER";
+		public const string GALLERY_OVERLAY_USER = "IDC_User";
 
-		public const string GALLERY_INNERSHADOW = "GALLERY_INNERSHADOW";
+		public const string GALLERY_INNERSHADOW = "IDC_InnerShadow";
 
-		public const string GALLERY_OUTERSHADOW = "GALLERY_OUTERSHADOW";
+		public const string GALLERY_OUTERSHADOW = "IDC_OuterShadow";
 
-		public const string GALLERY_PERSPEXTIVESHADOW = "GALLERY_PERSPEXTIVESHADOW";
+		public const string GALLERY_PERSPEXTIVESHADOW = "IDC_PerspectiveShadow";
 
 		public const string BUTTON_SHAPE_FILL_EMPTY = "BUTTON_SHAPE_FILL_EMPTY";
 
