@@ -1350,6 +1350,7 @@ namespace Hnc.Controls.Widgets
 					if (this.ExecuteContextMenu != null)
 					{
 						this.ExecuteContextMenu(this, e);
+						e.Handled = true;
 					}
 				};
 				this.impl.MouseLeftButtonUp += (sender, e) =>
@@ -1989,19 +1990,21 @@ namespace Hnc.Controls.Widgets
 	{
 		public event System.EventHandler ExecuteContextMenu;
 
-		private global::System.Windows.Controls.ItemsControl impl;
+		private global::System.Windows.Controls.WrapPanel impl;
 
 		/// <summary>
-		/// The gallery's native element, made when first asked for: a right-click on it raises ExecuteContextMenu.
+		/// The gallery's native element, made when first asked for, holding its lists' native elements:
+		/// a right-click on it that no list has taken raises ExecuteContextMenu.
 		/// </summary>
 		public override global::System.Windows.FrameworkElement GetNativeImpl()
 		{
 			if (this.impl == null)
 			{
-				this.impl = new global::System.Windows.Controls.ItemsControl();
+				this.impl = new global::System.Windows.Controls.WrapPanel { Background = global::System.Windows.Media.Brushes.Transparent };
+				global::Hnc.Controls.Views.FrameWindow.AddNativeImpls(this.impl, this.UxChildren);
 				this.impl.MouseRightButtonUp += (sender, e) =>
 				{
-					if (this.ExecuteContextMenu != null)
+					if (this.ExecuteContextMenu != null && !e.Handled)
 					{
 						this.ExecuteContextMenu(this, e);
 					}
