@@ -813,9 +813,13 @@ namespace Hnc.Controls.Views
 		{
 		}
 
+		/// <summary>
+		/// Keeps the status bar's visibility and shows or hides its native element.
+		/// </summary>
 		public virtual void ShowStatusBar(bool show)
 		{
 			this.statusBarVisibility = show ? global::Hnc.Controls.AttrType.Visibility.Visible : global::Hnc.Controls.AttrType.Visibility.Hidden;
+			this.StatusBarPanel.GetNativeImpl().Visibility = show ? global::System.Windows.Visibility.Visible : global::System.Windows.Visibility.Collapsed;
 		}
 
 		public virtual void ShowToolBar(bool arg1)
