@@ -670,11 +670,18 @@ namespace Hnc.Controls.Views
 			}
 			this.closed = true;
 			this.impl.Close();
-			this.Unregister(this.StatusBarPanel);
-			this.Unregister(this.MenuBar);
+			this.Unregister(this.StatusBarPanel.UxChildren);
+			this.Unregister(this.MenuBar.UxChildren);
 			if (this.Launcher != null)
 			{
-				this.Unregister(this.Launcher);
+				this.Unregister(this.Launcher.UxChildren);
+			}
+			if (this.workspaceManager != null)
+			{
+				foreach (global::Hnc.Controls.Views.WorkspaceItem pane in this.workspaceManager.Items)
+				{
+					this.Unregister(pane.UxChildren);
+				}
 			}
 			if (this.Closed != null)
 			{
@@ -687,14 +694,14 @@ namespace Hnc.Controls.Views
 		}
 
 		/// <summary>
-		/// The controls the ux built into that view, and theirs, are no longer kept in step.
+		/// The controls the ux built, and theirs, are no longer kept in step.
 		/// </summary>
-		private void Unregister(global::Hnc.Controls.Widgets.Widget view)
+		private void Unregister(global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> controls)
 		{
-			foreach (global::Hnc.Controls.Widgets.Widget child in view.UxChildren)
+			foreach (global::Hnc.Controls.Widgets.Widget child in controls)
 			{
 				this.Engine.UpdaterManager.Unregister(child);
-				this.Unregister(child);
+				this.Unregister(child.UxChildren);
 			}
 		}
 
@@ -768,7 +775,7 @@ namespace Hnc.Controls.Views
 			global::System.Windows.Controls.DockPanel.SetDock(statusBar, global::System.Windows.Controls.Dock.Bottom);
 			content.Children.Add(statusBar);
 			global::System.Windows.Controls.WrapPanel menuBar = new global::System.Windows.Controls.WrapPanel();
-			AddNativeImpls(menuBar, this.MenuBar.Children);
+			AddNativeImpls(menuBar, this.MenuBar.UxChildren);
 			global::System.Windows.Controls.DockPanel.SetDock(menuBar, global::System.Windows.Controls.Dock.Top);
 			content.Children.Add(menuBar);
 			return content;
@@ -776,7 +783,8 @@ namespace Hnc.Controls.Views
 
 		/// <summary>
 		/// Adds the native element of each widget that has one to the panel, showing the widget's
-		/// caption, or its command's name while the caption is empty.
+		/// caption, or its command's name while the caption is empty (as its tool tip where the element
+		/// has no content of its own).
 		/// </summary>
 		internal static void AddNativeImpls(global::System.Windows.Controls.Panel panel, global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> widgets)
 		{
@@ -791,7 +799,7 @@ namespace Hnc.Controls.Views
 					{
 						caption = widget.CommandRef.Name;
 					}
-					element.SetValue(element is global::System.Windows.Controls.HeaderedItemsControl ? global::System.Windows.Controls.HeaderedItemsControl.HeaderProperty : global::System.Windows.Controls.ContentControl.ContentProperty, caption);
+					element.SetValue(element is global::System.Windows.Controls.HeaderedItemsControl ? global::System.Windows.Controls.HeaderedItemsControl.HeaderProperty : element is global::System.Windows.Controls.ContentControl ? global::System.Windows.Controls.ContentControl.ContentProperty : global::System.Windows.FrameworkElement.ToolTipProperty, caption);
 					panel.Children.Add(element);
 				}
 			}

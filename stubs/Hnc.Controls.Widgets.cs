@@ -1259,7 +1259,13 @@ namespace Hnc.Controls.Widgets
 
 		public virtual bool IsFixColCount { get; set; }
 
-		public virtual int ItemsCount { get; set; }
+		/// <summary>
+		/// The number of items the list holds: those of its items source.
+		/// </summary>
+		public virtual int ItemsCount
+		{
+			get { return this.itemsSource == null ? 0 : this.itemsSource.Count; }
+		}
 
 		private global::Hnc.Controls.DataSource itemsSource;
 
@@ -1292,14 +1298,20 @@ namespace Hnc.Controls.Widgets
 
 		public virtual void AddItem(global::Hnc.Controls.Data arg1)
 		{
+			this.AddItem((object)arg1);
 		}
 
+		/// <summary>
+		/// Adds the item to the list's items source, made when the first item is added.
+		/// </summary>
 		public virtual void AddItem(object arg1)
 		{
+			this.InsertItem(this.ItemsCount, arg1);
 		}
 
 		public virtual void Clear()
 		{
+			this.RemoveAll();
 		}
 
 		public virtual void Focus()
@@ -1313,19 +1325,34 @@ namespace Hnc.Controls.Widgets
 
 		public virtual global::Hnc.Controls.Data GetItemAt(int i)
 		{
-			return default;
+			return i >= 0 && i < this.ItemsCount ? this.itemsSource.GetAt(i) : null;
 		}
 
 		public virtual void InsertItem(int arg1, global::Hnc.Controls.Data item)
 		{
+			this.InsertItem(arg1, (object)item);
+		}
+
+		private void InsertItem(int index, object item)
+		{
+			if (this.itemsSource == null)
+			{
+				this.ItemsSource = new global::Hnc.Controls.DataSource(this.Engine);
+			}
+			this.itemsSource.Insert(index, item);
 		}
 
 		public virtual void RemoveAll()
 		{
+			if (this.itemsSource != null)
+			{
+				this.itemsSource.Clear();
+			}
 		}
 
 		public virtual void SetItemsSource(global::Hnc.Controls.DataSource data_source)
 		{
+			this.ItemsSource = data_source;
 		}
 
 		public virtual void SetNoList(string arg1)
@@ -2358,6 +2385,14 @@ namespace Hnc.Controls.Widgets
 	public partial class WorkspaceManager : global::Hnc.Controls.Widgets.Widget
 	{
 		private readonly global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.WorkspaceItem> items = new global::System.Collections.Generic.Dictionary<string, global::Hnc.Controls.Views.WorkspaceItem>();
+
+		/// <summary>
+		/// The panes kept, which their frame window lets go of when it closes.
+		/// </summary>
+		internal global::System.Collections.Generic.IEnumerable<global::Hnc.Controls.Views.WorkspaceItem> Items
+		{
+			get { return this.items.Values; }
+		}
 
 		public event System.EventHandler<global::System.Windows.Input.MouseEventArgs> EdgeDrag;
 

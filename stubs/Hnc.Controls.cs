@@ -240,7 +240,7 @@ namespace Hnc.Controls
 		public virtual object Tag { get; set; }
 	}
 
-	public partial class DataSource : global::System.Collections.ObjectModel.Collection<object>
+	public partial class DataSource : global::System.Collections.ObjectModel.ObservableCollection<object>
 	{
 		public DataSource(global::Hnc.Controls.Engine engine)
 		{
