@@ -229,12 +229,12 @@ namespace Hnc.Controls.Manager
 		}
 
 		/// <summary>
-		/// Runs the command bound to the widget, with the widget as sender.
+		/// Runs the command bound to the widget, with the widget as sender, as a plain (default) run.
 		/// </summary>
 		public bool Run(Widget sender)
 		{
 			Command command = sender == null ? null : sender.CommandRef;
-			return this.Run(new RunEventArgs(this.engine, command) { Sender = sender });
+			return this.Run(new RunEventArgs(this.engine, command, CommandType.Default) { Sender = sender });
 		}
 
 		public bool Run(Command command, object marker)
