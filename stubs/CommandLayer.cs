@@ -493,10 +493,9 @@ namespace Hnc.Frame.Loader
 		public static WorkspaceItem CreateWorkspaceItem(string id)
 		{
 			WorkspaceItem item = WorkspaceItemFactory == null ? null : WorkspaceItemFactory.Create(id);
-			XElement pane = Listed("WorkspaceItem", id);
-			if (item != null && pane != null)
+			if (item != null)
 			{
-				Build(pane, item.Engine, null, item.UxChildren);
+				BuildListed("WorkspaceItem", id, item.Engine, null, item.UxChildren);
 			}
 			return item;
 		}
@@ -520,26 +519,15 @@ namespace Hnc.Frame.Loader
 		}
 
 		/// <summary>
-		/// Builds the controls the loaded ux lists for the dialog of that ux path into children.
+		/// Builds the controls the loaded ux lists under its element of that name and id (a task pane,
+		/// or a dialog's or launcher panel's ux path) into children; nothing when it is not listed.
 		/// </summary>
-		internal static void BuildDialog(string uxXmlPath, Engine engine, List<Widget> children)
+		internal static void BuildListed(string elementName, string id, Engine engine, Widget parent, List<Widget> children)
 		{
-			XElement dialog = Listed("Dialog", uxXmlPath);
-			if (dialog != null)
-			{
-				Build(dialog, engine, null, children);
-			}
-		}
-
-		/// <summary>
-		/// Builds the controls the loaded ux lists for the launcher panel of that ux path into it.
-		/// </summary>
-		internal static void BuildLauncherPanel(string uxXmlPath, Engine engine, Widget panel)
-		{
-			XElement node = Listed("LauncherPanel", uxXmlPath);
+			XElement node = Listed(elementName, id);
 			if (node != null)
 			{
-				Build(node, engine, panel, panel.UxChildren);
+				Build(node, engine, parent, children);
 			}
 		}
 

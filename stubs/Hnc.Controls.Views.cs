@@ -90,7 +90,7 @@ namespace Hnc.Controls.Views
 		public Dialog(global::Hnc.Controls.Engine engine, string uxXmlPath)
 		{
 			this.Engine = engine;
-			global::Hnc.Frame.Loader.UxXmlLoader.BuildDialog(uxXmlPath, engine, this.UxChildren);
+			global::Hnc.Frame.Loader.UxXmlLoader.BuildListed("Dialog", uxXmlPath, engine, null, this.UxChildren);
 		}
 
 		/// <summary>

@@ -1206,7 +1206,7 @@ namespace Hnc.Controls.Widgets
 		public LauncherPanel(global::Hnc.Controls.Engine engine, string uxXmlPath)
 			: base(engine)
 		{
-			global::Hnc.Frame.Loader.UxXmlLoader.BuildLauncherPanel(uxXmlPath, engine, this);
+			global::Hnc.Frame.Loader.UxXmlLoader.BuildListed("LauncherPanel", uxXmlPath, engine, this, this.UxChildren);
 		}
 
 		/// <summary>
