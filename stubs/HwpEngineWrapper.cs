@@ -511,13 +511,19 @@ namespace HwpEngineWrapper
 		/// </summary>
 		public virtual global::System.Collections.Generic.List<string> GetItem(string group, string item)
 		{
-			global::System.Collections.Generic.List<string> values = new global::System.Collections.Generic.List<string>();
+			return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(this.Elements(group, item), element => element.Value));
+		}
+
+		/// <summary>
+		/// The elements kept for the item in the group under the application's name, in the order added.
+		/// </summary>
+		private global::System.Collections.Generic.IEnumerable<global::System.Xml.Linq.XElement> Elements(string group, string item)
+		{
 			int count = this.IniManager.GetElementCount(hwpAppName, group, item, false);
 			for (int i = 0; i < count; i++)
 			{
-				values.Add(global::System.Xml.Linq.XElement.Parse(this.IniManager.GetElement(hwpAppName, group, item, i, false)).Value);
+				yield return global::System.Xml.Linq.XElement.Parse(this.IniManager.GetElement(hwpAppName, group, item, i, false));
 			}
-			return values;
 		}
 
 		/// <summary>
@@ -538,14 +544,7 @@ namespace HwpEngineWrapper
 		/// </summary>
 		public virtual global::System.Collections.Generic.List<global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem> GetNumberItem(string group, string ctrlid)
 		{
-			global::System.Collections.Generic.List<global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem> items = new global::System.Collections.Generic.List<global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem>();
-			int count = this.GetItemCount(group, ctrlid);
-			for (int i = 0; i < count; i++)
-			{
-				global::System.Xml.Linq.XElement element = global::System.Xml.Linq.XElement.Parse(this.IniManager.GetElement(hwpAppName, group, ctrlid, i, false));
-				items.Add(new global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem((string)element.Attribute("GroupIndex"), (string)element.Attribute("ItemIndex")));
-			}
-			return items;
+			return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(this.Elements(group, ctrlid), element => new global::HwpEngineWrapper.HwpDlgRecentManager.NumberingItem((string)element.Attribute("GroupIndex"), (string)element.Attribute("ItemIndex"))));
 		}
 
 		public static string ItemToXml(string item, string value)
