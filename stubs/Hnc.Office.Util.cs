@@ -234,9 +234,12 @@ namespace Hnc.Office.Util
 			return default;
 		}
 
+		/// <summary>
+		/// A colour comes as a set of its own, which the caller nests and disposes: a plain set.
+		/// </summary>
 		public static global::HncParameterSetModule.HncParameterSet ToColorParameterSet(global::Hnc.Controls.Widgets.ColorInfo colorInfo)
 		{
-			return default;
+			return new global::HncParameterSetModule.HncParameterSet(0);
 		}
 
 		public static global::Hnc.Controls.Widgets.ColorScheme ToColorScheme(this global::HncParameterSetModule.HncParameterSet paraSetTheme)

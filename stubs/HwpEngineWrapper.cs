@@ -333,9 +333,12 @@ namespace HwpEngineWrapper
 			return instance;
 		}
 
+		/// <summary>
+		/// Every action is a plain one: its GetDefault, Execute and PopupDlg answer false or 0.
+		/// </summary>
 		public virtual global::HncParameterSetModule.HncAction CreateAction(long actionId)
 		{
-			return default;
+			return new global::HncParameterSetModule.HncAction();
 		}
 
 		public virtual void CreateAction(global::HwpEngineWrapper.HwpAction action, global::HwpEngineWrapper.HwpActionContext context)

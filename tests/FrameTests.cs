@@ -149,6 +149,16 @@ namespace Hwp.Tests
             Assert.Equal(-1, HwpEngineWrapper.HwpActionManager.GetInstance().DoAction(HwpCommandManager.GetActionId("FullScreen")));
             Assert.Equal(0, HwpEngineWrapper.HwpActionManager.GetInstance().DoAction(HwpCommandManager.GetActionId("Bold")));
         }
+
+        // Print preview takes the print action's defaults, where a zoom type left at 0 becomes 6,
+        // and lets the framework go on to its dialog and execution.
+        [Fact]
+        public void Print_preview_defaults_to_zoom_type_6()
+        {
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(0);
+            Assert.True(new PreviewActor().OnGetDefault(ref set));
+            Assert.Equal(6u, set.GetUInt(16385));
+        }
     }
 
     [Collection("engine")]
