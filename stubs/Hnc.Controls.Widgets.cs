@@ -1744,11 +1744,44 @@ namespace Hnc.Controls.Widgets
 		PICTURE = 1,
 	}
 
-	public partial class Radio : global::Hnc.Controls.Widgets.Widget
+	public partial class Radio : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.ISelectEditable
 	{
 		public event System.EventHandler Commanding;
 
 		public virtual bool IsChecked { get; set; }
+
+		/// <summary>
+		/// The position, among this radio and its siblings, of the one checked; -1 when none is.
+		/// Setting it checks the one at that position and unchecks the others.
+		/// </summary>
+		public virtual int SelectedIndex
+		{
+			get
+			{
+				global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio> siblings = this.GetSiblings();
+				for (int i = 0; i < siblings.Count; i++)
+				{
+					if (siblings[i].IsChecked)
+					{
+						return i;
+					}
+				}
+				return -1;
+			}
+			set
+			{
+				global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio> siblings = this.GetSiblings();
+				for (int i = 0; i < siblings.Count; i++)
+				{
+					siblings[i].IsChecked = i == value;
+				}
+			}
+		}
+
+		public virtual global::Hnc.Controls.Data GetItemAt(int itemIndex)
+		{
+			return default;
+		}
 
 		/// <summary>
 		/// The radios kept beside this one under its parent.
@@ -1941,7 +1974,7 @@ namespace Hnc.Controls.Widgets
 		public virtual double Value { get; set; }
 	}
 
-	public partial class SpinCombo : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.INumberEditable
+	public partial class SpinCombo : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.INumberEditable, global::Hnc.Controls.Widgets.ISelectEditable
 	{
 		public virtual int BaseUnit { get; set; }
 
@@ -1953,9 +1986,16 @@ namespace Hnc.Controls.Widgets
 
 		public virtual double Min { get; set; }
 
+		public virtual int SelectedIndex { get; set; }
+
 		public virtual global::Hnc.Controls.UnitType Unit { get; set; }
 
 		public virtual double Value { get; set; }
+
+		public virtual global::Hnc.Controls.Data GetItemAt(int itemIndex)
+		{
+			return default;
+		}
 	}
 
 	public enum StyleMessageBox
