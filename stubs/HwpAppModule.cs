@@ -208,9 +208,12 @@ namespace HwpAppModule
 			return default;
 		}
 
+		/// <summary>
+		/// A document with no path (every one here) counts among the untitled documents.
+		/// </summary>
 		public virtual bool IsDocCountable()
 		{
-			return default;
+			return string.IsNullOrEmpty(this.GetPathName());
 		}
 
 		public virtual bool IsDocumentEmpty()

@@ -104,6 +104,26 @@ namespace Hwp.Tests
     }
 
     [Collection("engine")]
+    public class HwpAppDocManagerTests
+    {
+        // Documents without a path are the untitled ones: each counts with the number of its title.
+        [Fact]
+        public void Untitled_documents_count_with_the_numbers_of_their_titles()
+        {
+            HwpAppDocManager manager = new HwpAppDocManager(null);
+            foreach (string number in new[] { " 2", " 1" })
+            {
+                HwpAppModule.HwpAppDocProxy document = new HwpAppModule.HwpAppDocProxy(null);
+                document.SetTitle(HwpAppDocManager.GetEmptyDocName() + number);
+                manager.AddNewDoc(document);
+            }
+            System.Collections.Generic.List<int> numbers = new System.Collections.Generic.List<int>();
+            manager.GetEmptyTitleNums(ref numbers);
+            Assert.Equal(new[] { 2, 1 }, numbers);
+        }
+    }
+
+    [Collection("engine")]
     public class CommandTableTests
     {
         [Fact]
