@@ -27,8 +27,13 @@ namespace Hnc.Controls.Manager
 			return this.Load(arg1, false);
 		}
 
+		/// <summary>
+		/// The menu keeps the widget it is opened on and the one it is opened for (the list under the
+		/// click), in that order, and opens.
+		/// </summary>
 		public virtual void Open(global::Hnc.Controls.Views.ContextMenu contextMenu, global::Hnc.Controls.Widgets.Widget parent, global::Hnc.Controls.Widgets.Widget parent2)
 		{
+			contextMenu.OpenedWith = new global::System.Collections.Generic.List<object> { parent, parent2 };
 			contextMenu.IsOpen = true;
 		}
 

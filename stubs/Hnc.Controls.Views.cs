@@ -46,6 +46,12 @@ namespace Hnc.Controls.Views
 
 		public virtual bool IsOpen { get; set; }
 
+		/// <summary>
+		/// The widgets the menu was last opened with, the one it was opened on first: its items run
+		/// with them as their added data.
+		/// </summary>
+		internal global::System.Collections.Generic.List<object> OpenedWith = new global::System.Collections.Generic.List<object>();
+
 		public virtual global::System.Windows.Controls.Primitives.PlacementMode Placement { get; set; }
 
 		public virtual global::System.Windows.UIElement PlacementTarget { get; set; }

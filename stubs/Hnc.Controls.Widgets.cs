@@ -1526,13 +1526,21 @@ namespace Hnc.Controls.Widgets
 		}
 
 		/// <summary>
-		/// A clicked item or button runs the command bound to it through the actor manager, as its sender.
+		/// A clicked item or button runs the command bound to it through the actor manager, as its sender,
+		/// as a plain run; an item of a context menu runs with the widgets the menu was opened with as
+		/// added data.
 		/// </summary>
 		protected void OnClick(object sender, global::System.Windows.RoutedEventArgs e)
 		{
 			if (this.CommandRef != null)
 			{
-				this.Engine.ActorManager.Run(this);
+				global::Hnc.Controls.RunEventArgs args = new global::Hnc.Controls.RunEventArgs(this.Engine, this.CommandRef, global::Hnc.Controls.CommandType.Default) { Sender = this };
+				global::Hnc.Controls.Views.ContextMenu menu = this.Parent as global::Hnc.Controls.Views.ContextMenu;
+				if (menu != null)
+				{
+					args.AddedDatas.AddRange(menu.OpenedWith);
+				}
+				this.Engine.ActorManager.Run(args);
 			}
 		}
 
