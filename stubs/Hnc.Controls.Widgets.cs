@@ -2404,20 +2404,66 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
-		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.WindowListItem> Children { get; set; }
+		public virtual System.Collections.Generic.List<global::Hnc.Controls.Widgets.WindowListItem> Children { get; set; } = new System.Collections.Generic.List<global::Hnc.Controls.Widgets.WindowListItem>();
 
 		public virtual string SelectedId { get; set; }
 
 		public virtual void Clear()
 		{
+			this.Children.Clear();
+			this.Refresh();
 		}
 
 		public virtual void SetWindowList(string pathname, string caption, bool isSelected, bool arg4)
 		{
+			this.SetWindowList(pathname, caption, isSelected, arg4, false);
 		}
 
+		/// <summary>
+		/// Lists one window entry: its id is the document's path, its caption the document's caption.
+		/// </summary>
 		public virtual void SetWindowList(string pathname, string caption, bool isSelected, bool arg4, bool arg5)
 		{
+			this.Children.Add(new global::Hnc.Controls.Widgets.WindowListItem { Id = pathname, Caption = caption, IsEnabled = true });
+			this.Refresh();
+		}
+
+		private global::System.Windows.Controls.ListBox impl;
+
+		private void Refresh()
+		{
+			if (this.impl != null)
+			{
+				this.impl.Items.Refresh();
+			}
+		}
+
+		/// <summary>
+		/// The list's native element, showing the entries' captions: a click on an enabled entry
+		/// chooses it (its id, or its caption where it has no path) and runs the list's command.
+		/// </summary>
+		public override global::System.Windows.FrameworkElement GetNativeImpl()
+		{
+			if (this.impl == null)
+			{
+				this.impl = new global::System.Windows.Controls.ListBox();
+				this.impl.DisplayMemberPath = "Caption";
+				this.impl.ItemsSource = this.Children;
+				this.impl.MouseLeftButtonUp += (sender, e) =>
+				{
+					global::Hnc.Controls.Widgets.WindowListItem item = this.impl.SelectedItem as global::Hnc.Controls.Widgets.WindowListItem;
+					if (item == null || !item.IsEnabled)
+					{
+						return;
+					}
+					this.SelectedId = string.IsNullOrEmpty(item.Id) ? item.Caption : item.Id;
+					if (this.CommandRef != null)
+					{
+						this.Engine.ActorManager.Run(this);
+					}
+				};
+			}
+			return this.impl;
 		}
 	}
 
