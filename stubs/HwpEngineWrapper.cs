@@ -155,11 +155,11 @@ namespace HwpEngineWrapper
 
 		public const string GALLERY_PERSPEXTIVESHADOW = "IDC_PerspectiveShadow";
 
-		public const string BUTTON_SHAPE_FILL_EMPTY = "BUTTON_SHAPE_FILL_EMPTY";
+		public const string BUTTON_SHAPE_FILL_EMPTY = "ShapeFillEmpty";
 
-		public const string BUTTON_SHAPE_OUTLINE_EMPTY = "BUTTON_SHAPE_OUTLINE_EMPTY";
+		public const string BUTTON_SHAPE_OUTLINE_EMPTY = "ShapeOutlineEmpty";
 
-		public const string BUTTON_TEXTARTOUTLINEEMPTY = "BUTTON_TEXTARTOUTLINEEMPTY";
+		public const string BUTTON_TEXTARTOUTLINEEMPTY = "TextOutlineEmpty";
 
 		public const string TABDLG_OBJECT = "IDC_ShapeProperty";
 
