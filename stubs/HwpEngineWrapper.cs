@@ -165,13 +165,13 @@ namespace HwpEngineWrapper
 
 		public const string VIEW_BEVEL = "VIEW_BEVEL";
 
-		public const string VIEW_COLORFILL = "VIEW_COLORFILL";
+		public const string VIEW_COLORFILL = "IDC_Fill";
 
-		public const string VIEW_GLOW = "VIEW_GLOW";
+		public const string VIEW_GLOW = "IDC_Glow";
 
-		public const string VIEW_LINE = "VIEW_LINE";
+		public const string VIEW_LINE = "IDC_Line";
 
-		public const string VIEW_SHADOW = "VIEW_SHADOW";
+		public const string VIEW_SHADOW = "IDC_Shadow";
 
 		public const string VIEW_SOFTEDGE = "VIEW_SOFTEDGE";
 
