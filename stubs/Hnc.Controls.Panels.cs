@@ -24,7 +24,7 @@ namespace Hnc.Controls.Panels
 		}
 	}
 
-	public partial class Panel : global::Hnc.Controls.Widgets.Widget
+	public partial class Panel : global::Hnc.Controls.Views.View
 	{
 		public virtual global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children
 		{

@@ -91,7 +91,7 @@ namespace Hnc.Controls.Widgets
 		PICTURE_FRAME_BRUSH = 1,
 	}
 
-	public partial class Button : global::Hnc.Controls.Widgets.MenuItemBase
+	public partial class Button : global::Hnc.Controls.Widgets.MenuItemBase, global::Hnc.Controls.Widgets.ISelectable
 	{
 		public Button(global::Hnc.Controls.Engine engine)
 			: base(engine)
@@ -148,6 +148,8 @@ namespace Hnc.Controls.Widgets
 		public virtual int MaxWidth { get; set; }
 
 		public virtual string Mnemonic { get; set; }
+
+		public virtual int SelectedIndex { get; set; }
 
 		public virtual string ToolTip { get; set; }
 
@@ -1996,6 +1998,35 @@ namespace Hnc.Controls.Widgets
 		private global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TabItem> TabItems()
 		{
 			return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.OfType<global::Hnc.Controls.Widgets.TabItem>(this.UxChildren));
+		}
+
+		private global::System.Windows.Controls.TabControl impl;
+
+		/// <summary>
+		/// The tab's native element, made when first asked for, with a page for each tab item: a page
+		/// selected on it becomes the selected index and runs the command bound to the tab, with the
+		/// tab as sender.
+		/// </summary>
+		public override global::System.Windows.FrameworkElement GetNativeImpl()
+		{
+			if (this.impl == null)
+			{
+				this.impl = new global::System.Windows.Controls.TabControl();
+				foreach (global::Hnc.Controls.Widgets.TabItem item in this.TabItems())
+				{
+					this.impl.Items.Add(new global::System.Windows.Controls.TabItem());
+				}
+				this.impl.SelectedIndex = this.SelectedIndex;
+				this.impl.SelectionChanged += (sender, e) =>
+				{
+					this.SelectedIndex = this.impl.SelectedIndex;
+					if (this.CommandRef != null)
+					{
+						this.Engine.ActorManager.Run(this);
+					}
+				};
+			}
+			return this.impl;
 		}
 	}
 
