@@ -611,7 +611,16 @@ namespace Hnc.Controls.Views
 
 		public virtual global::Hnc.Controls.Widgets.Widget ToolBoxPanel { get; set; }
 
-		public virtual global::Hnc.Controls.Widgets.Widget CurrentToolBox { get; set; }
+		private global::Hnc.Controls.Widgets.Widget currentToolBox;
+
+		/// <summary>
+		/// The tool box set, else the menu bar, which holds the tool box galleries the ux lists.
+		/// </summary>
+		public virtual global::Hnc.Controls.Widgets.Widget CurrentToolBox
+		{
+			get { return this.currentToolBox != null ? this.currentToolBox : this.MenuBar; }
+			set { this.currentToolBox = value; }
+		}
 
 		public virtual global::System.Windows.FrameworkElement View { get; set; }
 
@@ -1146,6 +1155,7 @@ namespace Hnc.Controls.Views
 	public partial class HwpFrameProxy : global::Hnc.Controls.Widgets.IHwpFrameProxy
 	{
 		private readonly global::HwpAppModule.HwpUIHelper uiHelper = new global::HwpAppModule.HwpUIHelper();
+		private readonly global::Hnc.Controls.Views.HwpUIImageManager uiImageManager = new global::Hnc.Controls.Views.HwpUIImageManager();
 		private global::Hnc.Controls.Views.IHwpFrameSiteCli frameSite;
 
 		public virtual bool CheckBlockMode()
@@ -1238,7 +1248,7 @@ namespace Hnc.Controls.Views
 
 		public virtual global::Hnc.Controls.Views.HwpUIImageManager GetUIImageManager()
 		{
-			return default;
+			return this.uiImageManager;
 		}
 
 		public virtual bool IsChangedColorScheme(global::HncParameterSetModule.HncParameterSet colorScheme)
