@@ -2078,7 +2078,7 @@ namespace Hnc.Controls.Widgets
 		}
 	}
 
-	public partial class TabItem : global::Hnc.Controls.Widgets.Widget
+	public partial class TabItem : global::Hnc.Controls.Views.View
 	{
 	}
 
