@@ -241,9 +241,9 @@ namespace Hnc.Controls.Widgets
 
 	public enum ColorPickWorkspaceIndex
 	{
-		TAB_HATCHFILLPROP = 0,
-		TAB_GRADATIONFILLPROP = 1,
-		TAB_TEXTURETILLPROP = 2,
+		TAB_GRADATIONFILLPROP = 2,
+		TAB_HATCHFILLPROP = 3,
+		TAB_TEXTURETILLPROP = 4,
 	}
 
 	public partial class ColorPicker : global::Hnc.Controls.Widgets.Widget
