@@ -233,8 +233,19 @@ namespace Hnc.Controls.Manager
 		/// </summary>
 		public bool Run(Widget sender)
 		{
+			return this.Run(sender, Enumerable.Empty<object>());
+		}
+
+		/// <summary>
+		/// The same run, carrying the added data given (an item of a context menu: the widgets the
+		/// menu was opened with).
+		/// </summary>
+		internal bool Run(Widget sender, IEnumerable<object> addedDatas)
+		{
 			Command command = sender == null ? null : sender.CommandRef;
-			return this.Run(new RunEventArgs(this.engine, command, CommandType.Default) { Sender = sender });
+			RunEventArgs args = new RunEventArgs(this.engine, command, CommandType.Default) { Sender = sender };
+			args.AddedDatas.AddRange(addedDatas);
+			return this.Run(args);
 		}
 
 		public bool Run(Command command, object marker)

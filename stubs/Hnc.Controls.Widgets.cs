@@ -1536,13 +1536,8 @@ namespace Hnc.Controls.Widgets
 		{
 			if (this.CommandRef != null)
 			{
-				global::Hnc.Controls.RunEventArgs args = new global::Hnc.Controls.RunEventArgs(this.Engine, this.CommandRef, global::Hnc.Controls.CommandType.Default) { Sender = this };
 				global::Hnc.Controls.Views.ContextMenu menu = this.Parent as global::Hnc.Controls.Views.ContextMenu;
-				if (menu != null)
-				{
-					args.AddedDatas.AddRange(menu.OpenedWith);
-				}
-				this.Engine.ActorManager.Run(args);
+				this.Engine.ActorManager.Run(this, menu != null ? menu.OpenedWith : new global::System.Collections.Generic.List<object>());
 			}
 		}
 
