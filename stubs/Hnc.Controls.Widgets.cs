@@ -636,14 +636,19 @@ namespace Hnc.Controls.Widgets
 		{
 		}
 
+		// The slider keeps the stops and the selected stop it is given; it has none before.
+		private global::Hnc.Controls.Widgets.GradientStopData[] gradientStops = new global::Hnc.Controls.Widgets.GradientStopData[0];
+
+		private int selectedGradientStopIndex;
+
 		public virtual global::Hnc.Controls.Widgets.GradientStopData[] GetGradientStops()
 		{
-			return default;
+			return gradientStops;
 		}
 
 		public virtual int GetSelectedGradientStopIndex()
 		{
-			return default;
+			return selectedGradientStopIndex;
 		}
 
 		public virtual void RemoveGradientStop()
@@ -652,10 +657,12 @@ namespace Hnc.Controls.Widgets
 
 		public virtual void SetGradientStopsData(global::Hnc.Controls.Widgets.GradientStopData[] gradientStopsData)
 		{
+			gradientStops = gradientStopsData;
 		}
 
 		public virtual void SetSelectedGradientStopIndex(int selectedIndex)
 		{
+			selectedGradientStopIndex = selectedIndex;
 		}
 	}
 
@@ -1237,7 +1244,7 @@ namespace Hnc.Controls.Widgets
 		Zoom = 3,
 	}
 
-	public partial class List : global::Hnc.Controls.Views.View, global::Hnc.Controls.Widgets.IMultiSelectEditable
+	public partial class List : global::Hnc.Controls.Views.View, global::Hnc.Controls.Widgets.IMultiSelectEditable, global::Hnc.Controls.Widgets.ISelectable
 	{
 		public event global::System.EventHandler Commanding;
 
@@ -1365,8 +1372,9 @@ namespace Hnc.Controls.Widgets
 
 		/// <summary>
 		/// The list's native element, made when first asked for, showing the list's items source: a
-		/// right-click on it raises ExecuteContextMenu; a click on an item selects it, raises ItemClick
-		/// and runs the command bound to the list, with the list as sender.
+		/// right-click on it makes the row under it the executed index and raises ExecuteContextMenu;
+		/// a click on an item selects it, raises ItemClick and runs the command bound to the list, with
+		/// the list as sender and the item's index as added data.
 		/// </summary>
 		public override global::System.Windows.FrameworkElement GetNativeImpl()
 		{
@@ -1376,6 +1384,11 @@ namespace Hnc.Controls.Widgets
 				this.impl.ItemsSource = this.ItemsSource;
 				this.impl.MouseRightButtonUp += (sender, e) =>
 				{
+					global::System.Windows.DependencyObject row = global::System.Windows.Controls.ItemsControl.ContainerFromElement(this.impl, e.OriginalSource as global::System.Windows.DependencyObject);
+					if (row != null)
+					{
+						this.ExecuteIndex = this.impl.ItemContainerGenerator.IndexFromContainer(row);
+					}
 					if (this.ExecuteContextMenu != null)
 					{
 						this.ExecuteContextMenu(this, e);
@@ -1396,7 +1409,7 @@ namespace Hnc.Controls.Widgets
 					}
 					if (this.CommandRef != null)
 					{
-						this.Engine.ActorManager.Run(this);
+						this.Engine.ActorManager.Run(this, new object[] { this.ExecuteIndex });
 					}
 				};
 			}
@@ -2041,35 +2054,6 @@ namespace Hnc.Controls.Widgets
 		private global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.TabItem> TabItems()
 		{
 			return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.OfType<global::Hnc.Controls.Widgets.TabItem>(this.UxChildren));
-		}
-
-		private global::System.Windows.Controls.TabControl impl;
-
-		/// <summary>
-		/// The tab's native element, made when first asked for, with a page for each tab item: a page
-		/// selected on it becomes the selected index and runs the command bound to the tab, with the
-		/// tab as sender.
-		/// </summary>
-		public override global::System.Windows.FrameworkElement GetNativeImpl()
-		{
-			if (this.impl == null)
-			{
-				this.impl = new global::System.Windows.Controls.TabControl();
-				foreach (global::Hnc.Controls.Widgets.TabItem item in this.TabItems())
-				{
-					this.impl.Items.Add(new global::System.Windows.Controls.TabItem());
-				}
-				this.impl.SelectedIndex = this.SelectedIndex;
-				this.impl.SelectionChanged += (sender, e) =>
-				{
-					this.SelectedIndex = this.impl.SelectedIndex;
-					if (this.CommandRef != null)
-					{
-						this.Engine.ActorManager.Run(this);
-					}
-				};
-			}
-			return this.impl;
 		}
 	}
 

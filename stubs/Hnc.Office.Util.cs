@@ -263,9 +263,10 @@ namespace Hnc.Office.Util
 		{
 		}
 
+		// The messenger is not installed here, so its key is not valid.
 		public static global::Hnc.Controls.Widgets.Registry GetTalkafeRegistry()
 		{
-			return default;
+			return new global::Hnc.Controls.Widgets.Registry();
 		}
 
 		public static void InstallTalkafe(global::Hnc.Controls.Engine controlEngine)

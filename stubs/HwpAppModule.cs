@@ -692,12 +692,15 @@ namespace HwpAppModule
 
 		public static string[] GetProductFolderInfo()
 		{
-			return default;
+			return GetProductInfo();
 		}
 
+		// The running program's own version information, in the order of HwpDef.PRODUCT_INFO_*; the last entry is its process id.
 		public static string[] GetProductInfo()
 		{
-			return default;
+			global::System.Reflection.Assembly program = global::System.Reflection.Assembly.GetEntryAssembly() ?? typeof(HwpNativeUtilFuncCaller).Assembly;
+			global::System.Diagnostics.FileVersionInfo info = global::System.Diagnostics.FileVersionInfo.GetVersionInfo(program.Location);
+			return new string[] { info.ProductName, program.GetName().Name, info.ProductVersion, info.CompanyName, info.LegalCopyright, info.Comments, global::System.Diagnostics.Process.GetCurrentProcess().Id.ToString() };
 		}
 
 		public static bool IsCustomNetffice()
@@ -943,9 +946,10 @@ namespace HwpAppModule
 			return default;
 		}
 
+		// A preset asked for by group and item is a plain set; -1, -1 asks for the selection's set, and there is no selection.
 		public virtual global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwpAppModule.ParameterType arg1, int arg2, int arg3)
 		{
-			return default;
+			return arg2 == -1 && arg3 == -1 ? null : new global::HncParameterSetModule.HncParameterSet(0);
 		}
 
 		public virtual int GetPenBrushType()

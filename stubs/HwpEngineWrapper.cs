@@ -163,7 +163,7 @@ namespace HwpEngineWrapper
 
 		public const string TABDLG_OBJECT = "IDC_ShapeProperty";
 
-		public const string VIEW_BEVEL = "VIEW_BEVEL";
+		public const string VIEW_BEVEL = "IDC_Bevel";
 
 		public const string VIEW_COLORFILL = "IDC_Fill";
 
@@ -173,7 +173,7 @@ namespace HwpEngineWrapper
 
 		public const string VIEW_SHADOW = "IDC_Shadow";
 
-		public const string VIEW_SOFTEDGE = "VIEW_SOFTEDGE";
+		public const string VIEW_SOFTEDGE = "IDC_SoftEdge";
 
 		public const string WORKSPACE_OBJECT = "IDC_ObjectProperty";
 	}

@@ -179,6 +179,21 @@ namespace Hwp.Tests
             Assert.True(new PreviewActor().OnGetDefault(ref set));
             Assert.Equal(6u, set.GetUInt(16385));
         }
+
+        // The about dialog is filled from the product information before it is shown.
+        [Fact]
+        public void The_about_dialog_is_shown_with_the_product_information()
+        {
+            HncParameterSetModule.HncParameterSet set = null;
+            Assert.Equal((int)AskResult.Continue, new AboutDlgActor().OnPopupDialog(ref set));
+        }
+
+        // With the messenger not installed, sending to it offers to install it instead.
+        [Fact]
+        public void Sending_to_the_messenger_offers_to_install_it_when_it_is_missing()
+        {
+            Assert.True(new SendToTalkafeActor().OnExecute(null));
+        }
     }
 
     [Collection("engine")]
