@@ -238,7 +238,7 @@ namespace Hnc.Controls.Manager
 
 		/// <summary>
 		/// The same run, carrying the added data given (an item of a context menu: the widgets the
-		/// menu was opened with).
+		/// menu was opened with; a list: the index of the item clicked).
 		/// </summary>
 		internal bool Run(Widget sender, IEnumerable<object> addedDatas)
 		{

@@ -695,12 +695,12 @@ namespace HwpAppModule
 			return GetProductInfo();
 		}
 
-		// The running program's own version information, in the order of HwpDef.PRODUCT_INFO_*; the last entry is its process id.
+		// The running program's own version information, in the order of HwpDef.PRODUCT_INFO_*; the last entry is its full file version.
 		public static string[] GetProductInfo()
 		{
 			global::System.Reflection.Assembly program = global::System.Reflection.Assembly.GetEntryAssembly() ?? typeof(HwpNativeUtilFuncCaller).Assembly;
 			global::System.Diagnostics.FileVersionInfo info = global::System.Diagnostics.FileVersionInfo.GetVersionInfo(program.Location);
-			return new string[] { info.ProductName, program.GetName().Name, info.ProductVersion, info.CompanyName, info.LegalCopyright, info.Comments, global::System.Diagnostics.Process.GetCurrentProcess().Id.ToString() };
+			return new string[] { info.ProductName, program.GetName().Name, info.ProductVersion, info.CompanyName, info.LegalCopyright, info.Comments, info.FileVersion };
 		}
 
 		public static bool IsCustomNetffice()

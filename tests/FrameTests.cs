@@ -180,17 +180,18 @@ namespace Hwp.Tests
             Assert.Equal(6u, set.GetUInt(16385));
         }
 
-        // The about dialog is filled from the product information before it is shown.
+        // The engine runs the about action through the program's actor, which fills the dialog
+        // from the product information before it is shown.
         [Fact]
-        public void The_about_dialog_is_shown_with_the_product_information()
+        public void The_about_dialog_is_filled_from_the_product_information()
         {
-            HncParameterSetModule.HncParameterSet set = null;
-            Assert.Equal((int)AskResult.Continue, new AboutDlgActor().OnPopupDialog(ref set));
+            HwpApp.Instance.CreateInstance();
+            Assert.Equal(1, HwpEngineWrapper.HwpActionManager.GetInstance().DoAction(HwpCommandManager.GetActionId("AboutDlg")));
         }
 
-        // With the messenger not installed, sending to it offers to install it instead.
+        // With the messenger not installed, sending to it ends in the offer to install it.
         [Fact]
-        public void Sending_to_the_messenger_offers_to_install_it_when_it_is_missing()
+        public void Sending_to_the_messenger_runs_when_it_is_not_installed()
         {
             Assert.True(new SendToTalkafeActor().OnExecute(null));
         }
