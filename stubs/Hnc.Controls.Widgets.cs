@@ -159,7 +159,7 @@ namespace Hnc.Controls.Widgets
 
 		public static global::Hnc.Controls.Widgets.Button Create(global::Hnc.Controls.Engine engine)
 		{
-			return default;
+			return new global::Hnc.Controls.Widgets.Button(engine);
 		}
 
 		public virtual void Focus()
@@ -566,7 +566,7 @@ namespace Hnc.Controls.Widgets
 
 		public static global::Hnc.Controls.Widgets.Edit Create(global::Hnc.Controls.Engine engine)
 		{
-			return default;
+			return new global::Hnc.Controls.Widgets.Edit { Engine = engine };
 		}
 
 		public virtual void Select(int start, int length)
@@ -695,20 +695,26 @@ namespace Hnc.Controls.Widgets
 		User = 1,
 	}
 
+	/// <summary>
+	/// The framework's action manager hands its actions on to the engine's.
+	/// </summary>
 	public partial class HncActionManager
 	{
+		private static readonly global::Hnc.Controls.Widgets.HncActionManager instance = new global::Hnc.Controls.Widgets.HncActionManager();
+
 		public virtual void DoAction(int arg1)
 		{
+			global::HwpEngineWrapper.HwpActionManager.GetInstance().DoAction(arg1);
 		}
 
 		public static global::Hnc.Controls.Widgets.HncActionManager GetInstance()
 		{
-			return default;
+			return instance;
 		}
 
 		public virtual bool IsEnabledAction(int arg1)
 		{
-			return default;
+			return global::HwpEngineWrapper.HwpActionManager.GetInstance().IsEnabledAction(arg1);
 		}
 	}
 
@@ -1194,7 +1200,7 @@ namespace Hnc.Controls.Widgets
 
 		public static global::Hnc.Controls.Widgets.Label Create(global::Hnc.Controls.Engine engine)
 		{
-			return default;
+			return new global::Hnc.Controls.Widgets.Label { Engine = engine };
 		}
 	}
 
@@ -1946,7 +1952,7 @@ namespace Hnc.Controls.Widgets
 
 		public static global::Hnc.Controls.Widgets.Separator Create(global::Hnc.Controls.Engine engine, bool arg2)
 		{
-			return default;
+			return new global::Hnc.Controls.Widgets.Separator(engine);
 		}
 	}
 

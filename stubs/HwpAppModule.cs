@@ -393,6 +393,8 @@ namespace HwpAppModule
 	{
 		private readonly global::Hnc.Controls.Widgets.HwpMarker marker = new global::Hnc.Controls.Widgets.HwpMarker();
 
+		private readonly global::HwpEngineWrapper.HwpViewProxy view = new global::HwpEngineWrapper.HwpViewProxy();
+
 		public virtual int GetContextID(int arg1, int arg2)
 		{
 			return default;
@@ -422,7 +424,7 @@ namespace HwpAppModule
 
 		public virtual global::HwpEngineWrapper.HwpViewProxy GetHwpView()
 		{
-			return default;
+			return this.view;
 		}
 
 		public virtual uint GetViewFlag()
@@ -876,9 +878,10 @@ namespace HwpAppModule
 			return default;
 		}
 
+		// The default gradient of a type is a plain set, as a preset is.
 		public virtual global::HncParameterSetModule.HncParameterSet GetDefaultGradientSet(int arg1)
 		{
-			return default;
+			return new global::HncParameterSetModule.HncParameterSet(0);
 		}
 
 		public virtual global::HncParameterSetModule.HncParameterSet GetEffectSet(global::HwpAppModule.ParameterType parameterType)
