@@ -242,8 +242,8 @@ namespace Hnc.Frame
 		{
 			foreach (global::System.Tuple<string, string, global::Hnc.Controls.Widgets.ViewEventHandler> entry in eventHandlers)
 			{
-				global::System.Reflection.EventInfo info = widget.GetType().GetEvent(entry.Item2);
-				if (entry.Item1 == widget.Id && info != null)
+				global::System.Reflection.EventInfo info = entry.Item1 == widget.Id ? widget.GetType().GetEvent(entry.Item2) : null;
+				if (info != null)
 				{
 					info.AddEventHandler(widget, System.Delegate.CreateDelegate(info.EventHandlerType, entry.Item3.Target, entry.Item3.Method));
 				}
