@@ -62,7 +62,7 @@ namespace Hwp.Actor
                 {
                     // A successful command closes any open launcher on the current frame, unless
                     // the actor keeps it shown.
-                    if (this.OnIsShowLauncher() == false && HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher != null)
+                    if (this.OnIsShowLauncher() == false && HwpApp.ControlEngine.FrameSite.CurrentFrame != null && HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher != null)
                         HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher.Close();
 
                     // The frame is refreshed now unless the command asked for a lazy update; a
@@ -82,11 +82,12 @@ namespace Hwp.Actor
                     )
                 {
                     HwpFrame curFrame = HwpFrameManager.Instance.Current;
-                    curFrame.SetFocusMainView();
+                    if (curFrame != null)
+                        curFrame.SetFocusMainView();
                 }
 
                 // In full screen the frame popup is closed after every command.
-                if (frame.FrameWindow.IsFullScreen)
+                if (frame.FrameWindow != null && frame.FrameWindow.IsFullScreen)
                 {
                     frame.FrameWindow.FramePopup.IsOpen = false;
                 }
