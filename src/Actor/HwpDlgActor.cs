@@ -58,6 +58,8 @@ namespace Hwp.Actor
             // converter.
             if (!Init(args.Command as HwpCommand))
                 return false;
+            if (!IsModeless && Dlg != null && Dlg.IsDisposed)
+                Dlg = new DlgFactory(HwpApp.ControlEngine).Create(DlgName);
             HncParameterSet engineSet = null;
             HncAction action = null;
 
@@ -107,10 +109,9 @@ namespace Hwp.Actor
             }
 
             // When ActionId is -1, action is still null at this point.
-            action.Execute(engineSet);
-
             if (action != null)
             {
+                action.Execute(engineSet);
                 action.Dispose();
                 action = null;
             }
@@ -220,8 +221,8 @@ namespace Hwp.Actor
 
         protected override bool OnInit(HwpCommand command)
         {
-            // OnInit does its work once; later runs reuse the dialog and converter created the
-            // first time.
+            // OnInit does its work once; later runs reuse the converter created the first time,
+            // and Run makes a modal dialog disposed by an earlier run again.
             if (IsInit)
                 return true;
 
