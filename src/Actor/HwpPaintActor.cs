@@ -75,8 +75,8 @@ namespace Hwp.Actor
             int itemIndex = selectEditable.SelectedIndex;
             OnModifyIndex(selectEditable as Hnc.Controls.Widgets.Widget, selectEditable.Id, ref groupIndex, ref itemIndex);
 
-            // Item 0 does not set DataItem, so it keeps its value from any earlier run.
-            if (itemIndex > 0)
+            // A negative index does not set DataItem, so it keeps its value from any earlier run.
+            if (itemIndex >= 0)
             {
                 DataItem = selectEditable.GetItemAt(itemIndex);
             }
