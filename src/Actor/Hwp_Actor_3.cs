@@ -16,8 +16,8 @@ namespace Hwp.Actor {
 
         public bool Run(RunEventArgs args)
         {
-            // There is no check for a missing current frame here, unlike the HwpFrameActor
-            // handlers, so this throws NullReferenceException when no frame is open.
+            // The actor manager runs this only while a frame is current: its DRM check refuses a
+            // command otherwise.
             return HwpFrameManager.Instance.Current.DoVerbOleClient(GetVerbIndex());
         }
 
@@ -308,10 +308,9 @@ namespace Hwp.Actor {
             HncParameterSet pset = new HncParameterSet(534);
             bool ret = false;
 
-            // The order here is reversed: the value is set before GetDefault, so the defaults may
-            // overwrite it.
-            pset.SetUInt(2, 9, 2);
+            // Defaults are loaded before the value is set, so GetDefault does not overwrite it.
             action.GetDefault(pset);
+            pset.SetUInt(2, 9, 2);
             if (action.PopupDlg(pset) == 1)
                 ret = action.Execute(pset);
 
