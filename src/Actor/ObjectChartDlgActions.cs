@@ -40,6 +40,12 @@ namespace Hwp.Actor
 
 		protected override void OnUpdateDlgSet(HncParameterSet dlgSet)
 		{
+			if (dlgSet.ItemExist(1))
+			{
+				float fScaled = dlgSet.GetFloat(1);
+				fScaled /= 100.0f;
+				dlgSet.SetFloat(1, 10, fScaled);
+			}
 			if (dlgSet.ItemExist(10)) // Char Direction
 			{
 				int nValue = (int)dlgSet.GetUInt(10);
