@@ -73,9 +73,9 @@ namespace Hwp.Actor
 
             var set = new HncParameterSet((int)ParameterIndex.HAI_CHARTCTL);
             var sub = new HncParameterSet((int)ParameterIndex.HAI_CHART_AXIS_CATEGORYAXIS);
-            // The innermost set is created with the category axis index, yet it is stored under
-            // the cross key, unlike the value axis version.
-            var item = new HncParameterSet((int)ParameterIndex.HAI_CHART_AXIS_CATEGORYAXIS);
+            // The innermost set is created with the cross index and stored under the cross key,
+            // like the value axis version.
+            var item = new HncParameterSet((int)ParameterIndex.HAI_CHART_AXIS_CROSS);
 
             var temp = 0;
             if (itemIndex == 0)
