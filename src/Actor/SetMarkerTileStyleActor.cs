@@ -54,9 +54,10 @@ namespace Hwp.Actor
 		/// </summary>
 		public SetMarkerTileStyleActor() : base()
         {
-            // Assigns the ActionId member rather than the actionID field, so OnRun still executes
-            // with 0xB188 unless ActionId refers to that field.
+            // Assigns both the ActionId member and the actionID field, so OnRun executes
+            // with 0xB311.
             ActionId = 0xB311;
+            actionID = 0xB311;
         }
     }
 }
