@@ -25,10 +25,10 @@ namespace Hwp.Actor
             SpinCombo combo = widget as SpinCombo;
 
             HncParameterSet hset = new HncParameterSet(518);
-            // Index -1 from a spin combo means a typed value, which is used as it stands.
+            // Index -1 from a spin combo means a typed value in points, converted like the table widths.
             if (combo != null && itemIndex == -1)
             {
-                pwWidth = (float)combo.Value;
+                pwWidth = ((float)combo.Value / 72.0f) * HWPUNIT_POINT;
             }
             else
             {
@@ -69,9 +69,8 @@ namespace Hwp.Actor
             int itemIndex = sender.SelectedIndex;
             OnModifyIndex(sender as Widget, sender.Id, ref groupIndex, ref itemIndex);
 
-            // args.Sender is passed even in the menu case, so the combo check then depends on the
-            // sender.
-            HncParameterSet hset = OnGetParameterSet(groupIndex, itemIndex, args.Sender);
+            // The resolved list is passed, so the combo check also holds in the menu case.
+            HncParameterSet hset = OnGetParameterSet(groupIndex, itemIndex, sender as Widget);
             if (hset != null)
             {
                 frame.ExecuteSetAction(ActionId, hset);
