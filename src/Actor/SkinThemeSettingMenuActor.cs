@@ -43,6 +43,7 @@ namespace Hwp.Actor
             // is reset so each opening starts with no pending choice.
             prevSkinName = args.Engine.PathManager.SkinName;
             selectedSkinName = string.Empty;
+            isSkinChanged = false;
 
             contextMenu.PlacementTarget = (args.Sender as Button).GetNativeImpl();
             contextMenu.Placement = PlacementMode.Bottom;
