@@ -69,6 +69,9 @@ namespace Hwp.Actor
             string str = "";
             treeView.GetVisibleItemText(treeView.GetRootItem(), ref str);
 
+            if (string.IsNullOrEmpty(str))
+                return false;
+
             Clipboard.SetText(str);
 
             HwpApp.Framework.WarningMessageUsingKey("IDS_TREECTRL_LIST_COPIED_TO_THE_CLIPBOARD");
