@@ -60,7 +60,10 @@ namespace Hwp.Actor
             string str = "";
             treeView.GetVisibleItemText(treeView.GetRootItem(), ref str);
 
-            // Clipboard.SetText throws on an empty string, so an empty tree fails here.
+            // Clipboard.SetText throws on an empty string, so an empty tree copies nothing.
+            if (string.IsNullOrEmpty(str))
+                return false;
+
             Clipboard.SetText(str);
 
             HwpApp.Framework.WarningMessageUsingKey("IDS_TREECTRL_LIST_COPIED_TO_THE_CLIPBOARD");
