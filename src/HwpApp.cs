@@ -277,11 +277,13 @@ namespace Hwp
 				case CommandParser.ShellCommandType.FileOpen:
 					{
 						bool created = false;
+						bool frameCreated = false;
 						// Documents open into the current frame, so one is made when none exists.
 						if (HwpFrameManager.Instance.Count == 0)
 						{
 							// Create a new frame if there is no active window
 							HwpFrameManager.Instance.CreateFrame();
+							frameCreated = true;
 						}
 						HwpEngineWrapper.HwpEngineSiteCli hwp_engine_site_cli = HwpEngineWrapper.HwpEngineSiteCli.GetInstance();
 						uint docPassword = 0;
@@ -342,7 +344,7 @@ namespace Hwp
 							}    
 						}
 						// When no path opened, Exit closes the frame that was created for them.
-						if (!created)
+						if (!created && frameCreated)
 						{
 							// If all failed when try to open previously created frame
 							// then close the frame
