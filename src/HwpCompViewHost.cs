@@ -148,7 +148,7 @@ namespace Hwp
 				pt.y = HwpFrameUtil.GET_Y_LPARAM(lParam.ToInt32());
 				Hnc.Controls.Native.NativeMethods.ScreenToClient(hwnd, ref pt);
 
-				int wNum = HwpFrameUtil.LOWORD(wParam.ToInt32());
+				int wNum = HwpFrameUtil.LOWORD(unchecked((int)wParam.ToInt64()));
 
 				// A wheel event outside the client area is passed to the base handler.
 				if (HwpFrameUtil.PtInRect(rect, pt))
