@@ -557,6 +557,22 @@ public class HwpDocumentTab : DocumentTab, IHwpFrameLayoutManager
                 // returns true.
                 if (nJSRet == 6)
                 {
+                    // The save works on the selected tab, so the tab being closed is selected first.
+                    if (activeTabItem != ActiveTabItem)
+                    {
+                        for (int i = 0; i < TabCount; i++)
+                        {
+                            if (GetAt(i) == activeTabItem)
+                            {
+                                SelectItem(i);
+                                break;
+                            }
+                        }
+
+                        GetNativeImpl().Dispatcher.Invoke((Action)(() => {}), DispatcherPriority.ContextIdle);
+                        frame.SetActiveView(activeTabItem.ActiveView);
+                    }
+
                     if (frame.SaveActiveDocument())
                     {
                         RemoveTabItem(activeTabItem, updateTitle, closeFrame);
