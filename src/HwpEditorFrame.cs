@@ -1095,7 +1095,7 @@ namespace Hwp
                 switch (nShowMethod)
                 {
                     case 1:
-                        if (HwpApp.ControlEngine.RecentManager.GetRecentFileListInfos(null, null).Count > 0)
+                        if (HwpApp.ControlEngine.RecentManager.GetRecentFileListInfos("Hwp", null).Count > 0)
                         {
                             RecentFileData rfd = HwpApp.ControlEngine.RecentManager.GetRecentFileListInfos("Hwp", null)[0];
                             if (File.Exists(rfd.PathName))
