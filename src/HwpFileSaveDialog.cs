@@ -245,6 +245,8 @@ namespace Hwp
                                 string strWorkFolder = HwpNativeUtilFuncCaller.GetPersonalFolder();
                                 base.SetPathName(strWorkFolder);
                             }
+                            else
+                                base.SetPathName(strPath);
                         }
                         else
                             base.SetPathName(recentList[0].PathName);
@@ -256,6 +258,8 @@ namespace Hwp
                             string strWorkFolder = HwpNativeUtilFuncCaller.GetPersonalFolder();
                             base.SetPathName(strWorkFolder);
                         }
+                        else
+                            base.SetPathName(strPath);
                     }
                 }
             }
