@@ -409,17 +409,17 @@ namespace Hwp
                 return;
             }
 
-            // After the removal, entries whose stored index was at or after the removed one are
-            // given their position in the current key order. Entries before it keep their value.
+            // After the removal, entries whose stored index was after the removed one are moved
+            // down by one. Entries before it keep their value.
             int idx = orgCategoryIndex[name];
             orgCategoryIndex.Remove(name);
             List<string> keysCotainer = orgCategoryIndex.Keys.ToList<string>();
 
             for (int i = 0; i < orgCategoryIndex.Count; i++)
             {
-                if (idx <= orgCategoryIndex.Values.ToList<int>()[i])
+                if (idx < orgCategoryIndex[keysCotainer[i]])
                 {
-                    orgCategoryIndex[keysCotainer[i]] = i;
+                    orgCategoryIndex[keysCotainer[i]] = orgCategoryIndex[keysCotainer[i]] - 1;
                 }
             }
         }
