@@ -170,7 +170,7 @@ namespace Hwp {
                 }
 
                 // If the engine consumes the relayed wheel message, nothing else runs.
-                if (AppViewProxy.RelayMessage(msg, wParam.ToInt32(), lParam.ToInt32()) != 0) {
+                if (AppViewProxy.RelayMessage(msg, unchecked((int)wParam.ToInt64()), lParam.ToInt32()) != 0) {
                     handled = true;
                     return System.IntPtr.Zero;
                 }
@@ -187,7 +187,7 @@ namespace Hwp {
                     if (!HwpApp.ContextMenuManager.IsOpenedContextMenu(false)) {
                         int nHandle = AppViewProxy.OnMouseWheel(msg, wParam, lParam);
                         if (nHandle == 1) {
-                            int loword = HwpFrameUtil.LOWORD(wParam.ToInt32());
+                            int loword = HwpFrameUtil.LOWORD(unchecked((int)wParam.ToInt64()));
                             if ((loword & (int)HwpFrame.SmartTagListUpdateButton.SMART_TAG_OPTION) != 0) {
                                 HwpFrame frame = HwpFrameManager.Instance.Current;
                                 frame.Update(4);
