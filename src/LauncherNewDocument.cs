@@ -389,7 +389,7 @@ namespace Hwp
                     TextRange newTextRange2 = new TextRange(startPointer, endPointer);
                     newTextRange2.Text = "";
 
-                    bodyRun = new Run(temp5, startPointer);
+                    bodyRun = new Run(temp5);
                     bodyRun.Foreground = blueColor;
                     bodyRun.FontWeight = FontWeights.Bold;
                     Hyperlink hLink = new Hyperlink(bodyRun, startPointer);
