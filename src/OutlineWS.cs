@@ -176,6 +176,9 @@ namespace Hwp
             // Code 100 only rewrites the caption of the heading at the caret. Any code up to 101
             // other than 100 (101 and everything below it) re-syncs the tree incrementally. Any
             // code above 101 rebuilds it from scratch.
+            if (code != 100)
+                this.cachedItem = null;
+
             if (code == 100)
             {
                 UpdateOutlineString();
@@ -378,9 +381,10 @@ namespace Hwp
                     // climbs twice.
                     parentItem = (curItem != null) ? curItem.GetChildItem() : null;
                     
-                    if (parentItem != null)
+                    while (parentItem != null)
                     {
                         this.outlineView.RemoveItem(parentItem, true);
+                        parentItem = curItem.GetChildItem();
                     }
                     
                     for (int i = 0; i < (curLevel - level); i++)
