@@ -9,6 +9,8 @@ namespace Hwp.Updater
 		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
 		{
 			HwpFrame frame = HwpFrameManager.Instance.Current;
+			if (frame == null)
+				return;
 			HwpAppModule.HwpUIHelper uiHelper = frame.GetUIHelper();
 			if (uiHelper == null)
 				return;
