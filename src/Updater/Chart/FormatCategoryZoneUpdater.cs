@@ -180,10 +180,12 @@ namespace Hwp.Updater.Chart
 
 		private void editDecimalPlace_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
 		{
-			// Only the digit keys of the main row and the keypad pass; every other key, Backspace
-			// and Delete included, is swallowed.
+			// Only the digit keys of the main row and the keypad, Backspace, Delete and the left
+			// and right arrows pass; every other key is swallowed.
 			e.Handled = (e.Key < System.Windows.Input.Key.D0 || e.Key > System.Windows.Input.Key.D9)
-				&& (e.Key < System.Windows.Input.Key.NumPad0 || e.Key > System.Windows.Input.Key.NumPad9);
+				&& (e.Key < System.Windows.Input.Key.NumPad0 || e.Key > System.Windows.Input.Key.NumPad9)
+				&& e.Key != System.Windows.Input.Key.Back && e.Key != System.Windows.Input.Key.Delete
+				&& e.Key != System.Windows.Input.Key.Left && e.Key != System.Windows.Input.Key.Right;
 		}
 	}
 }
