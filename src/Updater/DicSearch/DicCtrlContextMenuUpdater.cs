@@ -32,8 +32,9 @@ namespace Hwp.Updater.DicSearch
     internal class SearchResultUpdater : DicCtrlContextMenuUpdater
     {
         /// <summary>
-        /// Subscribes the open handler on each update; the handler unsubscribes itself on first
-        /// run, so a pending subscription is consumed by the next menu open.
+        /// Subscribes the open handler on each update, at most once at a time; the handler
+        /// unsubscribes itself on first run, so a pending subscription is consumed by the next
+        /// menu open.
         /// </summary>
         protected override void OnUpdate(Widget widget, int flag)
         {
@@ -49,6 +50,7 @@ namespace Hwp.Updater.DicSearch
                 return;            
             
             // 컨텍스트 메뉴 열 때 추가 동작을 위해 이벤트 핸들러 추가.
+            dicCtrl.ExecuteContextMenu -= dicCtrl_ExecuteContextMenu;
             dicCtrl.ExecuteContextMenu += dicCtrl_ExecuteContextMenu;
 
             // A check state of zero means no view option is on; 255 turns on every option held in
@@ -61,7 +63,7 @@ namespace Hwp.Updater.DicSearch
         /// Removes itself first, so the handler runs once per subscription; the OnUpdate that
         /// follows subscribes it again.
         /// </summary>
-        void dicCtrl_ExecuteContextMenu(object sender, EventArgs e)
+        static void dicCtrl_ExecuteContextMenu(object sender, EventArgs e)
         {
             DicCtrl dicCtrl = sender as DicCtrl;
 
