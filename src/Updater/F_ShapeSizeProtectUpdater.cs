@@ -61,6 +61,8 @@ namespace Hwp.Updater
             base.OnUpdate(widget, flag);
 
             HwpFrame frame = HwpFrameManager.Instance.Current;
+            if (frame == null)
+                return;
             bool enable = true;
             bool check = false;
             frame.FrameProxy.UpdateAction(ActionId, ref enable, ref check);
