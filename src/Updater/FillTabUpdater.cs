@@ -298,11 +298,10 @@ namespace Hwp.Updater
                     paramTheme.Dispose();
                 }
 
-                colorInfo.ColorSchemeRef = colorScheme;
-
 
                 if (colorInfo != null)
                 {
+                    colorInfo.ColorSchemeRef = colorScheme;
                     GradientStopData report = new GradientStopData(colorInfo, pos);
                     gradientStopsData[j] = report;
                     gradientStopsData[j].Alpha = alpha;
@@ -367,6 +366,10 @@ namespace Hwp.Updater
                     combo.SelectedIndex = 0;
                 }
             }
+
+            // A stop whose colour could not be converted has no entry to show.
+            if (gradientStopsData[combo.SelectedIndex] == null)
+                return;
 
             Spin spin = widget.Find("IDC_GradationPosition", true) as Spin;
 
@@ -579,8 +582,11 @@ namespace Hwp.Updater
 
                 // Each colour gets the scheme of the document's current theme, or null when there
                 // is no theme.
-                colorInfo.ColorSchemeRef = colorScheme;
-                colorButton.ColorInfo = colorInfo;
+                if (colorInfo != null)
+                {
+                    colorInfo.ColorSchemeRef = colorScheme;
+                    colorButton.ColorInfo = colorInfo;
+                }
 
             }
 
@@ -622,8 +628,11 @@ namespace Hwp.Updater
                     paramTheme.Dispose();
                 }
 
-                colorInfo.ColorSchemeRef = colorScheme;
-                colorButton2.ColorInfo = colorInfo;
+                if (colorInfo != null)
+                {
+                    colorInfo.ColorSchemeRef = colorScheme;
+                    colorButton2.ColorInfo = colorInfo;
+                }
 
             }
 
