@@ -19,7 +19,8 @@ namespace Hwp.Updater
         {
             // The frame's stored state is cast to the WPF WindowState, and full screen is shown as
             // ticked only when the window is maximized.
-            WindowState state = (WindowState)HwpFrameManager.Instance.Current.FrameWindowState;
+            var current = HwpFrameManager.Instance.Current;
+            WindowState state = current != null ? (WindowState)current.FrameWindowState : WindowState.Normal;
             bool val = state == WindowState.Maximized ? true : false;
             if (widget is ICheckable)
             {
