@@ -17,6 +17,9 @@ namespace Hwp.Updater
             if (widget is Hnc.Controls.Widgets.ISelectEditable == false)
                 return;
 
+            if (HwpFrameManager.Instance.Current == null)
+                return;
+
             Hnc.Controls.Widgets.ISelectEditable list = widget as Hnc.Controls.Widgets.ISelectEditable;
             list.SelectedIndex = OnGetSelectedIndex(list.Id);
         }
