@@ -66,6 +66,9 @@ namespace Hwp.Updater
 
             HwpFrame frame = HwpFrameManager.Instance.Current;
 
+            if (frame == null)
+                return;
+
             bool enabled = true, check = false;
 
             // The frame reports both the enabled and the checked state; the enabled state is
