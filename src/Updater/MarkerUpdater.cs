@@ -211,12 +211,12 @@ namespace Hwp.Updater
             }
 
             int objPos = uihelper.GetSelectedChartForm();
+            itemCount = combo.ItemsCount;
 
             // With no chart form selected (-1) and exactly the four base entries present, a fifth
             // WordArt vertical entry is appended. With a chart form selected and five entries
-            // present, that fifth entry is removed. The item count is read once before any adds,
-            // so a freshly filled combo still reports 0 here and gets no fifth entry on this pass.
-            // It only gains one on a later init.
+            // present, that fifth entry is removed. The item count is read again after the base
+            // entries are added, so a freshly filled combo gains the fifth entry on this pass.
             if (objPos == -1 && itemCount == 4)
             {
                 img = HwpApp.ImageManager.GetImage("sm_textdirectionwordartvertical.png",
