@@ -83,9 +83,9 @@ namespace Hwp.Updater
 
             if (isChange)
             {
-                // Each item's action id is 35879 plus its position, so inserting or reordering
-                // items shifts every later id. Under "TFOffice" the footnote symbols start at
-                // position 8, so Symbol gets 35887.
+                // Each item's action id is 35879 plus its shape index, which is its position while
+                // no item is skipped. The footnote symbols keep ids 35896 and up even under
+                // "TFOffice", where they start at position 8.
                 int idx = 0;
                 AddItem(buttonWidget, idx, 35879 + idx++, "IDS_ShapeDigit");
                 AddItem(buttonWidget, idx, 35879 + idx++, "IDS_ShapeCircledDigit");
@@ -110,10 +110,11 @@ namespace Hwp.Updater
                 }
                 if (isFootnote)
                 {
-                AddItem(buttonWidget, idx, 35879 + idx++, "IDS_ShapeSymbol");
-                AddItem(buttonWidget, idx, 35879 + idx++, "IDS_ShapeAsterisk");
-                AddItem(buttonWidget, idx, 35879 + idx++, "IDS_ShapeSharp");
-                AddItem(buttonWidget, idx, 35879 + idx++, "IDS_ShapePlus");
+                int aid = 35879 + 17;
+                AddItem(buttonWidget, idx++, aid++, "IDS_ShapeSymbol");
+                AddItem(buttonWidget, idx++, aid++, "IDS_ShapeAsterisk");
+                AddItem(buttonWidget, idx++, aid++, "IDS_ShapeSharp");
+                AddItem(buttonWidget, idx++, aid++, "IDS_ShapePlus");
                 }
 		    }
 		}
