@@ -19,9 +19,11 @@ namespace Hwp.Updater
         {
             base.OnUpdate(widget, flag);
 
-            // No null check here, unlike the style list helpers; the update assumes a current
+            // Like the style list helpers, the update keeps the base state when no current
             // frame exists.
             HwpFrame frame = HwpFrameManager.Instance.Current;
+            if (frame == null)
+                return;
             bool enable = true;
             bool check = false;
             frame.FrameProxy.UpdateAction(ActionId, ref enable, ref check);
@@ -59,6 +61,8 @@ namespace Hwp.Updater
             base.OnUpdate(widget, flag);
 
             HwpFrame frame = HwpFrameManager.Instance.Current;
+            if (frame == null)
+                return;
             bool enable = true;
             bool check = false;
             frame.FrameProxy.UpdateAction(ActionId, ref enable, ref check);
