@@ -124,6 +124,10 @@ namespace Hwp.Updater
         protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
+            if (frame == null)
+            {
+                return;
+            }
             bool bEnable = true;
             bool bChecked = false;
 
@@ -146,8 +150,11 @@ namespace Hwp.Updater
             if (widget is ICheckable && ActionId != 0)
             {
                 ICheckable checkable = widget as ICheckable;
-                // GetUIHelper is not null-checked here, unlike the other updaters.
-                checkable.IsChecked = this.IsSameConnectionLineType(frame.GetUIHelper().GetConnectionLineType());
+                HwpUIHelper helper = frame.GetUIHelper();
+                if (helper != null)
+                {
+                    checkable.IsChecked = this.IsSameConnectionLineType(helper.GetConnectionLineType());
+                }
             }
         }
 
