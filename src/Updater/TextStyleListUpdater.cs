@@ -42,6 +42,8 @@ namespace Hwp.Updater
             bool enable = true;
             bool check = false;
             HwpFrame frame = HwpFrameManager.Instance.Current;
+            if (frame == null)
+                return;
             frame.FrameProxy.UpdateAction(ActionId, ref enable, ref check);
             widget.IsEnabled = enable;
         }
