@@ -116,6 +116,7 @@ namespace Hwp.Updater
 
 		public override void OnUpdate(Widget widget, int flag, HwpTranslateManagerCli translate)
 		{
+			widget.Visibility = AttrType.Visibility.VISIBLE;
 			int datacount = translate.GetDataCount();
 			if (datacount == 0)
 			{
@@ -168,7 +169,7 @@ namespace Hwp.Updater
                 var document = hwpframe.LayoutManager.ActiveView.GetDocument().GetHwpDocument();
                 var translate = document.GetTranslateManager();
                 // Visible only when bit 2 (value 4) of the service info flags is set.
-                if (translate.IsServiceInfoFlags(1U << 2))
+                if (translate != null && translate.IsServiceInfoFlags(1U << 2))
                 {
                     widget.Visibility = AttrType.Visibility.VISIBLE;
                     return;
