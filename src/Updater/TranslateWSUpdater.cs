@@ -205,6 +205,8 @@ namespace Hwp.Updater
 
             //set Translate Lang.
             Data tranItem = combo.GetSelectedItem();
+            if (tranItem == null)
+                return;
             string transCode = tranItem.Tag as string;
             // The engine pair is set only on first fill. Later changes are left to other handlers.
             if (isInit && docLang.Length > 0 && transCode.Length > 0)
