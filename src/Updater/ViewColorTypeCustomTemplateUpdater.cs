@@ -15,6 +15,8 @@ namespace Hwp.Updater
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
             bool bIsChecked = false;
+            if (frame.ActiveView == null || frame.ActiveView.GetNative() == null)
+                return;
             uint nViewFlag = frame.ActiveView.GetNative().GetViewFlag();
             // Only in distribution-document view mode (flag 0x40000) can the item be checked;
             // otherwise it is always unchecked.
