@@ -90,7 +90,7 @@ namespace Hwp.Updater
             // Cleared first so a button stays unchecked when there is no selected colour.
             _colorButton.IsChecked = false;
 
-            if (selectedColorInfo != null)
+            if (selectedColorInfo != null && _colorButton.ColorInfo != null)
             {
                 // For scheme colours the selected colour is given the button's scheme, so both
                 // ARGB values resolve against the same theme before comparing.
