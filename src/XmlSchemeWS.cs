@@ -36,7 +36,7 @@ namespace Hwp
 			Frame = HwpFrameManager.Instance.Get(this.WorkspaceManager.frameWindow);
 			
 			// The processor is taken from the view that is active when the panel initializes, and
-			// it stays bound to that document afterwards.
+			// it is taken again from the active view on each attribute edit.
 			HwpDocProxy doc = Frame.ActiveView.GetDocument().GetHwpDocument();
 			xmlProcessor = doc.GetXmlSchemaProcessor();
 			
@@ -53,6 +53,7 @@ namespace Hwp
 		private void xmlAttribute_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
 		{
 			AttrItem attrItem = sender as AttrItem;
+			xmlProcessor = Frame.ActiveView.GetDocument().GetHwpDocument().GetXmlSchemaProcessor();
 			xmlProcessor.SetAttributeItem(ref attrItem);
 		}
 		
