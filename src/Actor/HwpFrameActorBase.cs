@@ -34,7 +34,7 @@ namespace Hwp.Actor
             if (result)
             {
                 // A successful command closes an open launcher, unless the actor keeps it shown.
-                if (this.OnIsShowLauncher() == false && HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher != null)
+                if (this.OnIsShowLauncher() == false && HwpApp.ControlEngine.FrameSite.CurrentFrame != null && HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher != null)
                     HwpApp.ControlEngine.FrameSite.CurrentFrame.Launcher.Close();
 
                 frame.Update(command.SendingUpdatFlag, this.OnGetUpdatePriority());
