@@ -32,6 +32,8 @@ namespace Hwp.Updater
 		protected override bool OnIsEnabled()
 		{
 			HwpFrame frame = HwpFrameManager.Instance.Current;
+			if (frame == null)
+				return false;
 
 			bool reflected = true;
 			bool isChecked = false;
