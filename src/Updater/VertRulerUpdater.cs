@@ -18,6 +18,8 @@ namespace Hwp.Updater
         protected override void OnUpdate(Widget widget, int flag)
         {
             HwpFrame hwpFrame = HwpFrameManager.Instance.Current;
+            if (hwpFrame == null)
+                return;
             if (widget is ICheckable)
             {
                 ICheckable itemCheckable = widget as ICheckable;

@@ -15,6 +15,8 @@ namespace Hwp.Updater
         /// <param name="flag">플래그</param>
         protected override void OnUpdate(Widget widget, int flag)
         {
+            if (HwpFrameManager.Instance.Current == null)
+                return;
             bool isVisible = HwpFrameManager.Instance.Current.VertScrollBarVisibility;
             if (widget is ICheckable)
             {
