@@ -44,9 +44,9 @@ namespace Hwp.Updater
         /// </summary>
         protected override void OnUpdate(Widget widget, int flag)
         {
-            // The current frame is used without a null check, so this expects a frame to exist
-            // whenever a widget updates.
             var frame = HwpFrameManager.Instance.Current;
+            if (frame == null)
+                return;
 
             if (widget is ComboBox)
             {

@@ -22,6 +22,8 @@ namespace Hwp.Updater
 			    bool isChecked = false;
 
 				HwpFrame frame = HwpFrameManager.Instance.Current;
+				if (frame == null)
+					return;
 				frame.FrameProxy.UpdateAction(35875, ref enabled, ref isChecked);
 
 			    (widget as View).IsEnabled = enabled;
@@ -46,6 +48,8 @@ namespace Hwp.Updater
 			    bool isChecked = false;
 
 				HwpFrame frame = HwpFrameManager.Instance.Current;
+				if (frame == null)
+					return;
 				frame.FrameProxy.UpdateAction(35876, ref enabled, ref isChecked);
 
 			    (widget as View).IsEnabled = enabled;

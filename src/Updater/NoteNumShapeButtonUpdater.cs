@@ -22,6 +22,8 @@ namespace Hwp.Updater
 		    bool isChecked = false ;
 
 			HwpFrame frame = HwpFrameManager.Instance.Current;
+			if (frame == null)
+				return false;
 			frame.FrameProxy.UpdateAction(35899, ref enabled, ref isChecked);
             return enabled;
         }
@@ -155,6 +157,8 @@ namespace Hwp.Updater
 			bool isChecked = false;
 
 			HwpFrame frame = HwpFrameManager.Instance.Current;
+			if (frame == null)
+				return false;
 			// Tag must be the boxed int set by AddItem, or the cast throws.
 			frame.FrameProxy.UpdateAction((int)this.button.Tag, ref enabled, ref isChecked);
 
@@ -172,6 +176,8 @@ namespace Hwp.Updater
 			bool isChecked = false;
 
 			HwpFrame frame = HwpFrameManager.Instance.Current;
+			if (frame == null)
+				return false;
 			frame.FrameProxy.UpdateAction((int)this.button.Tag, ref enabled, ref isChecked);
 
 			return isChecked;
@@ -192,6 +198,8 @@ namespace Hwp.Updater
 		    bool isChecked = false ;
 
 			HwpFrame frame = HwpFrameManager.Instance.Current;
+			if (frame == null)
+				return false;
 			frame.FrameProxy.UpdateAction(35899, ref enabled, ref isChecked);
             return enabled;
         }

@@ -16,9 +16,8 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            // Every status item skips work while hidden. This and the following updaters assume a
-            // current frame exists and do not check it for null.
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("PageInfo"))
+            // Every status item skips work while hidden or while no frame is current.
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("PageInfo"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -36,7 +35,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ColumnNo"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ColumnNo"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -52,7 +51,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("LineInfo"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("LineInfo"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -68,7 +67,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("CharUnit"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("CharUnit"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -84,7 +83,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("CharacterInfo"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("CharacterInfo"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -100,7 +99,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ControlInfo"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ControlInfo"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -116,7 +115,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ViewType"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ViewType"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -132,7 +131,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("Over"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("Over"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -148,7 +147,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("TrackChange"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("TrackChange"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -175,7 +174,7 @@ namespace Hwp.Updater
             }
 
 
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("TypingSpeed"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("TypingSpeed"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -202,7 +201,7 @@ namespace Hwp.Updater
 
         protected override void OnVisible(Widget widget)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("MacroPause"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("MacroPause"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -223,7 +222,7 @@ namespace Hwp.Updater
 
         protected override void OnVisible(Widget widget)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("MacroStop"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("MacroStop"))
                 return;
             if (widget == null || !(widget.CommandRef is HwpCommand))
                 return;
@@ -239,6 +238,8 @@ namespace Hwp.Updater
         protected override void OnUpdate(Widget widget, int flag)
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
+            if (frame == null)
+                return;
             // Full screen is detected as the window being maximized.
             bool isFullScreen = (frame.FrameWindow.GetWindowState() == System.Windows.WindowState.Maximized) ? true : false;
             if (widget is Button)
@@ -254,7 +255,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ViewMode"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ViewMode"))
                 return;
             // Only forwards to the base update when the ViewMode group is visible.
             base.OnUpdate(widget, flag);
@@ -266,7 +267,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ViewMode"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ViewMode"))
                 return;
 
             HwpFrame frame = HwpFrameManager.Instance.Current;
@@ -290,7 +291,7 @@ namespace Hwp.Updater
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            if (!HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ViewMode"))
+            if (HwpFrameManager.Instance.Current == null || !HwpFrameManager.Instance.Current.StatusbarManager.GetVisible("ViewMode"))
                 return;
             HwpFrame frame = HwpFrameManager.Instance.Current;
             if (frame.LayoutManager.ActiveView == null)
