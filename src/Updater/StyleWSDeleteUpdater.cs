@@ -24,7 +24,7 @@ namespace Hwp.Updater
 
             HwpFrame frame = HwpFrameManager.Instance.Current;
             
-            if(frame == null){
+            if(frame == null || frame.ActiveView == null){
                 return;
             }
 
