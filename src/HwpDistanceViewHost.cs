@@ -155,10 +155,10 @@ namespace Hwp
                 NativeMethods.ScreenToClient(hwnd, ref pt);
                 if (HwpFrameUtil.PtInRect(rect, pt))
                 {
-                    int flags = HwpFrameUtil.LOWORD(wParam.ToInt32());
+                    int flags = HwpFrameUtil.LOWORD(unchecked((int)wParam.ToInt64()));
                     // Cast to short because the wheel delta is a signed 16-bit value; one notch is
                     // 120, positive away from the user.
-                    short distance = (short)HwpFrameUtil.HIWORD(wParam.ToInt32());
+                    short distance = (short)HwpFrameUtil.HIWORD(unchecked((int)wParam.ToInt64()));
 
                     if (0 != (flags & (int)HwpWheelKeyState.MK_CONTROL))
                     {
@@ -184,7 +184,7 @@ namespace Hwp
                     {
                         // Wheel delta is negated so that rolling away from the user scrolls the
                         // view up.
-                        viewProxy.OnScrollBy(0, -(short)HwpFrameUtil.HIWORD(wParam.ToInt32()), true);
+                        viewProxy.OnScrollBy(0, -(short)HwpFrameUtil.HIWORD(unchecked((int)wParam.ToInt64())), true);
                     }
 
                     handled = true;
