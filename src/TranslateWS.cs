@@ -794,6 +794,8 @@ namespace Hwp
 
                 Data docData = docLanguage.GetSelectedItem();
                 Data transData = transLanguage.GetSelectedItem();
+                if (docData == null || transData == null)
+                    return;
 
                 string strDoc = docData.Tag as string;
                 string strTrans = transData.Tag as string;

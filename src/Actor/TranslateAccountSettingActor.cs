@@ -13,6 +13,8 @@ namespace Hwp.Actor
             HwpFrame frame = HwpFrameManager.Instance.Current;
 			HwpDocProxy Doc = frame.LayoutManager.ActiveView.GetDocument().GetHwpDocument();
 			HwpTranslateManagerCli tm = Doc.GetTranslateManager();
+			if (tm == null)
+				return true;
             string param = "";
 			// The URL comes back through the ref argument; if the manager leaves it untouched, an
 			// empty string is passed on.

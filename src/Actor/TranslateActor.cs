@@ -38,9 +38,10 @@ namespace Hwp.Actor
 						{
 							List<string> docLangs = new List<string>();
 							translateManager.GetTranslateLanguageCodes(reqLangCode, ref docLangs);
-							// The first code returned becomes the target language, so an empty
-							// list throws here.
-							translateManager.SetTranslateLang(reqLang.Tag as string, docLangs[0], true);
+							// The first code returned becomes the target language; an empty list
+							// sets none.
+							if (docLangs.Count > 0)
+								translateManager.SetTranslateLang(reqLang.Tag as string, docLangs[0], true);
 							oldDocLang = reqLangCode;
 						}
 					}
@@ -75,7 +76,8 @@ namespace Hwp.Actor
 					{
 						Hnc.Controls.Data docLang = docCombo.GetSelectedItem();
 						Hnc.Controls.Data transLang = transCombo.GetSelectedItem();
-						translateManager.SetTranslateLang(docLang.Tag as string, transLang.Tag as string, true);
+						if (docLang != null && transLang != null)
+							translateManager.SetTranslateLang(docLang.Tag as string, transLang.Tag as string, true);
 					}
 
 					ws.Reset();
@@ -134,8 +136,8 @@ namespace Hwp.Actor
 
 			HwpTranslateManagerCli translateManager = hwpDocProxy.GetTranslateManager();
 
-			// translateManager is not null-checked here, unlike in the other actors.
-			translateManager.Cancel();
+			if (translateManager != null)
+				translateManager.Cancel();
 
 			return true;
 		}
@@ -347,7 +349,7 @@ namespace Hwp.Actor
 					return false;
 				}
 
-				if (str != null)
+				if (!string.IsNullOrEmpty(str))
 				{
 					Clipboard.SetText(str);
 				}

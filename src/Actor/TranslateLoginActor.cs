@@ -20,6 +20,8 @@ namespace Hwp.Actor
             // Throws if there is no current frame or no active view, since neither is checked.
             HwpDocProxy doc = frame.LayoutManager.ActiveView.GetDocument().GetHwpDocument();
             HwpTranslateManagerCli translateMgr = doc.GetTranslateManager();
+            if (translateMgr == null)
+                return true;
             string url = "";
             // The page to open is chosen by selector 2; the url stays empty if the call does not
             // fill it.
