@@ -195,6 +195,44 @@ namespace Hwp.Tests
         {
             Assert.True(new SendToTalkafeActor().OnExecute(null));
         }
+
+        // The chart text dialog shows the engine's scaled value as a fraction and hands it back
+        // scaled, so confirming it unchanged keeps the value.
+        [Fact]
+        public void The_chart_text_dialog_hands_back_the_value_it_was_given()
+        {
+            ChartTextDialogRun run = new ChartTextDialogRun();
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(32831);
+            set.SetFloat(1, 10, 50f);
+            run.ToDialog(set);
+            Assert.Equal(0.5f, set.GetFloat(1));
+            set.SetFloat(40963, 10, set.GetFloat(1));
+            run.ToEngine(set);
+            Assert.Equal(50f, set.GetFloat(40963));
+        }
+
+        // A pen width typed in points is converted to the engine's unit like a listed width.
+        [Fact]
+        public void A_typed_pen_width_is_converted_from_points()
+        {
+            PenWidthRun run = new PenWidthRun();
+            Assert.Equal(200f, run.Width(-1, new SpinCombo { Value = 2 }));
+            Assert.Equal(100f, run.Width(3, null));
+        }
+
+        class ChartTextDialogRun : ChartTextEditDlgActor
+        {
+            public void ToDialog(HncParameterSetModule.HncParameterSet set) { OnUpdateDlgSet(set); }
+            public void ToEngine(HncParameterSetModule.HncParameterSet set) { OnUpdateEngineSet(set); }
+        }
+
+        class PenWidthRun : ShapePenWidthStyleListActor
+        {
+            public float Width(int itemIndex, Widget widget)
+            {
+                return OnGetParameterSet(0, itemIndex, widget).GetFloat((int)ParameterItemId.Shape.LineWidth);
+            }
+        }
     }
 
     [Collection("engine")]
@@ -220,6 +258,28 @@ namespace Hwp.Tests
             Assert.IsType<BookmarkWSMoveUpdater>(factory.Create("BookmarkWSMoveUpdater"));
             Assert.IsType<HwpUpdater>(factory.Create("BoldUpdater"));
             Assert.IsType<ShapeGlowTransparencyUpdater>(factory.Create("ShapeGlowTransparencyUpdater"));
+        }
+
+        // While no frame is current, an update leaves the control as it is: the plain updater,
+        // and one that goes on after the list updater's base update.
+        [Fact]
+        public void An_update_while_no_frame_is_current_leaves_the_control_as_it_is()
+        {
+            Assert.Null(HwpApp.FrameManager.CurrentFrame);
+            Radio radio = new Radio { IsEnabled = true };
+            new PlainUpdate().Run(radio);
+            new OuterMarginUpdate().Run(radio);
+            Assert.True(radio.IsEnabled);
+        }
+
+        class PlainUpdate : HwpUpdater
+        {
+            public void Run(Widget widget) { OnUpdate(widget, -1); }
+        }
+
+        class OuterMarginUpdate : ShapeOuterMarginListUpdater
+        {
+            public void Run(Widget widget) { OnUpdate(widget, -1); }
         }
     }
 }
