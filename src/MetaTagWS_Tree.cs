@@ -332,17 +332,17 @@ namespace Hwp
 
                     widget.Id = index.ToString();
 
-                    HncParameterSet hps_in = new HncParameterSet((int)ID.ArgsSet);
-                    HncParameterSet hps_out = new HncParameterSet((int)ID.ResultSet);
+                    HncParameterSet hps_in = new HncParameterSet(ID.ArgsSet);
+                    HncParameterSet hps_out = new HncParameterSet(ID.ResultSet);
 
-                    hps_in.SetUInt((int)ID.Arg_1, (int)HwpCommon.CommProp.METATAG_INSTID, (int)MetatagInfo.GetInstID());
+                    hps_in.SetUInt(ID.Arg_1, (int)HwpCommon.CommProp.METATAG_INSTID, (int)MetatagInfo.GetInstID());
                     hwpMetatagViewCli.InvokeToNative("GetMetatagContentText", ref hps_in, ref hps_out);
                     string strContentText = "";
 
                     // Content falls back to the tag type when the native side returns no text,
                     // except for cell tags, which show empty content.
-                    if (hps_out.ItemExist((int)ID.Result_1))
-                        strContentText = hps_out.GetString((int)ID.Result_1);
+                    if (hps_out.ItemExist(ID.Result_1))
+                        strContentText = hps_out.GetString(ID.Result_1);
                     else
                     if (MetatagInfo.GetTagType() != Engine.StringManager.GetString("IDS_MetaTag_Cell", false))
                         strContentText = MetatagInfo.GetTagType();
@@ -388,14 +388,14 @@ namespace Hwp
         {
             metatagErrorMsg meta = metatagErrorMsg.METATAGNAME_FAIL;
 
-            HncParameterSet hps_in = new HncParameterSet((int)ID.ArgsSet);
-            HncParameterSet hps_out = new HncParameterSet((int)ID.ResultSet);
+            HncParameterSet hps_in = new HncParameterSet(ID.ArgsSet);
+            HncParameterSet hps_out = new HncParameterSet(ID.ResultSet);
 
-            hps_in.SetString((int)ID.Arg_1, tagname);
+            hps_in.SetString(ID.Arg_1, tagname);
             hwpMetatagViewCli.InvokeToNative("GetType_TagnameValidation", ref hps_in, ref hps_out);
 
-            if (hps_out.ItemExist((int)ID.Result_1))
-                meta = (metatagErrorMsg)hps_out.GetUInt((int)ID.Result_1);
+            if (hps_out.ItemExist(ID.Result_1))
+                meta = (metatagErrorMsg)hps_out.GetUInt(ID.Result_1);
 
             if (meta != metatagErrorMsg.METATAGNAME_SUCCESS)
             {
@@ -480,11 +480,11 @@ namespace Hwp
             uint InstID = 0;
 
             HncParameterSet hps_in = null; hps_in = null;
-            HncParameterSet hps_out = new HncParameterSet((int)ID.ResultSet);
+            HncParameterSet hps_out = new HncParameterSet(ID.ResultSet);
 
             hwpMetatagViewCli.InvokeToNative("GetCurrentMetatagInstID", ref hps_in, ref hps_out);
-            if (hps_out.ItemExist((int)ID.Result_1))
-                InstID = (uint)hps_out.GetUInt((int)ID.Result_1);
+            if (hps_out.ItemExist(ID.Result_1))
+                InstID = (uint)hps_out.GetUInt(ID.Result_1);
 
             hps_out.Dispose();
             hps_out = null;
@@ -499,14 +499,14 @@ namespace Hwp
         {
             uint InstID = 0;
 
-            HncParameterSet hps_in = new HncParameterSet((int)ID.ArgsSet);
-            HncParameterSet hps_out = new HncParameterSet((int)ID.ResultSet);
+            HncParameterSet hps_in = new HncParameterSet(ID.ArgsSet);
+            HncParameterSet hps_out = new HncParameterSet(ID.ResultSet);
 
-            hps_in.SetUInt((int)ID.Arg_1, (int)HwpCommon.CommProp.METATAG_INSTID, Index);
+            hps_in.SetUInt(ID.Arg_1, (int)HwpCommon.CommProp.METATAG_INSTID, Index);
 
             hwpMetatagViewCli.InvokeToNative("GetCurrentMetatagParaInstID", ref hps_in, ref hps_out);
-            if (hps_out.ItemExist((int)ID.Result_1))
-                InstID = (uint)hps_out.GetUInt((int)ID.Result_1);
+            if (hps_out.ItemExist(ID.Result_1))
+                InstID = (uint)hps_out.GetUInt(ID.Result_1);
 
             hps_out.Dispose();
             hps_out = null;
@@ -663,8 +663,8 @@ namespace Hwp
         // PhaseStandby이벤트에서 호출
         public void UpdateTreeString()
         {
-            HncParameterSet arg = new HncParameterSet((int)ID.ArgsSet);
-            HncParameterSet res = new HncParameterSet((int)ID.ResultSet);
+            HncParameterSet arg = new HncParameterSet(ID.ArgsSet);
+            HncParameterSet res = new HncParameterSet(ID.ResultSet);
 
             // Rows with no tag info send instance id 0 so array positions still match row indexes.
             HncParameterArray array = new HncParameterArray(metatagView.RowCount);
@@ -676,12 +676,12 @@ namespace Hwp
                 else
                     array.SetUInt(i, (int)HwpCommon.CommProp.METATAG_INSTID, 0);
             }
-            arg.SetItemArray((int)ID.Arg_1, array);
+            arg.SetItemArray(ID.Arg_1, array);
             if (hwpMetatagViewCli.InvokeToNative("GetAllMetatagContentTexts", ref arg, ref res))
             {
-                int count = (int)res.GetUInt((int)ID.Result_1);
-                HncParameterArray ids = res.GetItemArray((int)ID.Result_2);
-                HncParameterArray contents = res.GetItemArray((int)ID.Result_3);
+                int count = (int)res.GetUInt(ID.Result_1);
+                HncParameterArray ids = res.GetItemArray(ID.Result_2);
+                HncParameterArray contents = res.GetItemArray(ID.Result_3);
                 for (int i = 0; i < metatagView.RowCount; i++)
                 {
                     bool bSet = false;
@@ -1145,15 +1145,15 @@ namespace Hwp
 
                     widget.Id = index.ToString();
 
-                    HncParameterSet hps_in = new HncParameterSet((int)ID.ArgsSet);
-                    HncParameterSet hps_out = new HncParameterSet((int)ID.ResultSet);
+                    HncParameterSet hps_in = new HncParameterSet(ID.ArgsSet);
+                    HncParameterSet hps_out = new HncParameterSet(ID.ResultSet);
 
-                    hps_in.SetUInt((int)ID.Arg_1, (int)HwpCommon.CommProp.METATAG_INSTID, (int)info.GetInstID());
+                    hps_in.SetUInt(ID.Arg_1, (int)HwpCommon.CommProp.METATAG_INSTID, (int)info.GetInstID());
                     hwpMetatagViewCli.InvokeToNative("GetMetatagContentText", ref hps_in, ref hps_out);
                     string strContentText = "";
 
-                    if (hps_out.ItemExist((int)ID.Result_1))
-                        strContentText = hps_out.GetString((int)ID.Result_1);
+                    if (hps_out.ItemExist(ID.Result_1))
+                        strContentText = hps_out.GetString(ID.Result_1);
                     else
                     if (info.GetTagType() != Engine.StringManager.GetString("IDS_MetaTag_Cell", false))
                         strContentText = info.GetTagType();
@@ -1204,9 +1204,9 @@ namespace Hwp
             if (nIndex >= 0)
             {
                 MetaTagInfoCli inst = metatagView.dataTable.Rows[nIndex][(int)HeaderTitle.METATAG_INFO] as MetaTagInfoCli;
-                HncParameterSet hps_in = new HncParameterSet((int)ID.ArgsSet);
-                HncParameterSet hps_out = new HncParameterSet((int)ID.ResultSet);
-                hps_in.SetUInt((int)ID.Arg_1, (int)HwpCommon.CommProp.METATAG_INSTID, (int)inst.GetInstID());
+                HncParameterSet hps_in = new HncParameterSet(ID.ArgsSet);
+                HncParameterSet hps_out = new HncParameterSet(ID.ResultSet);
+                hps_in.SetUInt(ID.Arg_1, (int)HwpCommon.CommProp.METATAG_INSTID, (int)inst.GetInstID());
                 bool ret = hwpMetatagViewCli.InvokeToNative("MoveToMetatag", ref hps_in, ref hps_out);
                 m_PrevIndex = nIndex;
 
@@ -1223,12 +1223,12 @@ namespace Hwp
         private string ValidateMetatagName(string strTagName)
         {
             string strRet = string.Empty;
-            HncParameterSet hps_in = new HncParameterSet((int)ID.ArgsSet);
-            HncParameterSet hps_out = new HncParameterSet((int)ID.ResultSet);
-            hps_in.SetString((int)ID.Arg_1, strTagName);
+            HncParameterSet hps_in = new HncParameterSet(ID.ArgsSet);
+            HncParameterSet hps_out = new HncParameterSet(ID.ResultSet);
+            hps_in.SetString(ID.Arg_1, strTagName);
             hwpMetatagViewCli.InvokeToNative("ValidateMetatagName", ref hps_in, ref hps_out);
-            if (hps_out.ItemExist((int)ID.Result_1))
-                strRet = hps_out.GetString((int)ID.Result_1);
+            if (hps_out.ItemExist(ID.Result_1))
+                strRet = hps_out.GetString(ID.Result_1);
 
             hps_in.Dispose(); hps_in = null;
             hps_out.Dispose(); hps_out = null;

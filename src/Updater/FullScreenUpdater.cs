@@ -20,7 +20,7 @@ namespace Hwp.Updater
             // The frame's stored state is cast to the WPF WindowState, and full screen is shown as
             // ticked only when the window is maximized.
             var current = HwpFrameManager.Instance.Current;
-            WindowState state = current != null ? (WindowState)current.FrameWindowState : WindowState.Normal;
+            WindowState state = current != null ? current.FrameWindowState : WindowState.Normal;
             bool val = state == WindowState.Maximized ? true : false;
             if (widget is ICheckable)
             {
