@@ -373,23 +373,23 @@ namespace Hwp
                 bodyParagraph.LineHeight = 4;
                 bodyRun = InitRun(bodyRun, "IDS_InduceLogInDramezaSpace2", blackColor);
                 bodyParagraph.Inlines.Add(bodyRun);
-                string temp5 = Engine.StringManager.GetString("IDS_InduceLogInDramezaSpaceColor2");
-                TextRange tr2 = new TextRange(bodyRun.ContentStart, bodyRun.ContentEnd);
+                string keyText = Engine.StringManager.GetString("IDS_InduceLogInDramezaSpaceColor2");
+                TextRange runRange = new TextRange(bodyRun.ContentStart, bodyRun.ContentEnd);
                 // The link text is found case-insensitively inside the run, cut out, and put back
                 // at the same position as a blue bold run wrapped in a hyperlink. If the text is
                 // not found, the paragraph stays plain with no link.
-                int index2 = tr2.Text.IndexOf(temp5, StringComparison.OrdinalIgnoreCase);
-                if (0 <= index2)
+                int keyIndex = runRange.Text.IndexOf(keyText, StringComparison.OrdinalIgnoreCase);
+                if (0 <= keyIndex)
                 {
                     // Offsets count positions inside a single run, so they match character indexes
                     // in this case. For example, with "Sign in now" and key "sign in", the cut
                     // spans offsets 0 to 7.
-                    TextPointer startPointer = tr2.Start.GetPositionAtOffset(index2);
-                    TextPointer endPointer = tr2.Start.GetPositionAtOffset(index2 + temp5.Length);
-                    TextRange newTextRange2 = new TextRange(startPointer, endPointer);
-                    newTextRange2.Text = "";
+                    TextPointer startPointer = runRange.Start.GetPositionAtOffset(keyIndex);
+                    TextPointer endPointer = runRange.Start.GetPositionAtOffset(keyIndex + keyText.Length);
+                    TextRange keyRange = new TextRange(startPointer, endPointer);
+                    keyRange.Text = "";
 
-                    bodyRun = new Run(temp5);
+                    bodyRun = new Run(keyText);
                     bodyRun.Foreground = blueColor;
                     bodyRun.FontWeight = FontWeights.Bold;
                     Hyperlink hLink = new Hyperlink(bodyRun, startPointer);
@@ -417,16 +417,16 @@ namespace Hwp
         {
             // The matched text is removed and re-inserted at the same spot as a blue run. When
             // there is no match, the run is left unchanged.
-            string temp5 = Engine.StringManager.GetString(key);
-            TextRange tr2 = new TextRange(run.ContentStart, run.ContentEnd);
-            int index2 = tr2.Text.IndexOf(temp5, StringComparison.OrdinalIgnoreCase);
-            if (0 <= index2)
+            string keyText = Engine.StringManager.GetString(key);
+            TextRange runRange = new TextRange(run.ContentStart, run.ContentEnd);
+            int keyIndex = runRange.Text.IndexOf(keyText, StringComparison.OrdinalIgnoreCase);
+            if (0 <= keyIndex)
             {
-                TextPointer startPointer = tr2.Start.GetPositionAtOffset(index2);
-                TextPointer endPointer = tr2.Start.GetPositionAtOffset(index2 + temp5.Length);
-                TextRange newTextRange2 = new TextRange(startPointer, endPointer);
-                newTextRange2.Text = "";
-                run = new Run(temp5, startPointer);
+                TextPointer startPointer = runRange.Start.GetPositionAtOffset(keyIndex);
+                TextPointer endPointer = runRange.Start.GetPositionAtOffset(keyIndex + keyText.Length);
+                TextRange keyRange = new TextRange(startPointer, endPointer);
+                keyRange.Text = "";
+                run = new Run(keyText, startPointer);
                 run.Foreground = new SolidColorBrush(Color.FromRgb(76, 115, 213));
             }
         }

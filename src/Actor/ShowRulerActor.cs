@@ -14,11 +14,11 @@ namespace Hwp.Actor
 		public override bool OnExecute(HncParameterSetModule.HncParameterSet set)
 		{
 			HwpFrame current = HwpFrameManager.Instance.Current;
-			bool flag = current.IsVisibleRuler(HwpDef.Orientation.HRuler);
-			bool flag2 = current.IsVisibleRuler(HwpDef.Orientation.VRuler);
+			bool hRulerVisible = current.IsVisibleRuler(HwpDef.Orientation.HRuler);
+			bool vRulerVisible = current.IsVisibleRuler(HwpDef.Orientation.VRuler);
 			// Both rulers are hidden only when both are currently visible. If only one is showing,
 			// both are shown instead of toggled separately.
-			if (flag && flag2)
+			if (hRulerVisible && vRulerVisible)
 			{
 				current.ShowRuler(HwpDef.Orientation.HRuler, false);
 				current.ShowRuler(HwpDef.Orientation.VRuler, false);
