@@ -611,7 +611,7 @@ namespace Hwp
                 bUpdateTree = true;
                 OnUpdateUI();
             }
-            // #35866 선택영역에 대한 스트링 업데이트 요청 추가1 solution
+            // 선택영역에 대한 스트링 업데이트 요청 추가
             else if (Updater.UpdateFlag.IsContainExceptAll(flag, (int)(UpdateFlag.DocTypeChange | UpdateFlag.Select | UpdateFlag.SelectableStatus)))
                 UpdateTreeString();
 
@@ -1006,7 +1006,7 @@ namespace Hwp
             // Cleared even when the delete failed, so the next update skips one rebuild.
             bUpdateTree = false;
 
-            //#35901 표 선택되어 있는 상태에서 메타태그 항목을 삭제할 경우 삭제 버튼 비활성화     
+            // 표 선택되어 있는 상태에서 메타태그 항목을 삭제할 경우 삭제 버튼 비활성화     
             EnabledEditAndDeleteBtn();
 
         }
