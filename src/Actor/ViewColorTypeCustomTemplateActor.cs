@@ -19,19 +19,19 @@ namespace Hwp.Actor
 			bool result = false;
 			if (hwpAction != null)
 			{
-				HncParameterSet talretecParameterSet = new HncParameterSet(593);
-				if (talretecParameterSet != null)
+				HncParameterSet hncParameterSet = new HncParameterSet(593);
+				if (hncParameterSet != null)
 				{
 					// Stores the negated ActionId in the parameter set. The same actor class can
 					// therefore serve several template ids.
-					talretecParameterSet.SetUInt(16389, 7, -ActionId);
+					hncParameterSet.SetUInt(16389, 7, -ActionId);
 				}
 				// Both the parameter set and the action are disposed after Execute on this path.
 				// The context is disposed separately below.
-				result = hwpAction.Execute(hwpActionContext, talretecParameterSet);
-				if (talretecParameterSet != null)
+				result = hwpAction.Execute(hwpActionContext, hncParameterSet);
+				if (hncParameterSet != null)
 				{
-					talretecParameterSet.Dispose();
+					hncParameterSet.Dispose();
 				}
 				hwpAction.Dispose();
 			}
