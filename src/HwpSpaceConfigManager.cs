@@ -265,36 +265,36 @@ namespace Hwp
             string udfFilePath = $"{path}\\UserDataFile.udf";
             if (File.Exists(udfFilePath))
             {
-                HncAction talretecAction = HwpActionManager.GetInstance().CreateAction(32963);
-                if (talretecAction == null)
+                HncAction hncAction = HwpActionManager.GetInstance().CreateAction(32963);
+                if (hncAction == null)
                 {
                     return false;
                 }
 
-                HncParameterSet talretecParameterSet = new HncParameterSet(12348);
-                talretecParameterSet.SetString(28681, udfFilePath);
+                HncParameterSet hncParameterSet = new HncParameterSet(12348);
+                hncParameterSet.SetString(28681, udfFilePath);
 
                 // The two flags are set as opposite values, and merge chooses which one is set to
                 // 1.
                 if (merge)
                 {
-                    talretecParameterSet.SetInt(28673, 5, 1);
-                    talretecParameterSet.SetInt(28674, 5, 0);
+                    hncParameterSet.SetInt(28673, 5, 1);
+                    hncParameterSet.SetInt(28674, 5, 0);
                 }
                 else
                 {
-                    talretecParameterSet.SetInt(28673, 5, 0);
-                    talretecParameterSet.SetInt(28674, 5, 1);
+                    hncParameterSet.SetInt(28673, 5, 0);
+                    hncParameterSet.SetInt(28674, 5, 1);
                 }
 
                 // Both the parameter set and the action are disposed after Execute, whatever the
                 // result.
-                result = talretecAction.Execute(talretecParameterSet);
+                result = hncAction.Execute(hncParameterSet);
 
-                talretecParameterSet.Dispose();
-                talretecParameterSet = null;
-                talretecAction.Dispose();
-                talretecAction = null;
+                hncParameterSet.Dispose();
+                hncParameterSet = null;
+                hncAction.Dispose();
+                hncAction = null;
             }
 
             return result;
@@ -302,13 +302,13 @@ namespace Hwp
 
         private bool OnSaveUserDefinedData(string path)
         {
-            HncAction talretecAction = HwpActionManager.GetInstance().CreateAction(32962);
-            if (talretecAction == null)
+            HncAction hncAction = HwpActionManager.GetInstance().CreateAction(32962);
+            if (hncAction == null)
             {
                 return false;
             }
 
-            HncParameterSet talretecParameterSet = new HncParameterSet(12347);
+            HncParameterSet hncParameterSet = new HncParameterSet(12347);
 
             string strVersionName = PathManager.VersionName;
             // A null version name returns false before anything is saved.
@@ -319,19 +319,19 @@ namespace Hwp
 
             string conversion = string.Empty;
 
-            talretecParameterSet.SetInt(28674, 4, 0);
-            talretecParameterSet.SetString(28675, conversion);
+            hncParameterSet.SetInt(28674, 4, 0);
+            hncParameterSet.SetString(28675, conversion);
 
             string udfFilePath = $"{path}\\UserDataFile.udf";
             // The file is always named UserDataFile.udf, the same name the apply step reads.
-            talretecParameterSet.SetString(28678, udfFilePath);   // save path
+            hncParameterSet.SetString(28678, udfFilePath);   // save path
 
-            bool result = talretecAction.Execute(talretecParameterSet);
+            bool result = hncAction.Execute(hncParameterSet);
 
-            talretecParameterSet.Dispose();
-            talretecParameterSet = null;
-            talretecAction.Dispose();
-            talretecAction = null;
+            hncParameterSet.Dispose();
+            hncParameterSet = null;
+            hncAction.Dispose();
+            hncAction = null;
 
             return result;
         }
