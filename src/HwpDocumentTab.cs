@@ -446,7 +446,7 @@ public class HwpDocumentTab : DocumentTab, IHwpFrameLayoutManager
 
         Add(tabItem, true);
         // Passing -1 refreshes the title.
-        frame.UpdateCaption(-1); // HWPCTRL607 : 타이틀을 갱신한다.
+        frame.UpdateCaption(-1); // 타이틀을 갱신한다.
         lastActiveTabItem = ActiveTabItem;
         return true;
     }
@@ -536,7 +536,7 @@ public class HwpDocumentTab : DocumentTab, IHwpFrameLayoutManager
             {
                 return false;
             }
-            doc.ExitCommunicating(); // HWPCTRL580
+            doc.ExitCommunicating();
         }
 
         // The save prompt appears only for a modified document that is neither communicating nor

@@ -17,8 +17,8 @@ namespace Hwp.Updater
         /// <param name="flag">플래그</param>
         protected override void OnUpdate(Widget widget, int flag)
         {
-            // The frame's stored state is cast to the WPF WindowState, and full screen is shown as
-            // ticked only when the window is maximized.
+            // The frame's stored window state is read, and full screen is shown as ticked only when
+            // the window is maximized.
             var current = HwpFrameManager.Instance.Current;
             WindowState state = current != null ? current.FrameWindowState : WindowState.Normal;
             bool val = state == WindowState.Maximized ? true : false;
