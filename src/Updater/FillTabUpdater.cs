@@ -368,7 +368,7 @@ namespace Hwp.Updater
             }
 
             // A stop whose colour could not be converted has no entry to show.
-            if (gradientStopsData[combo.SelectedIndex] == null)
+            if (combo != null && gradientStopsData[combo.SelectedIndex] == null)
                 return;
 
             Spin spin = widget.Find("IDC_GradationPosition", true) as Spin;
