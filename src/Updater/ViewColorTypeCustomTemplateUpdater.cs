@@ -15,7 +15,7 @@ namespace Hwp.Updater
         {
             HwpFrame frame = HwpFrameManager.Instance.Current;
             bool bIsChecked = false;
-            if (frame.ActiveView == null || frame.ActiveView.GetNative() == null)
+            if (frame == null || frame.ActiveView == null || frame.ActiveView.GetNative() == null)
                 return;
             uint nViewFlag = frame.ActiveView.GetNative().GetViewFlag();
             // Only in distribution-document view mode (flag 0x40000) can the item be checked;
