@@ -379,12 +379,9 @@ namespace Hwp
                     // Going up a level drops the current item's remaining children and trailing
                     // siblings, one level per step. For example, going from level 3 to level 1
                     // climbs twice.
-                    parentItem = (curItem != null) ? curItem.GetChildItem() : null;
-                    
-                    while (parentItem != null)
+                    if (curItem != null)
                     {
-                        this.outlineView.RemoveItem(parentItem, true);
-                        parentItem = curItem.GetChildItem();
+                        curItem.RemoveAllChildItem();
                     }
                     
                     for (int i = 0; i < (curLevel - level); i++)
