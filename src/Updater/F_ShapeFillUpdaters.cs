@@ -343,10 +343,10 @@ namespace Hwp.Updater
     internal class HatchForegroundColorListUpdater : HwpColorPickerUpdater
     {
         /// <summary>
-        /// Both hatch pickers bind to the same fill color parameter.
+        /// Binds the hatch pattern color; the background picker binds the fill color.
         /// </summary>
         public HatchForegroundColorListUpdater()
-            : base(ParameterType.FillColor)
+            : base(ParameterType.ParameterCurrentHatchFillColor)
         {
         }
     }
