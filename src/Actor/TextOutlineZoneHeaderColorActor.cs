@@ -1,14 +1,14 @@
 namespace Hwp.Actor
 {
     /// <summary>
-    /// Uses the same parameter type and empty action as the fill header.
+    /// Uses the same parameter type and empty action as the text outline color button.
     /// </summary>
     class TextOutlineZoneHeaderColorActor : HwpColorButtonActor
     {
         #region PUBLIC
 
         public TextOutlineZoneHeaderColorActor()
-            : base(HwpAppModule.ParameterType.TEXT_BACK_COLOR, "TextFillEmpty")
+            : base(HwpAppModule.ParameterType.CHAR_SHAPE, "TextOutlineEmpty")
         {
                    
         }
