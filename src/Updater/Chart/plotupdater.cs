@@ -573,7 +573,8 @@ namespace Hwp.Updater.Chart
 	class SplitEditUpdater : HwpUpdater
 	{
 		/// <summary>
-		/// Only one of the three items is shown: 40973 wins over 40974, which wins over 40975.
+		/// Only one of the three items is shown: 40973 wins over 40974, which wins over 40975. The
+		/// percentage is stored as a fraction, so 0.1 shows as 10.
 		/// </summary>
 		protected override void OnUpdate(Widget widget, int flag)
 		{
@@ -626,7 +627,7 @@ namespace Hwp.Updater.Chart
 				INumberEditable control = widget as INumberEditable;
 				if (control != null)
                 {
-                    control.Value = ipercent;
+                    control.Value = ipercent * 100;
                 }
 			}
 
